@@ -1,0 +1,20 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Interface for handing and resolving in-app purchase events.
+    /// </summary>
+    public interface IInAppPurchaseResult
+    {
+        /// <summary>
+        /// The product ID which represents the purchase. This would typically be an entry in your
+        /// Google Play developer console.
+        /// </summary>
+        /// <value>The product identifier.</value>
+        string ProductId { get; }
+
+        /// <summary>
+        /// Finishes the purchase.
+        /// </summary>
+        void FinishPurchase();
+    }
+}

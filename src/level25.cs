@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Clicking this marker stores level 25 and opens the loading scene.
+/// </summary>
+public class level25 : MonoBehaviour {
+	
+
+	/// <summary>
+	/// Writes the level key first, then loads "yukleniyor", which reads it.
+	/// </summary>
+	void OnMouseUp () {
+		PlayerPrefs.SetInt("levelbaslat", 25);
+        SceneManager.LoadScene("yukleniyor");
+	}
+}

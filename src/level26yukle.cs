@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Clicking this marker stores level 26 and opens the loading scene.
+/// </summary>
+public class level26yukle : MonoBehaviour {
+	
+
+	/// <summary>
+	/// Writes the level key first, then loads "yukleniyor", which reads it.
+	/// </summary>
+	void OnMouseUp () {
+		PlayerPrefs.SetInt("levelbaslat", 26);
+        SceneManager.LoadScene("yukleniyor");
+	}
+}

@@ -1,0 +1,103 @@
+using UnityEngine;
+public class level33kodcicekhamlesi : MonoBehaviour
+{
+	
+	private float mx1;
+	private float mx2;
+	private float my1;
+	private float my2;
+	private float mxfark;
+	private float myfark;
+	private float mxmutlakfark;
+	private float mymutlakfark;
+	private int myonu;
+
+	private bool hamlezamani;
+	
+	private string hareketlicicek;
+	
+	
+	
+	
+	// Update is called once per frame
+	void Update ()
+	{
+
+		// Copied every frame so the press and release handlers see whether moves are currently
+		// allowed.
+		hamlezamani = GameObject.Find("script").GetComponent<level33kodgame>().hamlezamani;
+	}
+	
+	void OnMouseEnter ()
+	{
+		transform.localScale = new Vector3 (1.5f, 1.5f, 1);
+		// The name is recorded on hover, so the reported flower is the last one the pointer
+		// entered.
+		hareketlicicek = transform.name;
+
+	}
+	
+	void OnMouseExit ()
+	{
+		transform.localScale = new Vector3(1.3f,1.3f,1);
+		
+	}
+	void OnMouseDown ()
+	{if (hamlezamani) {
+		mx1 = Input.mousePosition.x;
+		my1 = Input.mousePosition.y;
+			}
+		
+	}
+	void OnMouseUp ()
+	{
+		
+		
+		
+		if (hamlezamani) {
+			mx2 = Input.mousePosition.x;
+			my2 = Input.mousePosition.y;
+			
+			mxfark = mx2 - mx1;
+			myfark = my2 - my1;
+			
+			
+			
+			if (mxfark > 0) {
+				mxmutlakfark = mxfark;
+			} else {
+				mxmutlakfark = -mxfark;
+			}
+			if (myfark > 0) {
+				mymutlakfark = myfark;
+			} else {
+				mymutlakfark = -myfark;
+			}
+			// The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left; equal
+			// movement, including none at all, counts as horizontal and becomes 4.
+			if (mymutlakfark > mxmutlakfark) {
+				if (myfark > 0) {
+					myonu = 1;
+				} else {
+					myonu = 2;
+				}
+			} else {
+				if (mxfark > 0) {
+					myonu = 3;
+				} else {
+					myonu = 4;
+				}
+			}
+			
+			
+			
+			
+			// The game script receives the flower name and direction together; nothing is sent
+			// when moves are not allowed.
+			GameObject.Find ("script").GetComponent<level33kodgame> ().hareketlicicek = hareketlicicek;
+			GameObject.Find ("script").GetComponent<level33kodgame> ().myonu = myonu;
+		}
+	}
+	
+
+}
