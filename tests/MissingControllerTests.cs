@@ -32,4 +32,6 @@ public class MissingControllerTests : GameTest
 
     [Fact] public void Level2() => OpensStartsAndTakesAMove(2);
     [Fact] public void Level24() => OpensStartsAndTakesAMove(24);
+    [Fact] public void Level52() => OpensStartsAndTakesAMove(52);
+    [Fact] public void Level62() => OpensStartsAndTakesAMove(62);
 }
