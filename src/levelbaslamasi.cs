@@ -98,6 +98,7 @@ public class levelbaslamasi : MonoBehaviour {
 
                         break;
                     case 5:
+                    case 6:
                         SceneManager.LoadScene("m6");
                         break;
                 }
