@@ -282,7 +282,7 @@ public class level22kodgame : MonoBehaviour {
 			} else if (hucrekod [hc2] == 0) {
 				drm = 40;
 			} else {
-				drm++;
+				drm = 15;
 			}
 			break;
 
