@@ -30,14 +30,6 @@ namespace GoogleMobileAds.Api
         }
 
         /// <summary>
-        /// The banners made and not yet destroyed, oldest first (for the host's <c>show</c>).
-        /// </summary>
-        public static IReadOnlyList<BannerView> Live
-        {
-            get { return live; }
-        }
-
-        /// <summary>
         /// The live banners in one line for the host's <c>show</c>: "none", or each one's size,
         /// position and state, e.g. "300x250 at Top: hidden".
         /// </summary>
@@ -56,14 +48,6 @@ namespace GoogleMobileAds.Api
                 }
                 return string.Join("; ", states);
             }
-        }
-
-        /// <summary>
-        /// Whether the banner is on screen: loaded, not hidden and not destroyed.
-        /// </summary>
-        public bool IsShown
-        {
-            get { return loaded && shown && !destroyed; }
         }
 
         public void LoadAd(AdRequest request)
@@ -111,11 +95,6 @@ namespace GoogleMobileAds.Api
             destroyed = true;
             live.Remove(this);
             UnityEngine.World.Print("ad: banner destroyed");
-        }
-
-        public override string ToString()
-        {
-            return "banner " + Describe();
         }
 
         private string Describe()

@@ -4,18 +4,9 @@ using System;
 namespace GoogleMobileAds.Api
 {
     /// <summary>
-    /// Sent with OnAdRewarded. The scripts give their own prizes and never read it.
+    /// Sent with OnAdRewarded. The scripts give their own prizes and never read it, so it carries nothing.
     /// </summary>
     public class Reward : EventArgs
     {
-        public Reward(string type, double amount)
-        {
-            Type = type;
-            Amount = amount;
-        }
-
-        public string Type { get; }
-
-        public double Amount { get; }
     }
 }

@@ -48,7 +48,7 @@ namespace GoogleMobileAds.Api
             {
                 string message = request == null ? "no request" : "no ad unit id";
                 UnityEngine.World.Print("ad: rewarded video failed to load (" + message + ")");
-                OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs(message));
+                OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs());
                 return;
             }
             loaded = true;
@@ -74,10 +74,8 @@ namespace GoogleMobileAds.Api
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             UnityEngine.World.Print("ad: rewarded video started");
             OnAdStarted?.Invoke(this, EventArgs.Empty);
-            // No video plays here and no reward is set up for the ad unit: the reward names no
-            // item and grants one of it; the scripts give their own prizes.
             UnityEngine.World.Print("ad: rewarded video rewarded");
-            OnAdRewarded?.Invoke(this, new Reward(string.Empty, 1));
+            OnAdRewarded?.Invoke(this, new Reward());
             UnityEngine.World.Print("ad: rewarded video closed");
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }

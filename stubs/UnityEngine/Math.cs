@@ -8,7 +8,6 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0f) { }
 
         public static Vector3 zero => new Vector3(0f, 0f, 0f);
 
@@ -20,8 +19,6 @@ namespace UnityEngine
         }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-        public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-        public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 
         // The engine's near-equality: squared distance under 1e-10.
         public static bool operator ==(Vector3 a, Vector3 b)
@@ -32,14 +29,12 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
         public override bool Equals(object o) => o is Vector3 v && x == v.x && y == v.y && z == v.z;
         public override int GetHashCode() => HashCode.Combine(x, y, z);
-        public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
     }
 
     public struct Color
     {
         public float r, g, b, a;
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
     }
 
     public struct Color32
@@ -53,9 +48,8 @@ namespace UnityEngine
     {
         internal static System.Random generator = new System.Random();
 
-        // The int form leaves out the upper bound, the float form keeps it.
+        // The upper bound is left out.
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
-        public static float Range(float min, float max) => min + (float)generator.NextDouble() * (max - min);
     }
 
     public static class Time
@@ -74,9 +68,9 @@ namespace UnityEngine
         public static int FloorToInt(float f) => (int)Math.Floor(f);
     }
 
-    public enum Space { World, Self }
-    public enum TextAlignment { Left, Center, Right }
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+    public enum Space { World }
+    public enum TextAlignment { Center }
+    public enum TextAnchor { MiddleCenter }
 
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
