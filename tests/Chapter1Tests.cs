@@ -99,6 +99,23 @@ public class Chapter1Tests : GameTest
         NoScriptErrors();
     }
 
+    // With no lives the level waits on a countdown to the next life; once the period is over it starts a try.
+    [Fact]
+    public void WithNoLivesTheLevelCountsDownToTheNextLifeThenStarts()
+    {
+        Open("yukleniyor", ("levelbaslat", 1), ("cansayisi", 0), ("maxcansayisi", 4), ("cansure", 1200),
+            ("canzaman", DateTime.Now.AddSeconds(-60).ToString()), ("levelseviyemax", 1), ("levelbolumu", 1), ("dilsecimi", "ingilizce"));
+        Do("wait 4.5");
+        Assert.Equal(202, Script<level1kodgame>("script").drm);
+        Assert.Matches("^1[89]:[0-9][0-9]$", Text("Tekraroynatext"));
+        Assert.False(Script<level1kodgame>("script").hamlezamani);
+        PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-1201).ToString());
+        for (int i = 0; i < 40 && !Script<level1kodgame>("script").hamlezamani; i++) Do("wait 0.25");
+        Assert.True(Script<level1kodgame>("script").hamlezamani);
+        Assert.Equal(0, PlayerPrefs.GetInt("cansayisi"));
+        NoScriptErrors();
+    }
+
     [Fact]
     public void MarkersL1AndL10GoThroughTheirTutorialsIntoTheLevel()
     {
