@@ -106,7 +106,7 @@ public static class Host
         }
         World.Print("  banner: " + BannerView.State);
         var flowers = World.Objects.Where(o => Regex.IsMatch(o.name, "^c[0-9]+$")).OrderBy(o => int.Parse(o.name.Substring(1)))
-            .Select(o => o.GetComponent<Renderer>() is Renderer r && r.enabled ? $"{o.name}={r.material.name}" : $"{o.name}=-");
+            .Select(o => o.components.OfType<Renderer>().FirstOrDefault() is Renderer r && r.enabled ? $"{o.name}={r.material.name}" : $"{o.name}=-");
         if (flowers.Any()) World.Print("  flowers: " + string.Join(" ", flowers));
     }
 }

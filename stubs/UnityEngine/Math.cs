@@ -46,7 +46,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        internal static System.Random generator = new System.Random();
+        static readonly System.Random generator = new System.Random();
 
         // The upper bound is left out.
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
