@@ -14,6 +14,7 @@ public class briledorcicekhamlesi : MonoBehaviour {
     private float mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool baslangicgecerli;
     private string hareketlicicek;
 
     // Update is called once per frame
@@ -35,6 +36,7 @@ public class briledorcicekhamlesi : MonoBehaviour {
     }
     void OnMouseDown()
     {
+        baslangicgecerli = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -43,7 +45,7 @@ public class briledorcicekhamlesi : MonoBehaviour {
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && baslangicgecerli)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
