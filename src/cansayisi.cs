@@ -42,6 +42,7 @@ private int sure=60;
 					cansayisi++;
 				} 
 			}
+			if (cansayisi > PlayerPrefs.GetInt ("cansayisi")) {PlayerPrefs.SetString ("canzaman", DateTime.Now.ToString ());}
 			if (cansayisi > 5) {cansayisi = 5;}
 			PlayerPrefs.SetInt ("cansayisi", cansayisi);
 		}
