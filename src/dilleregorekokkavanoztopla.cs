@@ -57,7 +57,7 @@ public class dilleregorekokkavanoztopla : MonoBehaviour {
         if (PlayerPrefs.GetString("dilsecimi") == "cince")
         {
 
-            GameObject.Find("hedefyaziText2").GetComponent<TextMesh>().text = "收集花";
+            GameObject.Find("hedefyaziText2").GetComponent<TextMesh>().text = "找到罐子";
             // Chinese puts the level number first, for example level 3 shows "3. 级完成" on one line.
             GameObject.Find("hedeftamamlandi").GetComponent<TextMesh>().text = oynananlevel + ". " + "级完成";
             GameObject.Find("artibirhamletext").GetComponent<TextMesh>().text = "  " + "赢得额外的动作";
