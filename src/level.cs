@@ -93,6 +93,9 @@ public class level : MonoBehaviour {
 		if (oynananlevel > sonlevel)
 		{
 			oynananlevel = sonlevel;
+		}
+		if (seviyeMAX > sonlevel)
+		{
 			seviyeMAX = sonlevel;
 		}
 
