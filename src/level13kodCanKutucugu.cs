@@ -164,7 +164,7 @@ public class level13kodCanKutucugu : MonoBehaviour
 			// 7 gives 2, 1, 0.
 			results ((int)((int)fark % 5));
 			results ((int)((int)((int)fark % 25) / 5));
-			results ((int)((int)((int)((int)((int)fark % 125) / 5) % 5) / 1));
+			results ((int)((int)((int)fark % 125) / 25));
 			
 				PlayerPrefs.SetInt("cansayisi", (int)fark);
 		}
