@@ -8,6 +8,7 @@ public class level13kodcicekhamlesi : MonoBehaviour {
     float mxmutlakfark, mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basladi;
     string hareketlicicek;
     void Update()
     {
@@ -26,6 +27,7 @@ public class level13kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseDown()
     {
+        basladi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -34,8 +36,9 @@ public class level13kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basladi)
         {
+            basladi = false;
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
@@ -81,9 +84,13 @@ public class level13kodcicekhamlesi : MonoBehaviour {
 
                 }
             }
-            // The name and direction are written together only when a move was allowed at release.
-            GameObject.Find("script").GetComponent<level13kodgame>().hareketlicicek = hareketlicicek;
-            GameObject.Find("script").GetComponent<level13kodgame>().myonu = myonu;
+            // The name and direction are written together only when a move was allowed at press and release
+            // and the pointer moved.
+            if (mxfark != 0 || myfark != 0)
+            {
+                GameObject.Find("script").GetComponent<level13kodgame>().hareketlicicek = hareketlicicek;
+                GameObject.Find("script").GetComponent<level13kodgame>().myonu = myonu;
+            }
         }
     }
 }
