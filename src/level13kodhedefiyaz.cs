@@ -46,7 +46,7 @@ public class level13kodhedefiyaz : MonoBehaviour {
 			fkcan=zm%sure;
 			zm-=fkcan;
 			zm/=sure;
-			if(zm>1){
+			if(zm>=1){
 				// canzaman is moved back by the leftover seconds, so the 150 s of partial progress
 				// count toward the next life.
 				PlayerPrefs.SetString ("canzaman", System.DateTime.Now.AddSeconds(-(int)fkcan).ToString());
