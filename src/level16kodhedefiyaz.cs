@@ -64,7 +64,7 @@ public class level16kodhedefiyaz : MonoBehaviour {
             donus = donus - kalan;
             donus = donus / sure;
 
-            if (donus > 1)
+            if (donus >= 1)
             {
 
                 PlayerPrefs.SetString("canzaman", System.DateTime.Now.AddSeconds(-(int)kalan).ToString());
