@@ -61,8 +61,9 @@ public class level19kodcicekhamlesi : MonoBehaviour
             if (myfark > 0) { mymutlakfark = myfark; }
             else { mymutlakfark = -myfark; }
 
-            // The larger axis wins. Equal movement, including a tap with no movement, counts as
-            // horizontal and becomes 4 (left) because mxfark is not positive.
+            // The larger axis wins and equal movement counts as horizontal. A tap with no movement
+            // has no direction and is not reported.
+            if (mymutlakfark == 0 && mxmutlakfark == 0) { return; }
             if (mymutlakfark > mxmutlakfark)
             {//YUKARI  ASŞAĞI YÖNDE HAREKET ETMİŞ
 
