@@ -126,4 +126,12 @@ public class level1cansayisi : MonoBehaviour {
 		// Load the banner with the request.
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy()
+	{
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }
