@@ -61,6 +61,10 @@ public class level1kodcicekhamlesi : MonoBehaviour {
             {
                 mymutlakfark = -myfark;
             }
+            if (mxmutlakfark == 0 && mymutlakfark == 0)
+            {
+                return;
+            }
             // The larger axis wins; ties count as horizontal. 1 is up, 2 down, 3 right, 4 left in
             // screen pixels.
             if (mymutlakfark > mxmutlakfark)
