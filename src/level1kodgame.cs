@@ -2032,7 +2032,7 @@ public class level1kodgame : MonoBehaviour
 			break;
 		case 8:
 			bocekvar = false;
-			for (int i2 = 1; i2 < hs; i2++)
+			for (int i2 = 1; i2 <= hs; i2++)
 			{
 				if (hucrebocek[i2] == 1)
 				{
