@@ -54,6 +54,8 @@ public class level22kodcicekhamlesi : MonoBehaviour {
 		mymutlakfark=myfark;
 		else 
 		mymutlakfark=-myfark;
+		if(mxmutlakfark==0 && mymutlakfark==0)
+		return;
 		// The dominant axis wins; equal magnitudes count as horizontal.
 		if(mymutlakfark>mxmutlakfark)
 			{
