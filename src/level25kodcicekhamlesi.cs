@@ -56,7 +56,10 @@ public class level25kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark = -myfark;
 		}
 		// Direction codes: 1 is up, 2 down, 3 right, 4 left. Equal distances count as horizontal,
-		// and no movement counts as 4.
+		// and no movement sends no move.
+		if (mxfark == 0 && myfark == 0) {
+				return;
+		}
 		if (mymutlakfark > mxmutlakfark) {
 				if (myfark > 0) {
 					myonu = 1;
