@@ -17,6 +17,8 @@ public class level26kodcicekhamlesi : MonoBehaviour {
 
 	bool hamlezamani;
 
+	bool basildi;
+
 	string hareketlicicek;
 
 	void Update()
@@ -49,6 +51,8 @@ public class level26kodcicekhamlesi : MonoBehaviour {
 
 		// Presses outside the move window are ignored, so old coordinates stay and the game gets
 		// no move.
+		basildi=hamlezamani;
+
 		if(hamlezamani)
 		{
 
@@ -63,7 +67,7 @@ public class level26kodcicekhamlesi : MonoBehaviour {
 	void OnMouseUp()
 	{
 
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 
 			mx2=Input.mousePosition.x;
