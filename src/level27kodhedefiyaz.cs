@@ -70,7 +70,7 @@ public class level27kodhedefiyaz : MonoBehaviour
             fk = fk - fk1;
             fk = fk / sn;
 
-            if (fk > 1)
+            if (fk >= 1)
             {
                 // Moves the refill start back by the leftover seconds so partial progress toward
                 // the next life is kept.
