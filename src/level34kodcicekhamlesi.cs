@@ -85,7 +85,11 @@ public class level34kodcicekhamlesi : MonoBehaviour {
                 mymutlakfark = -myfark;
 
 
-            // Vertical wins only when strictly larger, so a tie, including a zero-length tap,
+            // A zero-length tap is not a move.
+            if (mxmutlakfark == 0 && mymutlakfark == 0)
+                return;
+
+            // Vertical wins only when strictly larger, so a tie
             // counts as horizontal. Screen y grows upward: 1 is up, 2 down, 3 right, 4 left.
             if (mymutlakfark > mxmutlakfark)
             {
