@@ -78,9 +78,9 @@ public class level35kodhedefiyaz : MonoBehaviour {
 
 			z = z / y;
 
-			// Only more than one earned life triggers an update here, unlike the >= 1 test in
+			// One or more earned lives trigger an update here, matching the >= 1 test in
 			// level35kodtektaroyna.
-			if (z > 1) {
+			if (z >= 1) {
 
 
 				// Moves the timestamp back by the leftover seconds so partial progress toward the
