@@ -46,6 +46,10 @@ public class level37kodcicekhamlesi : MonoBehaviour
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             //eksileri artyatırıyor o değeri.
             if (mxfark > 0)
             {
