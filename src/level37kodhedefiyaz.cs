@@ -50,8 +50,8 @@ public class level37kodhedefiyaz : MonoBehaviour {
 			kalan2 =  kalan%can;
 			kalan-=kalan2;
 			kalan/=can;
-			// Requires more than one whole interval, so exactly one earned life is not added here.
-			if(kalan>1)
+			// Requires at least one whole interval, so one or more earned lives are added here.
+			if(kalan>=1)
 			{
 				// Backdates canzaman by the leftover seconds so partial progress toward the next
 				// life is kept.
