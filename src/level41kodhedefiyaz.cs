@@ -56,7 +56,7 @@ public class level41kodhedefiyaz : MonoBehaviour {
             temp=hesap%sure;
             hesap=hesap-temp;
             hesap = hesap / sure;
-            if (hesap > 1)
+            if (hesap >= 1)
             {
                 // canzaman moves to now minus the leftover, so partial progress toward the next
                 // life carries over.
