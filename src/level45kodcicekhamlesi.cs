@@ -18,6 +18,7 @@ public class level45kodcicekhamlesi : MonoBehaviour
     private int myonu;
     private bool hamlezamani;
     private string hareketlicicek;
+    private bool basildi;
 
 
     // Update is called once per frame
@@ -40,6 +41,7 @@ public class level45kodcicekhamlesi : MonoBehaviour
 
     private void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -50,7 +52,7 @@ public class level45kodcicekhamlesi : MonoBehaviour
 
     private void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
