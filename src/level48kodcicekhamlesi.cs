@@ -89,9 +89,12 @@ public class level48kodcicekhamlesi : MonoBehaviour
                 else //eðer mouse bt eðer soldaysa 4
                     myonu = 4;
             }
-            // A zero-length tap counts as a left swipe (4) and is still sent to the game.
-            GameObject.Find("script").GetComponent<level48kodgame>().hareketlicicek = hareketlicicek;
-            GameObject.Find("script").GetComponent<level48kodgame>().myonu = myonu;
+            // A zero-length tap is not sent to the game.
+            if (mxfark != 0 || myfark != 0)
+            {
+                GameObject.Find("script").GetComponent<level48kodgame>().hareketlicicek = hareketlicicek;
+                GameObject.Find("script").GetComponent<level48kodgame>().myonu = myonu;
+            }
         }
        
 
