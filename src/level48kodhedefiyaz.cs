@@ -56,9 +56,9 @@ public class level48kodhedefiyaz : MonoBehaviour
             kalansure = count % cansure;
             count = count - kalansure;
             count = count / cansure;
-            // Here a single elapsed interval is not enough, since count must exceed 1; the retry
-            // button's copy uses >= 1.
-            if (count > 1)
+            // Here a single elapsed interval is enough, since count must reach 1, as in the retry
+            // button's copy.
+            if (count >= 1)
             {
                 PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)kalansure).ToString());
                 count += PlayerPrefs.GetInt("cansayisi");
