@@ -16,6 +16,7 @@ public class level49kodcicekhamlesi : MonoBehaviour
     private int myonu;
     private bool hamlezamani;
     private string hareketlicicek;
+    private bool basildi;
 
     void Update()
     {
@@ -37,6 +38,7 @@ public class level49kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -45,7 +47,7 @@ public class level49kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
