@@ -73,6 +73,10 @@ public class level4kodcicekhamlesi : MonoBehaviour {
             {
                 mymutlakfark = -myfark;
             }
+            if (mxmutlakfark == 0 && mymutlakfark == 0)
+            {
+                return;
+            }
             // fark büyükse x eksen farket fark küçükse y eksen farket
             if (mymutlakfark > mxmutlakfark)
             {
