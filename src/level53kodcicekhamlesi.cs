@@ -4,6 +4,7 @@ public class level53kodcicekhamlesi : MonoBehaviour {
 	float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
   int myonu;
   bool hamlezamani;//Hareket hakkına sahip misin?
+  bool basildi;
   string hareketlicicek;
 	
 	// Update is called once per frame
@@ -24,6 +25,7 @@ public class level53kodcicekhamlesi : MonoBehaviour {
   }
   void OnMouseDown()
   {
+    basildi = hamlezamani;
     if(hamlezamani)
     {
     mx1 = Input.mousePosition.x;
@@ -32,7 +34,7 @@ public class level53kodcicekhamlesi : MonoBehaviour {
   }
   void OnMouseUp()
   {
-    if(hamlezamani)//Eğer hamle zamanı oyuncunun ise hareket ettirebilir.
+    if(hamlezamani && basildi)//Eğer hamle zamanı oyuncunun ise hareket ettirebilir.
     {
     mx2 = Input.mousePosition.x;
     my2 = Input.mousePosition.y;
@@ -79,8 +81,8 @@ public class level53kodcicekhamlesi : MonoBehaviour {
         myonu = 4;
       }
     }
-	// Piece and direction are written to the game script together only at release, so a press that
-	// started outside a turn still reports values from older coordinates.
+	// Piece and direction are written to the game script together only at release, and only for a
+	// press that also started within a turn.
 	GameObject.Find("script").GetComponent<level53kodgame>().hareketlicicek = hareketlicicek;
     GameObject.Find("script").GetComponent<level53kodgame>().myonu = myonu;//Dışarıdaki scripte myonu yolluyoruz
     }
