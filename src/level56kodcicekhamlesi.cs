@@ -10,6 +10,7 @@ public class level56kodcicekhamlesi : MonoBehaviour
     private float mxfark, myfark, mxmutlakfark, mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
 
     // Update is called once per frame
@@ -34,8 +35,8 @@ public class level56kodcicekhamlesi : MonoBehaviour
     void OnMouseDown()
     {
 
-        // If move time starts between press and release, mx1 and my1 keep their values from an
-        // earlier drag.
+        // A press outside move time is not recorded, so its release is ignored.
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = Input.mousePosition.x;
@@ -45,8 +46,9 @@ public class level56kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
+            basildi = false;
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
