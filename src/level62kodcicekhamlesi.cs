@@ -18,6 +18,7 @@ public class level62kodcicekhamlesi : MonoBehaviour
     private int myonu;
 
     private bool hamlezamani;
+    private bool basmahamlede;
     private string hareketlicicek;
 
 
@@ -49,6 +50,7 @@ public class level62kodcicekhamlesi : MonoBehaviour
 
     private void OnMouseDown()
     {
+        basmahamlede = hamlezamani;
         if (hamlezamani == true)
         {
             
@@ -63,7 +65,7 @@ public class level62kodcicekhamlesi : MonoBehaviour
         
 
 
-        if (hamlezamani == true)
+        if (hamlezamani == true && basmahamlede == true)
         {
             mx2 = UnityEngine.Input.mousePosition.x;
             my2 = UnityEngine.Input.mousePosition.y;
