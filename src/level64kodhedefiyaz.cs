@@ -47,9 +47,9 @@ public class level64kodhedefiyaz : MonoBehaviour {
 			kalanmod = sayac % maxcansayisi;
 			sayac=sayac-kalanmod;
 			sayac=sayac/maxcansayisi;		
-			// This check needs more than one full period, so a single elapsed period adds no life
+			// This check needs at least one full period, so a single elapsed period adds a life
 			// here.
-			if(sayac>1){
+			if(sayac>=1){
 				PlayerPrefs.SetString ("canzaman", System.DateTime.Now.AddSeconds((int)(-kalanmod)).ToString());				
 				sayac=sayac+PlayerPrefs.GetInt("cansayisi");	
 				if( sayac > maxcan){
