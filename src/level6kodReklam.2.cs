@@ -55,8 +55,9 @@ public class level6kodReklam : MonoBehaviour {
                 if (UnityEngine.Advertisements.Advertisement.IsReady("video"))
                 {
                     UnityEngine.Advertisements.Advertisement.Show();
+                    reklam = 0;
                 }
-                    // State 3 is never reset, so it keeps trying every frame while set.
+                    // State 3 is reset only once shown, so it keeps trying every frame until "video" is ready.
                     break;
         }
 
