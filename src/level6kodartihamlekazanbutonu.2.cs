@@ -48,6 +48,7 @@ public class level6kodartihamlekazanbutonu : MonoBehaviour {
                     GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
                     GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
                     GameObject.Find("Tekraroyna").GetComponent<level6kodtektaroyna>().drm1 = 1;
+                    drm = 0;
 
                 }
                 break;
