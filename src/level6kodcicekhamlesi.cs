@@ -64,8 +64,12 @@ public class level6kodcicekhamlesi : MonoBehaviour {
 					mymutlakfark=-myfark;
 				}
 				
-				// The larger axis wins. A tie, including no movement, counts as horizontal, and
-				// zero there gives 4.
+				// The larger axis wins. A tie counts as horizontal. A tap without movement
+				// sends nothing.
+				if(mxfark==0 && myfark==0)
+				{
+					return;
+				}
 				if(mymutlakfark>mxmutlakfark)
 				{
 					if(myfark>0)
