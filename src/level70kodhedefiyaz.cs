@@ -55,9 +55,9 @@ public class level70kodhedefiyaz : MonoBehaviour {
 			fark-=fark1;
 			fark/=cansure;
 			
-			// More than one full interval must pass here; the copy in level70kodtektaroyna uses
-			// >=.
-			if(fark>1){
+			// At least one full interval must pass here, as in the copy in level70kodtektaroyna
+			// which uses >=.
+			if(fark>=1){
 				
 				// canzaman is moved back by the leftover seconds so partial progress toward the
 				// next life is kept.
