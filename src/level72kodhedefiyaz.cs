@@ -45,9 +45,9 @@ public class level72kodhedefiyaz : MonoBehaviour {
 			fark1 = fark % cansayisi;
 			fark=fark-fark1;
 			fark=fark/cansayisi;
-			// Strictly greater than one, so a single earned life is not added here, unlike the
+			// At least one, so a single earned life is added here, as in the
 			// copy in level72kodtektaroyna.
-			if(fark>1){
+			if(fark>=1){
 				// Moves "canzaman" back by the leftover seconds so partial progress toward the
 				// next life is kept.
 				PlayerPrefs.SetString ("canzaman", DateTime.Now.AddSeconds(-(int)fark1).ToString ());
