@@ -44,9 +44,9 @@ public class level77kodhedefiyaz : MonoBehaviour {
 			x=z%a;
 			z=z-x;
 			z=z/a;
-			// Strictly greater than one, so a single earned life is not added here, unlike the
-			// copy in level77kodtektaroyna which uses >=1.
-			if (z>1){
+			// At least one whole life earned, matching the copy in level77kodtektaroyna which
+			// uses >=1.
+			if (z>=1){
 				// Moves canzaman back by the leftover seconds so partial progress toward the next
 				// life is kept.
 				PlayerPrefs.SetString("canzaman",System.DateTime.Now.AddSeconds((int)-x).ToString());
