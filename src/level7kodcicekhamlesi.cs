@@ -53,11 +53,12 @@ void OnMouseUp()
 	
 	mxfark=mx2-mx1;
 	myfark=my2-my1;
+	if(mxfark==0&&myfark==0){return;}
 	
 	if(mxfark>0){mxmutlakfark=mxfark;}else{mxmutlakfark=-mxfark;}
 	if(myfark>0){mymutlakfark=myfark;}else{mymutlakfark=-myfark;}
 	
-	// The larger axis wins; an equal or zero drag counts as horizontal, so a tap gives 4.
+	// The larger axis wins; an equal drag counts as horizontal, and a tap reports no move.
 	if(mymutlakfark>mxmutlakfark){
 	// 1 up, 2 down, 3 right, 4 left, in screen pixels with y growing upward.
 	if(myfark>0){myonu=1;}
