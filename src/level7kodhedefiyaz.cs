@@ -59,9 +59,9 @@ public class level7kodhedefiyaz : MonoBehaviour
              artansure = kazanilancan % yenilemesuresi;
              kazanilancan -= artansure;
              kazanilancan /= yenilemesuresi;
-             // Only grants lives when more than one refill period has passed, unlike the >= 1 test
+             // Grants lives once at least one refill period has passed, matching the >= 1 test
              // in the retry script.
-             if (kazanilancan > 1)
+             if (kazanilancan >= 1)
              {
 
                  // Moves the refill start back by the leftover seconds so partial progress toward
