@@ -19,6 +19,7 @@ public class level9kodcicekhamlesi : MonoBehaviour
 
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
 
     private string hareketlicicek;
     
@@ -44,6 +45,7 @@ public class level9kodcicekhamlesi : MonoBehaviour
     
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani)
         {
             mx1 = Input.mousePosition.x;    
@@ -53,7 +55,7 @@ public class level9kodcicekhamlesi : MonoBehaviour
     
     void OnMouseUp()
     {
-        if(hamlezamani)
+        if(hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
