@@ -116,6 +116,9 @@ public class levelsec5bolum : MonoBehaviour {
 			oynananlevel=sonlevel;
 			seviyeMAX = sonlevel;
 		}
+		if (seviyeMAX > sonlevel) {
+			seviyeMAX = sonlevel;
+		}
 
 
 			// Without the finish flag the camera jumps straight to the played level; otherwise it
