@@ -178,8 +178,8 @@ public class levelxxxcansayisi : MonoBehaviour
 
 
 
-                // The interval has run out, so one life is added and the timer starts again from
-                // now.
+                // The interval has run out, so one life is added and the timer moves on by one
+                // interval.
                 if (fark < 0)
                 {
 
@@ -191,7 +191,7 @@ public class levelxxxcansayisi : MonoBehaviour
                     {
 
 
-                                PlayerPrefs.SetString("canzaman", DateTime.Now.ToString());
+                                PlayerPrefs.SetString("canzaman", DateTime.Parse(PlayerPrefs.GetString("canzaman")).AddSeconds(sure).ToString());
 
 
 
