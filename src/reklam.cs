@@ -32,6 +32,21 @@ public class reklam : MonoBehaviour
         ShowRewardedVideo();
     }
 
+    void OnDestroy()
+    {
+        if (this.rewardBasedEventHandlersSet)
+        {
+            this.mRewardedBasedVideo.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+            this.mRewardedBasedVideo.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+            this.mRewardedBasedVideo.OnAdOpening -= this.HandleRewardBasedVideoOpened;
+            this.mRewardedBasedVideo.OnAdStarted -= this.HandleRewardBasedVideoStarted;
+            this.mRewardedBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+            this.mRewardedBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+            this.mRewardedBasedVideo.OnAdLeavingApplication -= this.HandleRewardBasedVideoLeftApplication;
+            this.rewardBasedEventHandlersSet = false;
+        }
+    }
+
     private void RequestRewardBasedVideo()
     {
         string adUnitId = this.adUnitId_Android;
