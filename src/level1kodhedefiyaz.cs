@@ -45,7 +45,7 @@ public class level1kodhedefiyaz : MonoBehaviour
 			kalan = (fark % cansure);
 			fark = fark - kalan;
 			fark = fark / cansure;
-			if (fark > 1) {
+			if (fark >= 1) {
 				// Moving canzaman back by kalan keeps the unfinished period counting toward the
 				// next life.
 				PlayerPrefs.SetString ("canzaman", DateTime.Now.AddSeconds ((int)(-kalan)).ToString ());

@@ -59,9 +59,9 @@ public class level59kodhedefiyaz : MonoBehaviour {
 					double fark1=fark % bekleme;
 					fark-=fark1;
 						fark/=bekleme;
-						// Only two or more earned lives count here, unlike the ">= 1" test in
+						// One or more earned lives count here, as in the ">= 1" test in
 						// level59kodtektaroyna.
-						if(fark>1)
+						if(fark>=1)
 						{
 						
 						
