@@ -119,6 +119,7 @@ public class levelsec2bolum : MonoBehaviour {
 		// Clamp so "L"+oynananlevel names a marker that exists on this map.
 		if(oynananlevel>sonlevel){oynananlevel=sonlevel;
 			seviyeMAX=sonlevel;}
+		if(seviyeMAX>sonlevel){seviyeMAX=sonlevel;}
 		
 		
 		if(bolumtamamlandimi!=1)

@@ -148,6 +148,10 @@ public class levelsec3bolum : MonoBehaviour {
 			oynananlevel=sonlevel;
 			seviyeMAX=sonlevel;
 		}
+		if(seviyeMAX > sonlevel)
+		{
+			seviyeMAX=sonlevel;
+		}
 
 		float hangibitkiXkoor;
 		float kameraYkoor,kameraZkoor;

@@ -166,6 +166,10 @@ public class levelsec4bolum : MonoBehaviour {
             oynananlevel = sonlevel;
             seviyeMAX = sonlevel;
         }
+        if (seviyeMAX > sonlevel)
+        {
+            seviyeMAX = sonlevel;
+        }
 
 
 
