@@ -1610,8 +1610,8 @@ public class level11kodgame : MonoBehaviour {
 				break;
 			case 8:
 				bocekvar = false;
-				// This loop stops before hs, so cell 16 is not checked here.
-				for (int j = 1; j < hs; j++) {
+				// This loop runs up to hs, so cell 16 is checked too.
+				for (int j = 1; j <= hs; j++) {
 					if (hucrebocek [j] == 1) {
 						bocekvar = true;
 					}

@@ -2145,9 +2145,9 @@ public class level12kodgame : MonoBehaviour
                 break;
             case 8:
                 this.bocekvar = false;
-                // This loop runs up to hs - 1, so cell 16 is not counted when it decides whether
-                // bugs remain.
-                for (k = 1; k < this.hs; k++)
+                // This loop runs up to hs, so cell 16 is counted too when it decides whether bugs
+                // remain.
+                for (k = 1; k <= this.hs; k++)
                 {
                     if (this.hucrebocek[k] == 1)
                     {

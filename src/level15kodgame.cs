@@ -1959,9 +1959,9 @@ public class level15kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar=false;
-			// This loop stops before hs, so a bug on cell 25 is not counted when recomputing
+			// This loop runs up to hs, so a bug on cell 25 is counted too when recomputing
 			// bocekvar.
-			for(int i=1;i<hs;i++)
+			for(int i=1;i<=hs;i++)
 			{
 				if(hucrebocek[i]==1)
 				{

@@ -3012,8 +3012,8 @@ public class level17kodgame : MonoBehaviour
 				
 				bocekvar = false;
 				
-				// This loop stops before cell hs, unlike the same scan elsewhere.
-				for(int i=1;i<hs;i = i+1)
+				// This loop runs up to cell hs, like the same scan elsewhere.
+				for(int i=1;i<=hs;i = i+1)
 				{
 					if( hucrebocek[i]==1 )
 					{

@@ -1575,8 +1575,8 @@ public class level18kodgame : MonoBehaviour {
 
     case 8:
     bocekvar = false;
-    // This recount stops at hs - 1, unlike the other bug recounts, which go up to hs.
-    for (int i = 1; i < hs; i++) {
+    // This recount goes up to hs, like the other bug recounts.
+    for (int i = 1; i <= hs; i++) {
     if (hucrebocek [i] == 1) {
     bocekvar = true;
 

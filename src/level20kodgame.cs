@@ -1719,9 +1719,9 @@ public class level20kodgame : MonoBehaviour
                 break;
             case 8:
                 bocekvar = false;
-                // Scans cells 1 to hs − 1, so a bug on the last cell does not keep bocekvar true
-                // here. The other scans in this class include it.
-                for (int i = 1; i < hs; i++)
+                // Scans cells 1 to hs, so a bug on the last cell keeps bocekvar true here too, as
+                // in the other scans in this class.
+                for (int i = 1; i <= hs; i++)
                 {
                     if (hucrebocek[i] == 1)
                         bocekvar = true;

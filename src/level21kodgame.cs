@@ -2045,8 +2045,8 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 8:
 			this.bocekvar = false;
-			// This loop stops before cell hs, so cell 29 is not included in the bug check.
-			for (int num6 = 1; num6 < this.hs; num6++)
+			// This loop runs up to cell hs, so cell 29 is included in the bug check.
+			for (int num6 = 1; num6 <= this.hs; num6++)
 			{
 				if (this.hucrebocek[num6] == 1)
 				{

@@ -1613,8 +1613,8 @@ int bocekseviye=0;
 			break;
 			case 8://bocegin olup olmadigi kontrol
 			bocekvar = false;
-			// This scan stops before cell hs, unlike the other bug scans.
-			for (int i = 1; i < hs; i++) {
+			// This scan runs up to cell hs, like the other bug scans.
+			for (int i = 1; i <= hs; i++) {
 				if (hucrebocek [i] == 1) {
 					bocekvar = true;
 				}

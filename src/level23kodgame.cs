@@ -1127,9 +1127,9 @@ GameObject.Find("bocektop"+i.ToString()).transform.position=new Vector3(1000,100
 			break;
 			case 8:
 				bocekvar=false;
-				// This loop runs up to hs-1, so cell 31 is not counted here, unlike the other
+				// This loop runs up to hs, so cell 31 is counted here too, like the other
 				// recounts.
-				for(int i=1;i<hs;i++){
+				for(int i=1;i<=hs;i++){
 					if(hucrebocek[i]==1){
 						bocekvar=true;}
 				}drmbocek =20;

@@ -1754,7 +1754,7 @@ public class level24kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar = false;
-			for (int i=1;i<hs;i++) {
+			for (int i=1;i<=hs;i++) {
 				if (hucrebocek [i] == 1) {
 					bocekvar=true;
 				}	

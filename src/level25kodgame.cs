@@ -1856,8 +1856,8 @@ public class level25kodgame : MonoBehaviour {
                 break;
             case 8:
                 bocekvar = false;
-                // This recount stops before cell hs.
-                for (int x = 1; x < hs; x++)
+                // This recount runs up to cell hs.
+                for (int x = 1; x <= hs; x++)
                 {
                     if (hucrebocek[x] == 1)
                         bocekvar = true;

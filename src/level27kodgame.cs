@@ -1866,7 +1866,7 @@ public class level27kodgame : MonoBehaviour {
 			break;
 			case 8:
 			bocekvar=false;
-			for(int i1=1;i1<hs;i1++)
+			for(int i1=1;i1<=hs;i1++)
 			{
 				if(hucrebocek[i1]==1)
 				{

@@ -2023,9 +2023,8 @@ public class level32kodgame : MonoBehaviour
                 break;
             case 8:
                 bocekvar = false;
-                // The bound is x < hs, so cell 32 is not scanned here, unlike the other bug
-                // recounts, which use <= hs.
-                for (int x = 1; x < hs; x++)
+                // The bound is x <= hs, so cell 32 is scanned too, like the other bug recounts.
+                for (int x = 1; x <= hs; x++)
                 {
                     if (hucrebocek[x] == 1)
                     {

@@ -1651,7 +1651,7 @@ public class level34kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar=false;
-			for (int h=1;h<hs;h++) {
+			for (int h=1;h<=hs;h++) {
 				if (hucrebocek[h]==1 ) {
 					bocekvar=true;
 				}

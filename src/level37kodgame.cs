@@ -2012,9 +2012,8 @@ public class level37kodgame : MonoBehaviour {
                 break;
             case 8:
                 bocekvar = false;
-                // This loop stops before cell hs, unlike the other bug recounts, which go up to
-                // hs.
-                for (int a = 1; a < hs; a++)
+                // This loop runs up to cell hs, like the other bug recounts.
+                for (int a = 1; a <= hs; a++)
                 {
                     if (hucrebocek[a] == 1)
                     {

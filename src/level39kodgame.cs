@@ -1666,8 +1666,8 @@ public class level39kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar=false;
-			// This loop stops below hs and does not look at cell 42.
-			for(int o=1;o<hs;o+=1){
+			// This loop runs up to hs and also looks at cell 42.
+			for(int o=1;o<=hs;o+=1){
 				if(hucrebocek[o]==1){
 					bocekvar=true;
 				}

@@ -2026,8 +2026,8 @@ public class level40kodgame : MonoBehaviour
                 break;
             case 8:
                 bocekvar = false;
-                // The loop stops before cell hs, so a bug on the last cell is not counted here.
-                for (int i = 1; i < hs; i++)
+                // The loop runs up to cell hs, so a bug on the last cell is counted here too.
+                for (int i = 1; i <= hs; i++)
                 {
                     if (hucrebocek[i] == 1)
                     {

@@ -1970,7 +1970,7 @@ public class level41kodgame : MonoBehaviour
                 break;
             case 8:
                 bocekvar = false;
-                for (int i = 1; i < hs; i++)
+                for (int i = 1; i <= hs; i++)
                 {
                     if (hucrebocek[i] == 1)
                     {

@@ -2000,8 +2000,8 @@ public class level43kodgame : MonoBehaviour
 
             case 8:
                 bocekvar = false;
-                // Scans cells 1 to 31.
-                for (int ii = 1; ii < hs; ii++)
+                // Scans cells 1 to 32.
+                for (int ii = 1; ii <= hs; ii++)
                 {
                     if (hucrebocek[ii] == 1) bocekvar = true;
                 }

@@ -960,9 +960,9 @@ public class level48kodgame : MonoBehaviour {
 		break;
 	case 8:
 	      bocekvar = false;
-		   // This loop stops before hs, so cell 40 is not counted when bocekvar is worked out
+		   // This loop runs up to hs, so cell 40 is counted too when bocekvar is worked out
 		   // here.
-		   for (int t = 1; t < hs;t++){if (hucrebocek[t] == 1){bocekvar = true;}}
+		   for (int t = 1; t <= hs;t++){if (hucrebocek[t] == 1){bocekvar = true;}}
 		   drmbocek = 20;
 		break;
 	case 20: drmbocek = 100;

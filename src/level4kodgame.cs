@@ -1684,8 +1684,8 @@ public class level4kodgame : MonoBehaviour {
 			case 8:
 
 				bocekvar = false;
-				// This loop stops before cell hs, while the other bug recounts include it.
-				for (int s1=1;s1<hs;s1++){
+				// This loop runs up to cell hs, like the other bug recounts.
+				for (int s1=1;s1<=hs;s1++){
 					if(hucrebocek[s1] == 1 ){
 						bocekvar=true;
 					}

@@ -1673,7 +1673,7 @@ drmbocek=8;
 break;
 case 8:
 bocekvar=false;
-for(int il=1;il<hs;il++) {
+for(int il=1;il<=hs;il++) {
 if(hucrebocek[il]==1) {bocekvar=true;}	
 }
 drmbocek=20;

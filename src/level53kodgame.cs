@@ -2090,8 +2090,8 @@ public class level53kodgame : MonoBehaviour
 			break;
 		case 8:
 			bocekvar = false;
-			// The bound is < hs, so cell 42 is not scanned here, unlike the other recounts.
-			for (int num17 = 1; num17 < hs; num17++)
+			// The bound is <= hs, so cell 42 is scanned here too, like the other recounts.
+			for (int num17 = 1; num17 <= hs; num17++)
 			{
 				if (hucrebocek[num17] == 1)
 				{

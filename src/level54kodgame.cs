@@ -1641,8 +1641,8 @@ public class level54kodgame : MonoBehaviour {
 				drmbocek=8;
 				break;
 			case 8:bocekvar=false;
-				// Scans cells 1..hs-1 to decide whether any pest remains.
-				for(int i=1;i<hs;i++){
+				// Scans cells 1..hs to decide whether any pest remains.
+				for(int i=1;i<=hs;i++){
 					if(hucrebocek[i]==1){
 						bocekvar=true;
 						

@@ -2170,9 +2170,8 @@ public class level55kodgame : MonoBehaviour
 			break;
 		case 8:
 			this.bocekvar = false;
-			// Scans cells 1..39 only, so a bug left on cell 40 alone does not keep bocekvar set
-			// here.
-			for (int num5 = 1; num5 < this.hs; num5++)
+			// Scans cells 1..40, so a bug left on cell 40 alone keeps bocekvar set here too.
+			for (int num5 = 1; num5 <= this.hs; num5++)
 			{
 				if (this.hucrebocek[num5] == 1)
 				{

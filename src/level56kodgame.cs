@@ -2261,9 +2261,9 @@ public class level56kodgame : MonoBehaviour
 			
 			case 8:
 				bocekvar=false;
-				// This loop stops before cell hs, so a bug on cell 40 is not seen here. The
-				// recount in kalanboceksayisiniyazdir and state 400 covers 1..hs.
-				for(int k = 1;k <hs;k++)
+				// This loop covers 1..hs, so a bug on cell 40 is seen here too, as in the
+				// recount in kalanboceksayisiniyazdir and state 400.
+				for(int k = 1;k <=hs;k++)
 				{
 					if(hucrebocek[k] == 1)
 					{

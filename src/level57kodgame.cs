@@ -1723,8 +1723,8 @@ public class level57kodgame : MonoBehaviour {
 				break;
 			case 8:
 				bocekvar = false;
-				// Scans cells 1 to 41. hs itself is not included in this scan.
-				for (int i = 1; i < hs; i++) {
+				// Scans cells 1 to 42. hs itself is included in this scan.
+				for (int i = 1; i <= hs; i++) {
 					if (hucrebocek [i] == 1) {
 						bocekvar = true;
 					}

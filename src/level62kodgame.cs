@@ -1677,8 +1677,8 @@ public class level62kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar=false;
-			// This loop uses i<hs, so cell 40 is not included in the bug check.
-			for(int i=1;i<hs;i++){
+			// This loop uses i<=hs, so cell 40 is included in the bug check.
+			for(int i=1;i<=hs;i++){
 				if(hucrebocek[i]==1){
 					bocekvar=true;;
 				}

@@ -1651,7 +1651,7 @@ public class level64kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar=false;
-			for(int i=1;i<hs;i++){
+			for(int i=1;i<=hs;i++){
 				if(hucrebocek[i]==1){
 					bocekvar=true;
 				}

@@ -2128,8 +2128,8 @@ public class level68kodgame : MonoBehaviour {
 			break;
 		case 8:
 			bocekvar = false;
-			// This loop stops at hs - 1, so cell 32 is not looked at here.
-			for (int e = 1; e < hs; e++) {
+			// This loop runs up to hs, so cell 32 is looked at here too.
+			for (int e = 1; e <= hs; e++) {
 				if (hucrebocek [e] == 1)
 					bocekvar = true;
 			}

@@ -2020,8 +2020,8 @@ public class level70kodgame : MonoBehaviour
 			break;
 		case 8:
 			bocekvar = false;
-			// This loop stops at hs − 1, so cell 40 is not checked.
-			for (int i = 1; i < hs; i++)
+			// This loop runs up to hs, so cell 40 is checked too.
+			for (int i = 1; i <= hs; i++)
 			{
 				if (hucrebocek[i] == 1)
 				{

@@ -1888,8 +1888,8 @@ public class level72kodgame : MonoBehaviour {
 		  break;
 		  case 8:
 		    bocekvar=false;
-		   // This scan uses x<hs, so cell 48 is not checked here. The other scans use x<=hs.
-		   for(int x=1; x<hs; x++)
+		   // This scan uses x<=hs, like the other scans, so cell 48 is checked here too.
+		   for(int x=1; x<=hs; x++)
 		   {
 		    if(hucrebocek[x]==1)
 		    {

@@ -1889,9 +1889,9 @@ public class level73kodgame : MonoBehaviour
                 break;
             case 8:
                 bocekvar = false;
-                // The loop stops before hs, so cell 40 is not checked here, unlike the other bug
+                // The loop runs up to hs, so cell 40 is checked here too, like the other bug
                 // recounts.
-                for (int z = 1; z < hs; z++)
+                for (int z = 1; z <= hs; z++)
                 {
                     if (hucrebocek[z] == 1)
                         bocekvar = true;

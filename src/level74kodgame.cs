@@ -1884,8 +1884,8 @@ public class level74kodgame : MonoBehaviour
         break;
       case 8:
         this.bocekvar = false;
-        // This recount loop stops before cell hs.
-        for (int index2 = 1; index2 < this.hs; ++index2)
+        // This recount loop runs up to cell hs.
+        for (int index2 = 1; index2 <= this.hs; ++index2)
         {
           if (this.hucrebocek[index2] == 1)
             this.bocekvar = true;

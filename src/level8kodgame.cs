@@ -1635,8 +1635,8 @@ public class level8kodgame : MonoBehaviour {
 		break;
 		case 8:
 			bocekvar = false;
-			// This scan stops before cell hs.
-			for(int i = 1 ; i < hs ; i ++){
+			// This scan runs up to cell hs.
+			for(int i = 1 ; i <= hs ; i ++){
 				if(hucrebocek[i] == 1){
 					bocekvar = true;
 				}
