@@ -51,6 +51,10 @@ public class briledorcicekhamlesi : MonoBehaviour {
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -68,7 +72,7 @@ public class briledorcicekhamlesi : MonoBehaviour {
                 mymutlakfark = -(myfark);
             }
             // The larger axis wins; a tie counts as horizontal. myonu: 1 up, 2 down, 3 right, 4
-            // left, with a zero move read as left.
+            // left; a zero move sends nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)
@@ -92,7 +96,7 @@ public class briledorcicekhamlesi : MonoBehaviour {
                 }
             }
 
-            // Sent on every release during the move phase, even a tap with no movement.
+            // Sent on every release during the move phase, but not for a tap with no movement.
             GameObject.Find("script").GetComponent<briledorgame>().hareketlicicek = hareketlicicek;
             GameObject.Find("script").GetComponent<briledorgame>().myonu = myonu;
         }

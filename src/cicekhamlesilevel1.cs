@@ -15,6 +15,7 @@ public class cicekhamlesilevel1 : MonoBehaviour
 	private float mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 
 	private string hareketlicicek;
 
@@ -34,6 +35,7 @@ public class cicekhamlesilevel1 : MonoBehaviour
 		transform.localScale = new Vector3(1f,1f,1f);
 	}
 	void OnMouseDown(){
+		basildi = hamlezamani;
 		if(hamlezamani==true){
 		mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -41,11 +43,12 @@ public class cicekhamlesilevel1 : MonoBehaviour
 	}
 
 	void OnMouseUp(){
-		if(hamlezamani==true){
+		if(hamlezamani==true && basildi){
 			mx2 = Input.mousePosition.x;
 		my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if(mxfark==0&&myfark==0){return;}
 		if (mxfark > 0) {
 			mxmutlakfark = mxfark;
 		} else {
@@ -57,7 +60,7 @@ public class cicekhamlesilevel1 : MonoBehaviour
 				mymutlakfark = -myfark;
 			}
 			// The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left. Ties count as
-			// horizontal, so a zero-length drag gives 4.
+			// horizontal, and a zero-length drag sends nothing.
 			if(mymutlakfark>mxmutlakfark){
 				if(myfark>0){myonu = 1;}else{myonu = 2;}
 			}else{

@@ -7,6 +7,7 @@ public class level10kodcicekhamlesi : MonoBehaviour {
 	float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 	void Update () {
@@ -24,17 +25,21 @@ public class level10kodcicekhamlesi : MonoBehaviour {
 		transform.localScale = new Vector3 (1.8f,1.8f, 1f);
 	}
 	void OnMouseDown() {
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
 		}
 	}
 	void OnMouseUp() {
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			if (mxfark > 0) {
 				mxmutlakfark = mxfark;
 			} else {
@@ -46,7 +51,7 @@ public class level10kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark = -myfark;
 			}
 			// The larger axis wins: 1 means up, 2 down, 3 right and 4 left. A tie counts as
-			// horizontal, so a tap with no movement gives 4.
+			// horizontal, and a tap with no movement sends nothing.
 			if (mymutlakfark > mxmutlakfark) {
 				if (myfark > 0) {
 					myonu = 1;

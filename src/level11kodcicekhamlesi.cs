@@ -13,6 +13,7 @@ public class level11kodcicekhamlesi : MonoBehaviour {
 	float mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	
 	public level11kodcicekhamlesi () {
@@ -36,6 +37,7 @@ public class level11kodcicekhamlesi : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if(hamlezamani){
 		mx1=Input.mousePosition.x;
 		my1=Input.mousePosition.y;
@@ -43,15 +45,16 @@ public class level11kodcicekhamlesi : MonoBehaviour {
 		
 	}
 	void OnMouseUp(){
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0&&myfark==0){return;}
 			if(mxfark>0){mxmutlakfark=mxfark;}else{mxmutlakfark=-mxfark;}
 			if(myfark>0){mymutlakfark=myfark;}else{mymutlakfark=-myfark;}
 			// The larger axis wins and ties go horizontal. 1 is up, 2 down, 3 right and 4 left; no
-			// movement at all gives 4.
+			// movement at all sends nothing.
 			if(mymutlakfark>mxmutlakfark){
 				
 				if(myfark>0){myonu=1;}else{myonu=2;}

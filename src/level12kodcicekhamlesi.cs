@@ -8,6 +8,7 @@ public class level12kodcicekhamlesi : MonoBehaviour {
 	float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	void Update () {
 		// Copied every frame so presses outside the move phase are ignored.
@@ -23,6 +24,7 @@ public class level12kodcicekhamlesi : MonoBehaviour {
 		transform.localScale=new Vector3(1.8f, 1.8f ,1f);
 	}
 	void  OnMouseDown(){
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -30,11 +32,14 @@ public class level12kodcicekhamlesi : MonoBehaviour {
 		}
 	}
 	void  OnMouseUp(){
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			if (mxfark > 0) {
 				mxmutlakfark = mxfark;
 			} else {
@@ -45,7 +50,7 @@ public class level12kodcicekhamlesi : MonoBehaviour {
 			} else {
 				mymutlakfark = -myfark;
 			}
-			// Ties go to the horizontal branch; a zero-length tap counts as direction 4.
+			// Ties go to the horizontal branch; a zero-length tap sends no move.
 			// Directions are 1 up, 2 down, 3 right, 4 left in screen space.
 			if (mymutlakfark > mxmutlakfark) {
 				if (myfark > 0) {

@@ -4,6 +4,7 @@ public class level14kodcicekhamlesi : MonoBehaviour {
 	float mx1, mx2, my1, my2, mxfark,myfark,mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 	// Update is called once per frame
@@ -21,7 +22,8 @@ public class level14kodcicekhamlesi : MonoBehaviour {
 		gameObject.transform.localScale=new Vector3(1.8f,1.8f,1f);
 	}
 	void OnMouseDown()
-	{if (hamlezamani){
+	{basildi=hamlezamani;
+	if (hamlezamani){
 		mx1 = Input.mousePosition.x;
 		my1 = Input.mousePosition.y;
 		}
@@ -29,15 +31,16 @@ public class level14kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		if (hamlezamani){
+		if (hamlezamani && basildi){
 		mx2 = Input.mousePosition.x;
 		my2 = Input.mousePosition.y;
 		mxfark=mx2-mx1;
 		myfark=my2-my1;
+		if(mxfark==0&&myfark==0){return;}
 		if(mxfark>0){mxmutlakfark=mxfark;}else{mxmutlakfark=-mxfark;}
 		if(myfark>0){mymutlakfark=myfark;}else{mymutlakfark=-myfark;}
 		// The dominant axis decides the move: 1 up, 2 down, 3 right, 4 left. Equal movement counts
-		// as horizontal, and no movement gives 4.
+		// as horizontal, and no movement sends nothing.
 		if(mymutlakfark>mxmutlakfark){
 			if(myfark>0){myonu=1;}else{myonu=2;}
 		}else{

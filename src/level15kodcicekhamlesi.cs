@@ -9,6 +9,7 @@ public class level15kodcicekhamlesi : MonoBehaviour
     private float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
     private int myonu;
     bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
 
 
@@ -31,6 +32,7 @@ public class level15kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = Input.mousePosition.x;
@@ -40,12 +42,16 @@ public class level15kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -77,7 +83,7 @@ public class level15kodcicekhamlesi : MonoBehaviour
             }
             else
             {
-                // A release with no movement has mxfark 0 and is reported as 4.
+                // A release with no movement has already returned, so it is never reported as 4.
                 if (mxfark > 0)
                 {
                     myonu = 3;

@@ -15,6 +15,7 @@ public class level16kodcicekhamlesi : MonoBehaviour
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     // Update is called once per frame
@@ -40,6 +41,7 @@ public class level16kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -50,13 +52,15 @@ public class level16kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     { 
-        // If hamlezamani was false at press time, mx1 and my1 keep older values.
-        if (hamlezamani)
+        // If hamlezamani was false at press time, basildi is false and nothing is sent.
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+                return;
 
             if (mxfark > 0)
                 mxmutlakfark = mxfark;
@@ -68,8 +72,8 @@ public class level16kodcicekhamlesi : MonoBehaviour
                 mymutlakfark = -myfark;
 
             // The larger axis wins, and ties count as horizontal: 1 is up, 2 is down, 3 is right,
-            // 4 is left. For example, a drag of (30, -50) gives 2, and a click with no drag gives
-            // 4.
+            // 4 is left. For example, a drag of (30, -50) gives 2, and a click with no drag sends
+            // nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

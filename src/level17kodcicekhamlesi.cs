@@ -19,6 +19,7 @@ public class level17kodcicekhamlesi : MonoBehaviour {
 	int myonu;
 	
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -43,6 +44,7 @@ public class level17kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if(hamlezamani)
 		{
 			mx1 = Input.mousePosition.x;
@@ -52,7 +54,7 @@ public class level17kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
@@ -62,6 +64,10 @@ public class level17kodcicekhamlesi : MonoBehaviour {
 			
 			mxfark = mx2-mx1;
 			myfark = my2-my1;
+			if(mxfark == 0 && myfark == 0)
+			{
+				return;
+			}
 			
 			if(mxfark >0)
 			{
@@ -80,8 +86,8 @@ public class level17kodcicekhamlesi : MonoBehaviour {
 			{
 				mymutlakfark = -myfark;
 			}
-			// Vertical wins only when strictly larger, so ties and zero-length swipes count as
-			// horizontal. A zero swipe gives 4. The codes are 1 up, 2 down, 3 right, 4 left.
+			// Vertical wins only when strictly larger, so ties count as horizontal. A zero swipe
+			// sends nothing. The codes are 1 up, 2 down, 3 right, 4 left.
 			if(mymutlakfark > mxmutlakfark)
 			{
 				if(myfark > 0)//yukari

@@ -4,6 +4,7 @@ public class level18kodcicekhamlesi : MonoBehaviour {
 	private float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	string hareketlicicek;
 	void Update()
 	{
@@ -24,6 +25,7 @@ public class level18kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		basildi=hamlezamani;
 		if(hamlezamani)
 		{
 			mx1=Input.mousePosition.x;
@@ -32,13 +34,17 @@ public class level18kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0)
+			{
+				return;
+			}
 			
 			if(mxfark>0)
 			{
@@ -59,8 +65,8 @@ public class level18kodcicekhamlesi : MonoBehaviour {
 			
 		
 			
-			// The larger axis decides the direction. On a tie, including no movement, the
-			// horizontal branch is used, and zero counts as left (4).
+			// The larger axis decides the direction. On a tie the horizontal branch is used, and
+			// no movement sends nothing.
 			if(mymutlakfark>mxmutlakfark)
 			{
 				if(myfark>0)

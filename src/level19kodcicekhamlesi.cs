@@ -12,6 +12,7 @@ public class level19kodcicekhamlesi : MonoBehaviour
     int myonu;
 
     bool hamlezamani;
+    bool basildi;
 
     string hareketlicicek;
 
@@ -40,6 +41,7 @@ public class level19kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = Input.mousePosition.x;
@@ -48,7 +50,7 @@ public class level19kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;

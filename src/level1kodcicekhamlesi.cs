@@ -7,6 +7,7 @@ public class level1kodcicekhamlesi : MonoBehaviour {
     float mx1, mx2, my1, my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     private void Update()
@@ -29,6 +30,7 @@ public class level1kodcicekhamlesi : MonoBehaviour {
 
     private void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = Input.mousePosition.x;
@@ -37,7 +39,7 @@ public class level1kodcicekhamlesi : MonoBehaviour {
     }
     private void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;

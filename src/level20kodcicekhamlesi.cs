@@ -12,6 +12,7 @@ public class level20kodcicekhamlesi : MonoBehaviour {
 	/// Swipes are ignored unless the game script allows a move; the flag is copied every frame.
 	/// </summary>
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 	// Update is called once per frame
@@ -35,6 +36,7 @@ public class level20kodcicekhamlesi : MonoBehaviour {
 
 	void OnMouseDown()
 	{
+		basildi=hamlezamani;
 		
 		if(hamlezamani)
 		{
@@ -45,12 +47,16 @@ public class level20kodcicekhamlesi : MonoBehaviour {
 	void  OnMouseUp()
 	{
 		
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 		mx2 = Input.mousePosition.x;
 		my2=Input.mousePosition.y;
 		mxfark=mx2-mx1;
 		myfark=my2-my1;
+		if(mxfark==0 && myfark==0)
+		{
+			return;
+		}
 		if(mxfark>0)
 		{
 			mxmutlakfark=mxfark;
@@ -67,8 +73,8 @@ public class level20kodcicekhamlesi : MonoBehaviour {
 		{
 			mymutlakfark=-myfark;
 		}
-		// The larger axis decides direction; an exact diagonal or zero-length swipe counts as
-		// horizontal, and zero as left.
+		// The larger axis decides direction; an exact diagonal counts as horizontal, and a
+		// zero-length swipe sends nothing.
 		if(mymutlakfark>mxmutlakfark)
 		{
 			if(myfark>0)

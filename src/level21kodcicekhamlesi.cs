@@ -28,6 +28,7 @@ public class level21kodcicekhamlesi : MonoBehaviour {
 
 	private bool hamlezamani;
 	
+	private bool basildi;
 	
 	
 	
@@ -59,7 +60,8 @@ public class level21kodcicekhamlesi : MonoBehaviour {
 	void  OnMouseDown  (){
 
 		// The press and the release are both checked against the same flag. If it changes between
-		// them, mx1 and my1 keep their old values.
+		// them, the release is ignored.
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			
@@ -74,7 +76,7 @@ public class level21kodcicekhamlesi : MonoBehaviour {
 	void  OnMouseUp  (){
 
 
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			
 			
@@ -85,6 +87,9 @@ public class level21kodcicekhamlesi : MonoBehaviour {
 			mxfark =mx2-mx1;
 			
 			myfark =my2-my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			
 			
 			
@@ -117,7 +122,7 @@ public class level21kodcicekhamlesi : MonoBehaviour {
 			
 			
 			// The dominant axis decides the direction: 1 up, 2 down, 3 right, 4 left. A tie counts
-			// as horizontal, and no movement gives 4.
+			// as horizontal, and no movement sends no move.
 			if(mymutlakfark>mxmutlakfark){
 				
 				if(myfark>0){

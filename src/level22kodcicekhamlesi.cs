@@ -9,6 +9,7 @@ public class level22kodcicekhamlesi : MonoBehaviour {
 	float mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -30,6 +31,7 @@ public class level22kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		basildi=hamlezamani;
 		if(hamlezamani)
 		{
 	
@@ -39,7 +41,7 @@ public class level22kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 		mx2=(Input.mousePosition.x);
 		my2=(Input.mousePosition.y);

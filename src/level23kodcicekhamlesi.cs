@@ -8,6 +8,7 @@ public class level23kodcicekhamlesi : MonoBehaviour {
 	float mxmutlakfark;float mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -31,6 +32,7 @@ public class level23kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -39,11 +41,15 @@ public class level23kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0)
+			{
+				return;
+			}
 			
 			if (mxfark > 0)
 			{
@@ -64,7 +70,7 @@ public class level23kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark = -myfark;
 			}
 			// Direction codes: 1 up, 2 down, 3 right, 4 left. A tie between the axes counts as
-			// horizontal, and a swipe with no movement gives 4.
+			// horizontal, and a swipe with no movement sends no move.
 			if (mymutlakfark > mxmutlakfark)
 			{
 				

@@ -18,6 +18,7 @@ public class level24kodcicekhamlesi : MonoBehaviour {
 
 
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	// Update is called once per frame
 	void Update () {
@@ -48,7 +49,8 @@ public class level24kodcicekhamlesi : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// The start point is only recorded when moves are allowed, so a press made earlier leaves
-		// an old mx1/my1.
+		// an old mx1/my1, and its release is ignored.
+		basildi=hamlezamani;
 		if (hamlezamani) {
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
@@ -61,11 +63,14 @@ public class level24kodcicekhamlesi : MonoBehaviour {
 	{
 
 
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark = mx2 - mx1; 
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			//mutlak değerini alalım
 			if (mxfark > 0) {
 				mxmutlakfark=mxfark;
@@ -78,8 +83,8 @@ public class level24kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark=-myfark;
 			}
 
-			 // The larger axis wins. Ties, including a zero-length tap, count as horizontal, and a
-			 // zero-length tap gives 4 (left).
+			 // The larger axis wins. Ties count as horizontal, and a zero-length tap has already
+			 // returned without a move.
 			 if(mymutlakfark>mxmutlakfark){
 				if (myfark > 0) {
 					myonu = 1;

@@ -9,6 +9,7 @@ public class level25kodcicekhamlesi : MonoBehaviour {
 	float mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -32,6 +33,7 @@ public class level25kodcicekhamlesi : MonoBehaviour {
 	void OnMouseDown(){
 
 
+		basildi=hamlezamani;
 			if(hamlezamani){
 		mx1=Input.mousePosition.x;
 		my1=Input.mousePosition.y;
@@ -39,7 +41,7 @@ public class level25kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp(){
 		
-			if(hamlezamani){
+			if(hamlezamani && basildi){
 		mx2=Input.mousePosition.x;
 		my2=Input.mousePosition.y;
 		mxfark = mx2 - mx1;

@@ -77,6 +77,10 @@ public class level26kodcicekhamlesi : MonoBehaviour {
 			mxfark=mx2-mx1;
 			
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0)
+			{
+				return;
+			}
 			
 			if(mxfark>0)
 			{
@@ -105,8 +109,8 @@ public class level26kodcicekhamlesi : MonoBehaviour {
 				
 			}
 
-			// The longer axis decides the direction: 1 up, 2 down, 3 right, 4 left. A tie,
-			// including a plain click, counts as horizontal and gives 4.
+			// The longer axis decides the direction: 1 up, 2 down, 3 right, 4 left. A tie
+			// counts as horizontal, and a plain click sends no move.
 			if(mymutlakfark>mxmutlakfark)
 			{
 				

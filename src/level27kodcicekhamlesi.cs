@@ -9,6 +9,7 @@ public class level27kodcicekhamlesi : MonoBehaviour {
 	private float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	void Update () {
 		hamlezamani =    GameObject.Find ("script").GetComponent<level27kodgame> ().hamlezamani;
@@ -24,6 +25,7 @@ public class level27kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown(){
 		// Presses are ignored outside move time, so no swipe starts then.
+		basildi=hamlezamani;
 		if (hamlezamani) {
 			
 			mx1=Input.mousePosition.x;
@@ -31,13 +33,15 @@ public class level27kodcicekhamlesi : MonoBehaviour {
 		}
 	}
 	void OnMouseUp(){
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0)
+				return;
 			
 			if(mxfark>0)
 				mxmutlakfark=mxfark;
@@ -49,8 +53,8 @@ public class level27kodcicekhamlesi : MonoBehaviour {
 			else
 				mymutlakfark=-myfark;
 			
-			// The larger axis wins. On an exact tie, or with no movement, the swipe counts as
-			// horizontal, and zero movement gives 4.
+			// The larger axis wins. On an exact tie the swipe counts as horizontal; zero movement
+			// sends no move.
 			if(mymutlakfark>mxmutlakfark){
 				
 				

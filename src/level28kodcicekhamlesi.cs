@@ -12,6 +12,7 @@ public class level28kodcicekhamlesi : MonoBehaviour
     int myonu;
 
     bool hamlezamani;
+    bool basildi;
 
     string hareketlicicek;
 
@@ -36,6 +37,7 @@ public class level28kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -47,12 +49,16 @@ public class level28kodcicekhamlesi : MonoBehaviour
     void OnMouseUp()
     {
 
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
 
             if (mxfark > 0)
             {
@@ -73,8 +79,8 @@ public class level28kodcicekhamlesi : MonoBehaviour
             }
 
             // The larger axis decides the direction, and ties go horizontal. Codes are 1 up, 2
-            // down, 3 right and 4 left, since screen y grows upward. A tap with no movement yields
-            // 4.
+            // down, 3 right and 4 left, since screen y grows upward. A tap with no movement sends
+            // nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

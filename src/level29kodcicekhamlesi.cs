@@ -7,6 +7,7 @@ public class level29kodcicekhamlesi : MonoBehaviour {
 	/// </summary>
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 
@@ -31,7 +32,8 @@ public class level29kodcicekhamlesi : MonoBehaviour {
 	private void OnMouseDown() 
 	{
 		// The start is only recorded during move time. Otherwise the previous swipe start is
-		// reused.
+		// kept, but the release is ignored.
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
@@ -40,11 +42,14 @@ public class level29kodcicekhamlesi : MonoBehaviour {
 	}
 	private void OnMouseUp()
 	{
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			if(mxfark>0){
 				mxmutlakfark=mxfark;
 			}else{
@@ -56,8 +61,8 @@ public class level29kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark=-myfark;
 			}
 			
-			// The larger axis wins. A tie counts as horizontal, and a zero-length tap reads as
-			// left.
+			// The larger axis wins. A tie counts as horizontal, and a zero-length tap sends no
+			// move.
 			if(mymutlakfark>mxmutlakfark){
 				//dikey
 				if(myfark>0){

@@ -13,6 +13,7 @@ public class level2kodcicekhamlesi : MonoBehaviour {
 	float mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 
@@ -34,6 +35,7 @@ public class level2kodcicekhamlesi : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
+		basildi=hamlezamani;
 // Start and end points are only recorded while the game allows a move.
 if(hamlezamani){		//mouse basınca nereye tıkladığını hesaplama
 		mx1=Input.mousePosition.x;
@@ -42,15 +44,16 @@ if(hamlezamani){		//mouse basınca nereye tıkladığını hesaplama
 
 	}
 	void OnMouseUp(){
-		if(hamlezamani){//mouse basmayı bıraktığında nereye tıkladığını hesaplama
+		if(hamlezamani && basildi){//mouse basmayı bıraktığında nereye tıkladığını hesaplama
 		mx2=Input.mousePosition.x;
 		my2=Input.mousePosition.y;
 		mxfark=mx2-mx1;
 		myfark=my2-my1;
+		if(mxfark==0&&myfark==0){return;}
 		if(mxfark>0){mxmutlakfark=mxfark;}else{mxmutlakfark=-mxfark;}
 		if(myfark>0){mymutlakfark=myfark;}else{mymutlakfark=-myfark;}
-		// The larger of the two absolute deltas picks the axis; a tie, including no movement,
-		// counts as horizontal, and zero movement gives 4 (left).
+		// The larger of the two absolute deltas picks the axis; a tie counts as horizontal,
+		// and zero movement sends nothing.
 		if(mymutlakfark>mxmutlakfark){//hangi taraf baskın
 			if(myfark>0){myonu=1;}else{myonu=2;}//1 ise yukarı 2 ise aşağı
 		}else{if(mxfark>0){myonu=3;}else{myonu=4;}//3 ise sağa 4 ise sola
@@ -60,8 +63,8 @@ if(hamlezamani){		//mouse basınca nereye tıkladığını hesaplama
 
 
 
-// Direction and flower are written even when no move is allowed, so the last values are sent
-// again.
+// Direction and flower are written only when the press and the release both came in move
+// time.
 GameObject.Find ("script").GetComponent<level2kodgame> ().hareketlicicek=hareketlicicek;
 	GameObject.Find ("script").GetComponent<level2kodgame> ().myonu=myonu;
 

@@ -16,6 +16,7 @@ public class level30kodcicekhamlesi : MonoBehaviour
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     private void Update()
@@ -36,6 +37,7 @@ public class level30kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -45,12 +47,16 @@ public class level30kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if(hamlezamani)
+        if(hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -86,7 +92,7 @@ public class level30kodcicekhamlesi : MonoBehaviour
             {
                 if (mxfark > 0)
                 {
-                    // A zero swipe falls through to 4 as left.
+                    // A zero swipe never gets here; it returned above.
                     myonu = 3;
                 }
                 else

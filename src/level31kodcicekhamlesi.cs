@@ -16,6 +16,7 @@ public class level31kodcicekhamlesi : MonoBehaviour {
 	private int myonu;
 	
 	private bool hamlezamani;
+	private bool basildi;
 	
 	string hareketlicicek;
 
@@ -40,6 +41,7 @@ public class level31kodcicekhamlesi : MonoBehaviour {
 	
 	
 	void OnMouseDown() {
+		basildi = hamlezamani;
 		if(hamlezamani){
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;	
@@ -48,7 +50,7 @@ public class level31kodcicekhamlesi : MonoBehaviour {
 	
 	// Called when the mouse is released over a collider
 	void OnMouseUp() {
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
@@ -56,6 +58,9 @@ public class level31kodcicekhamlesi : MonoBehaviour {
 			
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			
 			if(mxfark>0){
 				mxmutlakfark = mxfark;
@@ -71,8 +76,8 @@ public class level31kodcicekhamlesi : MonoBehaviour {
 			}
 			
 			
-			// The larger axis decides the direction. Ties, including a drag of zero, count as
-			// horizontal, so a zero drag gives 4. Screen y grows upward: 1 is up, 2 down, 3 right,
+			// The larger axis decides the direction. Ties count as horizontal, and a drag of zero
+			// sends no move. Screen y grows upward: 1 is up, 2 down, 3 right,
 			// 4 left.
 			if(mymutlakfark>mxmutlakfark){
 				if(myfark>0){

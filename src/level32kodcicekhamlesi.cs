@@ -7,6 +7,7 @@ public class level32kodcicekhamlesi : MonoBehaviour
     float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
     void Update()
     {
@@ -27,7 +28,8 @@ public class level32kodcicekhamlesi : MonoBehaviour
     void OnMouseDown()
     {
         // The start point is only recorded while moves are allowed. Otherwise mx1 and my1 keep
-        // their previous values.
+        // their previous values, and the release is ignored.
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             
@@ -37,13 +39,17 @@ public class level32kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
 
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -60,7 +66,7 @@ public class level32kodcicekhamlesi : MonoBehaviour
             {
                 mymutlakfark = -myfark;
             }
-            // The larger axis wins, and a tie counts as horizontal. A zero-length swipe gives 4.
+            // The larger axis wins, and a tie counts as horizontal. A zero swipe sends nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -13,6 +13,7 @@ public class level33kodcicekhamlesi : MonoBehaviour
 	private int myonu;
 
 	private bool hamlezamani;
+	private bool basildi;
 	
 	private string hareketlicicek;
 	
@@ -43,7 +44,8 @@ public class level33kodcicekhamlesi : MonoBehaviour
 		
 	}
 	void OnMouseDown ()
-	{if (hamlezamani) {
+	{basildi = hamlezamani;
+	if (hamlezamani) {
 		mx1 = Input.mousePosition.x;
 		my1 = Input.mousePosition.y;
 			}
@@ -54,12 +56,15 @@ public class level33kodcicekhamlesi : MonoBehaviour
 		
 		
 		
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			
 			
 			
@@ -74,7 +79,7 @@ public class level33kodcicekhamlesi : MonoBehaviour
 				mymutlakfark = -myfark;
 			}
 			// The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left; equal
-			// movement, including none at all, counts as horizontal and becomes 4.
+			// movement counts as horizontal, and no movement at all sends no move.
 			if (mymutlakfark > mxmutlakfark) {
 				if (myfark > 0) {
 					myonu = 1;

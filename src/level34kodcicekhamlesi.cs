@@ -22,6 +22,7 @@ public class level34kodcicekhamlesi : MonoBehaviour {
     int myonu;
 
     bool hamlezamani;
+    bool basildi;
 
     string hareketlicicek;
 
@@ -54,6 +55,7 @@ public class level34kodcicekhamlesi : MonoBehaviour {
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -64,7 +66,7 @@ public class level34kodcicekhamlesi : MonoBehaviour {
 
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
 
             mx2 = Input.mousePosition.x;

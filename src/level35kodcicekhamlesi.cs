@@ -14,6 +14,7 @@ public class level35kodcicekhamlesi : MonoBehaviour
 	float mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	void Update()
 	{
@@ -34,6 +35,7 @@ public class level35kodcicekhamlesi : MonoBehaviour
 	
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if(hamlezamani)
 		{
 			mx1 = Input.mousePosition.x;
@@ -43,13 +45,17 @@ public class level35kodcicekhamlesi : MonoBehaviour
 	
 	void OnMouseUp()
 	{
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if(mxfark == 0 && myfark == 0)
+			{
+				return;
+			}
 			
 			if(mxfark > 0)
 			{
@@ -71,7 +77,7 @@ public class level35kodcicekhamlesi : MonoBehaviour
 			
 			
 			// Direction codes: 1 up, 2 down, 3 right, 4 left; equal distances count as horizontal,
-			// and no movement gives 4.
+			// and no movement sends no move.
 			if(mymutlakfark > mxmutlakfark)
 			{
 				if(myfark > 0)

@@ -18,6 +18,7 @@ public class level36kodcicekhamlesi : MonoBehaviour {
 	int myonu;
 
 	bool hamlezamani;
+	bool basildi;
 
 	string hareketlicicek;
 
@@ -48,6 +49,7 @@ public class level36kodcicekhamlesi : MonoBehaviour {
 	void OnMouseDown(){
 
 		// The start position is recorded only while moves are allowed.
+		basildi = hamlezamani;
 		if (hamlezamani) {
 
 			mx1 = Input.mousePosition.x;
@@ -64,7 +66,7 @@ public class level36kodcicekhamlesi : MonoBehaviour {
 	void OnMouseUp(){
 
 
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 
 
 
@@ -77,6 +79,9 @@ public class level36kodcicekhamlesi : MonoBehaviour {
 			mxfark = mx2 - mx1;
 
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			
 
 			if (mxfark > 0) {
@@ -106,7 +111,7 @@ public class level36kodcicekhamlesi : MonoBehaviour {
 
 
 			// The larger axis decides: 1 up, 2 down, 3 right, 4 left; ties count as horizontal,
-			// and zero movement gives 4.
+			// and zero movement sends no move.
 			if (mymutlakfark > mxmutlakfark) {
 
 

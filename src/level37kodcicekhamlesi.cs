@@ -12,6 +12,7 @@ public class level37kodcicekhamlesi : MonoBehaviour
     private float mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
     // Update is called once per frame
     void Update()
@@ -32,6 +33,7 @@ public class level37kodcicekhamlesi : MonoBehaviour
     }
     private void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = Input.mousePosition.x;
@@ -40,7 +42,7 @@ public class level37kodcicekhamlesi : MonoBehaviour
     }
     private void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;

@@ -7,6 +7,7 @@ public class level38kodcicekhamlesi : MonoBehaviour {
 	float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark ;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	// Update is called once per frame
 	void Update () {
@@ -26,6 +27,7 @@ public class level38kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if(hamlezamani)
 		{
 			mx1 = Input.mousePosition.x;
@@ -36,13 +38,17 @@ public class level38kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0)
+			{
+				return;
+			}
 			
 			if(mxfark>0)
 			{
@@ -61,7 +67,7 @@ public class level38kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark=-myfark;
 			}
 			// The larger axis wins: 1 up, 2 down, 3 right, 4 left; an exact tie counts as
-			// horizontal, and a zero-length tap yields 4.
+			// horizontal, and a zero-length tap sends no move.
 			if(mymutlakfark>mxmutlakfark)
 			{
 				if(myfark>0)

@@ -9,6 +9,7 @@ public class level39kodcicekhamlesi : MonoBehaviour
     float mxfark, myfark,mxmutlakfark,mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 	
 	// Update is called once per frame
@@ -30,6 +31,7 @@ public class level39kodcicekhamlesi : MonoBehaviour
     }
 	void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -38,12 +40,16 @@ public class level39kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;

@@ -14,6 +14,7 @@ public class level3kodcicekhamlesi : MonoBehaviour {
 	float mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	
@@ -39,18 +40,20 @@ public class level3kodcicekhamlesi : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
 		}
 	}
 	void OnMouseUp(){
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0&&myfark==0){return;}
 			
 			if(mxfark>0){
 				mxmutlakfark=mxfark;
@@ -65,7 +68,7 @@ public class level3kodcicekhamlesi : MonoBehaviour {
 			}
 			
 			// The dominant axis decides the direction: 1 is up, 2 down, 3 right, 4 left. A tie
-			// counts as horizontal, and a zero-length tap reports 4.
+			// counts as horizontal, and a zero-length tap reports nothing.
 			if(mymutlakfark>mxmutlakfark){
 				
 				if(myfark>0){myonu=1;}else{

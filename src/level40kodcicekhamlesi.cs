@@ -17,6 +17,7 @@ public class level40kodcicekhamlesi : MonoBehaviour {
 	int myonu;
 	
 	bool hamlezamani;
+	bool basildi;
 	
 	
 	string  hareketlicicek;
@@ -44,6 +45,7 @@ public class level40kodcicekhamlesi : MonoBehaviour {
 	{
 		// hamlezamani is copied from the game every frame, so presses outside move time are
 		// ignored.
+		basildi=hamlezamani;
 		if(hamlezamani)
 		{
 			mx1=Input.mousePosition.x;
@@ -56,7 +58,7 @@ public class level40kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-		if(hamlezamani)
+		if(hamlezamani && basildi)
 		{
 			
 			mx2=Input.mousePosition.x;
@@ -64,6 +66,10 @@ public class level40kodcicekhamlesi : MonoBehaviour {
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0)
+			{
+				return;
+			}
 			
 			if(mxfark>0)
 			{
@@ -81,7 +87,7 @@ public class level40kodcicekhamlesi : MonoBehaviour {
 			}
 			
 			// Direction comes from screen pixels: 1 up, 2 down, 3 right, 4 left. Ties go
-			// horizontal, so a press with no movement reports 4.
+			// horizontal; a press with no movement reports nothing.
 			if(mymutlakfark>mxmutlakfark)
 			{
 				if(myfark>0)

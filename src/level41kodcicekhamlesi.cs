@@ -20,6 +20,7 @@ public class level41kodcicekhamlesi : MonoBehaviour {
 	int myonu;
 	
 	bool hamlezamani;
+	bool basildi;
 	
 	string hareketlicicek;
 
@@ -44,17 +45,19 @@ public class level41kodcicekhamlesi : MonoBehaviour {
 
 
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;	
 			my1=Input.mousePosition.y;}}
 		
 	void OnMouseUp(){
-		if(hamlezamani){
+		if(hamlezamani&&basildi){
 			mx2=Input.mousePosition.x;	
 			my2=Input.mousePosition.y;
 			
 			mxfark=mx2-mx1;	
 			myfark=my2-my1;
+			if(mxfark==0&&myfark==0){return;}
 			
 			if(mxfark>0){mxmutlakfark=mxfark;}
 			else{mxmutlakfark=-mxfark;}
@@ -62,8 +65,8 @@ public class level41kodcicekhamlesi : MonoBehaviour {
 			if(myfark>0){mymutlakfark=myfark;}
 			else{mymutlakfark=-myfark;}
 			
-			// The dominant axis decides. 1 is up, 2 is down, 3 is right and 4 is left. Ties and
-			// zero movement resolve to horizontal, and zero gives 4.
+			// The dominant axis decides. 1 is up, 2 is down, 3 is right and 4 is left. Ties
+			// resolve to horizontal, and zero movement sends no move.
 			if(mymutlakfark>mxmutlakfark ){
 				if(myfark>0){myonu=1;}
 				else{myonu=2;}}

@@ -12,6 +12,7 @@ public class level42kodcicekhamlesi : MonoBehaviour
     /// </summary>
     int myonu;//1yukarı 2asagı 3.sagağa 4sola
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
     void Update()
     {
@@ -31,8 +32,9 @@ public class level42kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseDown()
     {
-        // If the press came outside move time, mx1 and my1 keep old values and the release
-        // measures from there.
+        // If the press came outside move time, basildi stays false and the release is
+        // ignored.
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -41,12 +43,16 @@ public class level42kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -63,8 +69,8 @@ public class level42kodcicekhamlesi : MonoBehaviour
             {
                 mymutlakfark = -myfark;
             }
-            // The larger axis wins. Equal offsets count as horizontal, so a release with no
-            // movement reports 4.
+            // The larger axis wins. Equal offsets count as horizontal; a release with no
+            // movement reports nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -5,6 +5,7 @@ public class level43kodcicekhamlesi : MonoBehaviour {
 	private float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 
 	void Update(){
@@ -23,6 +24,7 @@ public class level43kodcicekhamlesi : MonoBehaviour {
 	}
 
 	void OnMouseDown(){
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -30,12 +32,15 @@ public class level43kodcicekhamlesi : MonoBehaviour {
 	}
 
 	void OnMouseUp(){
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			if (mxfark > 0) {
 				mxmutlakfark = mxfark;
 			} else {
@@ -46,8 +51,8 @@ public class level43kodcicekhamlesi : MonoBehaviour {
 			} else {
 				mymutlakfark = -myfark;
 			}
-			// The larger axis wins; an equal move, including a tap with no motion, counts as
-			// horizontal.
+			// The larger axis wins; an equal move counts as horizontal, and a tap with no
+			// motion sends no move.
 			if (mymutlakfark > mxmutlakfark) { // üst veya aşağı
 				if (myfark > 0) {
 					// 1 up, 2 down, 3 right, 4 left, in screen pixels with y growing upward.

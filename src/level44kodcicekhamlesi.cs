@@ -18,6 +18,7 @@ public class level44kodcicekhamlesi : MonoBehaviour {
 	int myonu;
 	
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	void Update(){
@@ -39,6 +40,7 @@ public class level44kodcicekhamlesi : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
+		basildi = hamlezamani;
 		if(hamlezamani==true){
 			// Screen pixel positions; they are only stored during a move window.
 			mx1 = Input.mousePosition.x;
@@ -47,13 +49,16 @@ public class level44kodcicekhamlesi : MonoBehaviour {
 	}
 	
 	void OnMouseUp(){
-		if(hamlezamani==true){
+		if(hamlezamani==true&&basildi){
 			
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			
 			mxfark= mx2 - mx1;
 			myfark= my2 - my1;
+			if(mxfark==0&&myfark==0){
+				return;
+			}
 			
 			
 			
@@ -87,7 +92,7 @@ public class level44kodcicekhamlesi : MonoBehaviour {
 					myonu=3; //sag
 				} else
 				{
-					// Zero horizontal movement counts as left.
+					// A tap with no movement never gets here; it has returned above.
 					myonu=4; //sol
 				}
 			}

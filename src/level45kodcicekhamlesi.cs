@@ -59,6 +59,10 @@ public class level45kodcicekhamlesi : MonoBehaviour
 
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
 
             if (mxfark > 0)
             {
@@ -77,7 +81,7 @@ public class level45kodcicekhamlesi : MonoBehaviour
             {
                 mymutlakfark = -(myfark);
             }
-            // A tie in magnitude counts as horizontal, and a zero-length tap counts as left (4).
+            // A tie in magnitude counts as horizontal, and a zero-length tap sends no move.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

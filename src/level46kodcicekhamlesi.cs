@@ -11,6 +11,7 @@ public class level46kodcicekhamlesi : MonoBehaviour {
     private float mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
 
     // Update is called once per frame
@@ -34,6 +35,7 @@ public class level46kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -44,12 +46,16 @@ public class level46kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;

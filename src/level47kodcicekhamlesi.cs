@@ -14,6 +14,7 @@ public class level47kodcicekhamlesi : MonoBehaviour {
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     void Update () {
@@ -32,6 +33,7 @@ public class level47kodcicekhamlesi : MonoBehaviour {
     }
 
     void OnMouseDown () {
+        basildi = hamlezamani;
         if (hamlezamani) {
             mx1 = Input.mousePosition.x;
             my1 = Input.mousePosition.y;
@@ -39,12 +41,15 @@ public class level47kodcicekhamlesi : MonoBehaviour {
     }
 
     void OnMouseUp() {
-        if(hamlezamani) {
+        if(hamlezamani && basildi) {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
 
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0) {
+                return;
+            }
 
             if (mxfark > 0) {
                 mxmutlakfark = mxfark;
@@ -60,8 +65,8 @@ public class level47kodcicekhamlesi : MonoBehaviour {
                 mymutlakfark = -myfark;
             }
 
-            // The larger axis wins. A tie or a zero-length tap counts as horizontal, and zero
-            // movement gives 4. Codes: 1 up, 2 down, 3 right, 4 left, with screen y growing
+            // The larger axis wins. A tie counts as horizontal, and a zero-length tap sends
+            // no move. Codes: 1 up, 2 down, 3 right, 4 left, with screen y growing
             // upward.
             if (mymutlakfark > mxmutlakfark) {
                 if (myfark > 0) {

@@ -6,6 +6,7 @@ public class level48kodcicekhamlesi : MonoBehaviour
     private float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     string hareketlicicek;
 
     void Update()
@@ -29,6 +30,7 @@ public class level48kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -38,7 +40,7 @@ public class level48kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;

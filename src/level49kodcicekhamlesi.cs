@@ -53,6 +53,10 @@ public class level49kodcicekhamlesi : MonoBehaviour
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -71,7 +75,7 @@ public class level49kodcicekhamlesi : MonoBehaviour
             }
 
             // The larger axis decides the direction, and ties go to horizontal. myonu: 1 up, 2
-            // down, 3 right, 4 left; a zero-length swipe counts as 4.
+            // down, 3 right, 4 left; a zero-length swipe sends nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -15,6 +15,7 @@ public class level4kodcicekhamlesi : MonoBehaviour {
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek; //hareket eden çiçek
     // Update is called once per frame
     void Update()
@@ -39,6 +40,7 @@ public class level4kodcicekhamlesi : MonoBehaviour {
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         // farenin orjinal konumu
         if (hamlezamani)
         {
@@ -49,11 +51,11 @@ public class level4kodcicekhamlesi : MonoBehaviour {
 
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
-            // If the press happened outside move time, mx1 and my1 still hold the previous press.
+            // If the press happened outside move time, basildi is false and this is skipped.
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
             //mutlak değer alma

@@ -9,6 +9,7 @@ public class level50kodcicekhamlesi : MonoBehaviour {
     /// </summary>
     int myonu; //  1 yukarı;2 aşağı;3 sağ;4 sol
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
     void Update()
     {
@@ -29,6 +30,7 @@ public class level50kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -38,12 +40,14 @@ public class level50kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseUp()
     {
-        if(hamlezamani)
+        if(hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+                return;
 
             if (mxfark > 0)
                 mxmutlakfark = mxfark;
@@ -55,8 +59,8 @@ public class level50kodcicekhamlesi : MonoBehaviour {
             else
                 mymutlakfark = -myfark;
 
-            // The larger axis decides the direction; a tie, including a tap with no movement,
-            // counts as horizontal, and zero movement gives left.
+            // The larger axis decides the direction; a tie counts as horizontal, and a tap
+            // with no movement sends no move.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -12,6 +12,7 @@ public class level51kodcicekhamlesi : MonoBehaviour
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
     
 
@@ -37,7 +38,7 @@ public class level51kodcicekhamlesi : MonoBehaviour
 	}
 	
     void OnMouseDown()
-    {if (hamlezamani == true)
+    {basildi = hamlezamani; if (hamlezamani == true)
 	{
         mx1 = Input.mousePosition.x;
         my1 = Input.mousePosition.y;    
@@ -45,12 +46,15 @@ public class level51kodcicekhamlesi : MonoBehaviour
 	}
 	
     void OnMouseUp()
-    {if (hamlezamani == true)
+    {if (hamlezamani == true && basildi)
 	{
         mx2 = Input.mousePosition.x;
         my2 = Input.mousePosition.y;
         mxfark = mx2 - mx1;
         myfark = my2 - my1;
+	if (mxfark == 0 && myfark == 0) {
+	return;
+	}
 	if (mxfark > 0) {
 	mxmutlakfark = mxfark;
 	}
@@ -64,7 +68,7 @@ public class level51kodcicekhamlesi : MonoBehaviour
 	mymutlakfark = -myfark;
 	}
 		// The larger axis wins and ties count as horizontal. Codes are 1 up, 2 down, 3 right and 4
-		// left, with screen y growing upward. A click with no movement gives 4.
+		// left, with screen y growing upward. A click with no movement sends no move.
 		if (mymutlakfark > mxmutlakfark)
 	{
 	if (myfark > 0) {

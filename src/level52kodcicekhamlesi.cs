@@ -20,6 +20,7 @@ public class level52kodcicekhamlesi : MonoBehaviour {
 	int myonu;
 	
 	bool hamlezamani;
+	bool basildi;
 	
 	string hareketlicicek;
 
@@ -62,6 +63,7 @@ public class level52kodcicekhamlesi : MonoBehaviour {
 	
 	//--------
 	void OnMouseDown () {
+		basildi=hamlezamani;
 		
 		
 		if(hamlezamani){
@@ -82,7 +84,7 @@ public class level52kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseUp (){
 		
-		if(hamlezamani){
+		if(hamlezamani&&basildi){
 			
 			
 			
@@ -96,6 +98,9 @@ public class level52kodcicekhamlesi : MonoBehaviour {
 			mxfark=mx2-mx1;
 			
 			myfark=my2-my1;
+			if(mxfark==0&&myfark==0){
+				return;
+			}
 			
 			
 			if(mxfark>0){

@@ -40,6 +40,10 @@ public class level53kodcicekhamlesi : MonoBehaviour {
     my2 = Input.mousePosition.y;
     mxfark = mx2 - mx1;
     myfark = my2 - my1;
+    if (mxfark == 0 && myfark == 0)
+    {
+      return;
+    }
     if (mxfark > 0)
     {
       mxmutlakfark = mxfark;
@@ -58,7 +62,7 @@ public class level53kodcicekhamlesi : MonoBehaviour {
     }
 
     // The larger axis wins, and a tie counts as horizontal: 1 up, 2 down, 3 right, 4 left; a
-    // zero-length tap gives 4.
+    // zero-length tap sends no move.
     if (mymutlakfark > mxmutlakfark)
     {
       if (myfark > 0)

@@ -4,6 +4,7 @@ public class level54kodcicekhamlesi : MonoBehaviour {
 	private float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	void Update()
 	{
@@ -27,6 +28,7 @@ public class level54kodcicekhamlesi : MonoBehaviour {
 
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -35,11 +37,13 @@ public class level54kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0)
+				return;
 
           
 
@@ -57,8 +61,8 @@ public class level54kodcicekhamlesi : MonoBehaviour {
 			else
 				mymutlakfark = -myfark;
 
-			// The larger axis wins; equal magnitudes, including a tap with no movement, count as
-			// horizontal.
+			// The larger axis wins; equal magnitudes count as horizontal, and a tap with no
+			// movement sends no move.
 			if (mymutlakfark > mxmutlakfark) {
 				// 1 up, 2 down, 3 right, 4 left, in screen pixels with y growing upward.
 				if (myfark > 0)

@@ -17,6 +17,7 @@ public class level55kodcicekhamlesi : MonoBehaviour
     private int myonu;
 
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
     void Update()
     {
@@ -38,6 +39,7 @@ public class level55kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -46,12 +48,16 @@ public class level55kodcicekhamlesi : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -66,7 +72,7 @@ public class level55kodcicekhamlesi : MonoBehaviour
                 mymutlakfark = -myfark;
 
             // The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left. A tie counts
-            // as horizontal, and a zero-length tap reports 4.
+            // as horizontal, and a zero-length tap reports nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -53,6 +53,10 @@ public class level56kodcicekhamlesi : MonoBehaviour
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
 
             if (mxfark > 0)
             {
@@ -73,7 +77,7 @@ public class level56kodcicekhamlesi : MonoBehaviour
             }
             // The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left in screen
             // coordinates. On a tie the horizontal axis wins, and a click without movement reports
-            // 4.
+            // nothing.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

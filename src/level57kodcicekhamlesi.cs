@@ -14,6 +14,7 @@ public class level57kodcicekhamlesi : MonoBehaviour {
     private float mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
     void Update()
     {
@@ -33,6 +34,7 @@ public class level57kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = Input.mousePosition.x;
@@ -41,12 +43,16 @@ public class level57kodcicekhamlesi : MonoBehaviour {
     }
     void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -63,8 +69,8 @@ public class level57kodcicekhamlesi : MonoBehaviour {
             {
                 mymutlakfark = -myfark;
             }
-            // The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left. Ties and
-            // zero-length taps fall to horizontal, with a tap giving 4.
+            // The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left. Ties fall
+            // to horizontal, and a zero-length tap sends no move.
             if (mymutlakfark > mxmutlakfark)//////////////y
             {
                 if (myfark > 0)

@@ -13,6 +13,8 @@ public class level58kodcicekhamlesi : MonoBehaviour {
 		myonu;
 	bool
 		hamlezamani;
+	bool
+		basildi;
 
 	string
 		hareketlicicek;
@@ -34,6 +36,7 @@ public class level58kodcicekhamlesi : MonoBehaviour {
 	}
 
 	void OnMouseDown() {
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -42,11 +45,14 @@ public class level58kodcicekhamlesi : MonoBehaviour {
 	}
 
 	void OnMouseUp() {
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			if (mxfark > 0) {
 				mxmutlakfark = mxfark;
 			} else {
@@ -75,7 +81,7 @@ public class level58kodcicekhamlesi : MonoBehaviour {
 					myonu = 4;
 				}
 			}
-			// A zero-length tap still counts as a move to the left (4).
+			// A zero-length tap has returned above and sends no move.
 			GameObject.Find ("script").GetComponent<level58kodgame> ().hareketlicicek = hareketlicicek;
 			GameObject.Find ("script").GetComponent<level58kodgame> ().myonu = myonu;
 		}

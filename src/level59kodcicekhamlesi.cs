@@ -15,6 +15,7 @@ public class level59kodcicekhamlesi : MonoBehaviour
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
     void Update()
     {
@@ -38,10 +39,11 @@ public class level59kodcicekhamlesi : MonoBehaviour
     }
 
     /// <summary>
-    /// Without this press position, the release compares against the last stored one.
+    /// Without this press position (outside move time), the release is ignored.
     /// </summary>
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
 
@@ -54,13 +56,17 @@ public class level59kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
 
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -77,8 +83,8 @@ public class level59kodcicekhamlesi : MonoBehaviour
             {
                 mymutlakfark = -myfark;
             }
-            // The larger axis wins; an equal distance, including no movement, counts as
-            // horizontal.
+            // The larger axis wins; an equal distance counts as horizontal, and no movement
+            // sends no move.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -9,6 +9,7 @@ public class level60kodcicekhamlesi : MonoBehaviour
     float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
     
 
@@ -33,6 +34,7 @@ public class level60kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -42,13 +44,17 @@ public class level60kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
 
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;
@@ -100,7 +106,7 @@ public class level60kodcicekhamlesi : MonoBehaviour
             }
             //en yakın hareket ettirir
             GameObject.Find("script").GetComponent<level60kodgame>().hareketlicicek = hareketlicicek;
-            // A release with no movement counts as left, since mxfark 0 goes to the left branch.
+            // A release with no movement has returned above, so it sends no move.
             GameObject.Find("script").GetComponent<level60kodgame>().myonu = myonu;
         }
     }

@@ -6,6 +6,7 @@ public class level61kodcicekhamlesi : MonoBehaviour {
 	float mxfark,myfark,mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 	// Update is called once per frame
@@ -24,6 +25,7 @@ public class level61kodcicekhamlesi : MonoBehaviour {
 	}
 
 	void OnMouseDown(){
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -32,12 +34,15 @@ public class level61kodcicekhamlesi : MonoBehaviour {
 	
 
 	void OnMouseUp(){
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 
 			if (mxfark > 0) {
 				mxmutlakfark = mxfark;
@@ -51,8 +56,8 @@ public class level61kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark = -myfark;
 			}
 
-			// The larger axis wins: 1 up, 2 down, 3 right, 4 left; an exact diagonal or zero swipe
-			// counts as horizontal, and zero gives 4.
+			// The larger axis wins: 1 up, 2 down, 3 right, 4 left; an exact diagonal swipe
+			// counts as horizontal, and a zero swipe sends nothing.
 			if (mymutlakfark > mxmutlakfark) {
 				if (myfark > 0) {
 					myonu = 1;

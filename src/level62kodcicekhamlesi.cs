@@ -72,6 +72,10 @@ public class level62kodcicekhamlesi : MonoBehaviour
 
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
 
             if (mxfark > 0)
             {
@@ -92,8 +96,8 @@ public class level62kodcicekhamlesi : MonoBehaviour
             }
 
             // The larger axis wins, and a tie counts as horizontal. 1 is up, 2 is down, 3 is right
-            // and 4 is left. A zero vertical move counts as down, and a zero horizontal move
-            // counts as left.
+            // and 4 is left. A tap with no movement at all has already returned and sends
+            // nothing.
             if (mymutlakfark> mxmutlakfark) {
                 if(myfark>0){
                     myonu = 1;

@@ -11,6 +11,7 @@ public class level64kodcicekhamlesi : MonoBehaviour {
 	private float mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -32,10 +33,11 @@ public class level64kodcicekhamlesi : MonoBehaviour {
    }
 	
 	/// <summary>
-	/// The press position is stored only when moves are allowed. Otherwise OnMouseUp would use a
-	/// stale start point.
+	/// The press position is stored only when moves are allowed, and basildi notes whether it
+	/// was, so OnMouseUp never uses a stale start point.
 	/// </summary>
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
@@ -43,12 +45,15 @@ public class level64kodcicekhamlesi : MonoBehaviour {
 	}
 	void  OnMouseUp () {
 		
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			
 			if(mxfark>0){
 				mxmutlakfark=mxfark;
@@ -62,8 +67,8 @@ public class level64kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark=-myfark;
 			}
 			
-			// The larger axis decides the direction: 1 is up, 2 down, 3 right, 4 left. A tie,
-			// including no movement, counts as horizontal, and zero gives 4.
+			// The larger axis decides the direction: 1 is up, 2 down, 3 right, 4 left. A tie
+			// counts as horizontal, and no movement at all sends nothing.
 			if(mymutlakfark>mxmutlakfark){
 				if(myfark>0){
 					myonu=1;

@@ -5,6 +5,7 @@ public class level65kodcicekhamlesi : MonoBehaviour {
 	float mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;		
 	// Update is called once per frame
 	void Update () {
@@ -22,17 +23,21 @@ public class level65kodcicekhamlesi : MonoBehaviour {
 		transform.localScale = new Vector3(1.3f,1.3f,1f);
 	}
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
 		}
 	}
 	void OnMouseUp(){
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			if(mxfark>0){
 				mxmutlakfark=mxfark;
 			}else{
@@ -43,8 +48,8 @@ public class level65kodcicekhamlesi : MonoBehaviour {
 			}else{
 				mymutlakfark=-myfark;
 			}
-			// The larger axis decides the direction; an exact tie, including no movement, counts
-			// as horizontal, and zero x movement gives left (4).
+			// The larger axis decides the direction; an exact tie counts as horizontal, and a tap
+			// with no movement sends nothing.
 			if(mymutlakfark>mxmutlakfark){
 				if(myfark>0){
 					myonu=1;//yukarı

@@ -20,6 +20,7 @@ public class level66kodcicekhamlesi : MonoBehaviour
 	
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	
@@ -53,6 +54,7 @@ public class level66kodcicekhamlesi : MonoBehaviour
 	
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if(hamlezamani)//ilk sesonda
 		{
 		mx1 = Input.mousePosition.x;
@@ -63,17 +65,21 @@ public class level66kodcicekhamlesi : MonoBehaviour
 	
 	void OnMouseUp()
 	{
-		if(hamlezamani)//ikinci OnMouseDown calistirirsa
+		if(hamlezamani && basildi)//ikinci OnMouseDown calistirirsa
 		{
 		mx2 = Input.mousePosition.x;
 		my2 = Input.mousePosition.y;
 		
 		mxfark = mx2 - mx1;
 		myfark = my2 - my1;
+		if(mxfark==0 && myfark==0)
+		{
+			return;
+		}
 		
 		
 		// The larger axis wins: 1 up, 2 down, 3 right, 4 left. If both distances are equal, it
-		// counts as horizontal, so a zero drag gives 4.
+		// counts as horizontal; a zero drag has already returned.
 		if(mxfark>0)
 		{
 			mxmutlakfark = mxfark;

@@ -21,6 +21,7 @@ public class level67kodcicekhamlesi : MonoBehaviour
     int myonu;//dikey veya yatay
 
     bool hamlezamani;
+    bool basildi;
 
     string hareketlicicek;
 
@@ -46,6 +47,7 @@ public class level67kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
 
         if(hamlezamani){
 
@@ -59,13 +61,16 @@ public class level67kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if(hamlezamani){
+        if(hamlezamani && basildi){
 
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
 
             mxfark = mx2-mx1;
             myfark = my2-my1;
+            if(mxfark == 0 && myfark == 0){
+                return;
+            }
 
             if(mxfark > 0){
                 mxmutlakfark = mxfark;
@@ -80,7 +85,7 @@ public class level67kodcicekhamlesi : MonoBehaviour
             }
 
             // The larger axis decides the direction. A tie counts as horizontal, and a zero-length
-            // tap gives 4.
+            // tap sends nothing.
             if(mymutlakfark > mxmutlakfark){
                 if(myfark > 0){
                     myonu = 1;

@@ -7,6 +7,7 @@ public class level68kodcicekhamlesi : MonoBehaviour {
 	float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 
 	// Update is called once per frame
@@ -25,6 +26,7 @@ public class level68kodcicekhamlesi : MonoBehaviour {
 		transform.localScale = new Vector3 (1.3f,1.3f, 1);
 	}
 	void OnMouseDown(){	// çiçeği basılı tuttuğumuzda mouse'un pozisyon bilgisi alınıyor, m2-m1 ile çiçek nereye hamle yapacak bu bulunuyor.
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
@@ -39,11 +41,14 @@ public class level68kodcicekhamlesi : MonoBehaviour {
 		 * 
 		 * 
 		 */
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			if(mxfark>0){
 				mxmutlakfark=mxfark;
 			}else{
@@ -54,8 +59,8 @@ public class level68kodcicekhamlesi : MonoBehaviour {
 			}else{
 				mymutlakfark=-myfark;
 			}
-			// The longer axis wins. A tie goes to horizontal, and a zero-length swipe counts as
-			// left (4).
+			// The longer axis wins. A tie goes to horizontal, and a zero-length swipe sends
+			// nothing.
 			if(mymutlakfark>mxmutlakfark){
 				if(myfark>0){
 					myonu=1;

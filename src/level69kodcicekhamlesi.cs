@@ -8,6 +8,7 @@ public class level69kodcicekhamlesi : MonoBehaviour {
 
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -29,6 +30,7 @@ public class level69kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		basildi=hamlezamani;
 		if(hamlezamani){
 			mx1=Input.mousePosition.x;
 			my1=Input.mousePosition.y;
@@ -36,11 +38,14 @@ public class level69kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseUp()
 	{
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0){
+				   return;
+			   }
 			if(mxfark>0){
 				   mxmutlakfark=mxfark;
 			   }else{
@@ -52,7 +57,7 @@ public class level69kodcicekhamlesi : MonoBehaviour {
 				   mymutlakfark=-myfark;
 			   }
 			// The larger axis decides the direction: 1 up, 2 down, 3 right, 4 left. Ties count as
-			// horizontal, and a zero-length swipe gives 4.
+			// horizontal, and a zero-length swipe sends nothing.
 			if(mymutlakfark>mxmutlakfark){
 				   if(myfark>0){
 						myonu=1;

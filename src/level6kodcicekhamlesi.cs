@@ -5,6 +5,7 @@ public class level6kodcicekhamlesi : MonoBehaviour {
 		private float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 		private int myonu;
 		private bool hamlezamani;
+		private bool basildi;
 		private string hareketlicicek;
 		
 			// Update is called once per frame
@@ -32,6 +33,7 @@ public class level6kodcicekhamlesi : MonoBehaviour {
 			
 			void OnMouseDown()
 			{
+				basildi=hamlezamani;
 				if(hamlezamani)
 				{
 					mx1=Input.mousePosition.x;
@@ -41,7 +43,7 @@ public class level6kodcicekhamlesi : MonoBehaviour {
 			}
 		void OnMouseUp()
 			{
-				if(hamlezamani)
+				if(hamlezamani && basildi)
 				{
 				mx2=Input.mousePosition.x;
 				my2=Input.mousePosition.y;

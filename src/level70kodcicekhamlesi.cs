@@ -15,6 +15,7 @@ public class level70kodcicekhamlesi : MonoBehaviour
     private float mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
 
           
@@ -40,6 +41,7 @@ public class level70kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani == true)
         {
             mx1 = (Input.mousePosition.x);
@@ -49,13 +51,17 @@ public class level70kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if (hamlezamani == true)
+        if (hamlezamani == true && basildi)
         {
             mx2 = (Input.mousePosition.x);
             my2 = (Input.mousePosition.y);
 
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
 
             // The larger movement wins: 1 up, 2 down, 3 right, 4 left.
             if (mxfark > 0)
@@ -76,8 +82,8 @@ public class level70kodcicekhamlesi : MonoBehaviour
                 mymutlakfark = -myfark;
             }
 
-            // Equal movement, including no movement, counts as horizontal, so a simple tap gives
-            // 4.
+            // Equal movement counts as horizontal; a simple tap with no movement has already
+            // returned.
             if (mymutlakfark > mxmutlakfark)
             {
                 if (myfark > 0)

@@ -12,6 +12,7 @@ public class level71kodcicekhamlesi : MonoBehaviour {
 	private float mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	
 	void Update () {
@@ -35,6 +36,7 @@ public class level71kodcicekhamlesi : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		
 		if(hamlezamani){
 			
@@ -45,7 +47,7 @@ public class level71kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseUp(){
 		
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 			
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
@@ -53,11 +55,14 @@ public class level71kodcicekhamlesi : MonoBehaviour {
 			
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if(mxfark==0 && myfark==0){
+				return;
+			}
 			
 			
 			
-			// A zero difference takes the negative branch, so a tap without movement gives myonu
-			// 4.
+			// A zero difference takes the negative branch; a tap without movement has already
+			// returned.
 			if(mxfark>0){
 				mxmutlakfark=mxfark;
 			}else{

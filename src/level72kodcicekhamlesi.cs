@@ -13,6 +13,7 @@ public class level72kodcicekhamlesi : MonoBehaviour {
 	private float mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	// Update is called once per frame
 	void Update () {
@@ -28,17 +29,21 @@ public class level72kodcicekhamlesi : MonoBehaviour {
 		transform.localScale=new Vector3(1.25f,1.25f,1);
 	}
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if(hamlezamani){
 		mx1=Input.mousePosition.x;
 		my1=Input.mousePosition.y;
 		}
 	}
 	void OnMouseUp(){
-		if(hamlezamani){
+		if(hamlezamani && basildi){
 		mx2=Input.mousePosition.x;
 		my2=Input.mousePosition.y;
 		mxfark = (mx2-mx1);
 		myfark = (my2-my1);
+		if(mxfark==0 && myfark==0){
+			return;
+		}
 		if(mxfark >0){
 			mxmutlakfark= mxfark;
 		}
@@ -51,8 +56,8 @@ public class level72kodcicekhamlesi : MonoBehaviour {
 		else{
 			mymutlakfark=-myfark;
 		}
-		// The dominant axis decides the direction: 1 is up, 2 down, 3 right, 4 left. A tie,
-		// including no movement at all, counts as horizontal, and zero movement gives left.
+		// The dominant axis decides the direction: 1 is up, 2 down, 3 right, 4 left. A tie
+		// counts as horizontal, and no movement at all sends nothing.
 		if(mymutlakfark> mxmutlakfark){
 			if(myfark >0){
 				///yukarı doğru hareket oldu

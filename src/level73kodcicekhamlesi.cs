@@ -14,6 +14,7 @@ public class level73kodcicekhamlesi : MonoBehaviour {
 	private float mymutlakfark;
 	private int myonu;
 	private bool hamlezamani;
+	private bool basildi;
 	private string hareketlicicek;
 	
 	// Update is called once per frame
@@ -30,17 +31,21 @@ public class level73kodcicekhamlesi : MonoBehaviour {
 		transform.localScale = new Vector3 (1.3f, 1.3f, 1f);
 	}
 	void OnMouseDown() {
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
 		}
 	}
 	void OnMouseUp() {
-		if (hamlezamani) {
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			if (mxfark > 0) {
 				mxmutlakfark = mxfark;
 			} else {
@@ -62,7 +67,7 @@ public class level73kodcicekhamlesi : MonoBehaviour {
 				if (mxfark > 0) {
 					myonu = 3;
 				} else {
-					// A release at the press point gives zero difference and is reported as 4.
+					// A release at the press point has zero difference and returned above.
 					myonu = 4;
 				}
 			}

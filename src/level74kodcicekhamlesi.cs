@@ -20,6 +20,7 @@ public class level74kodcicekhamlesi : MonoBehaviour {
 	
 	
 	private bool hamlezamani;
+	private bool basildi;
 	
 	
 	
@@ -60,6 +61,7 @@ public class level74kodcicekhamlesi : MonoBehaviour {
 	
 	private void OnMouseDown()
 	{
+		basildi=hamlezamani;
 		
 		if (hamlezamani) 
 		{
@@ -79,7 +81,7 @@ public class level74kodcicekhamlesi : MonoBehaviour {
 	private void OnMouseUp()	
 	{
 		
-		if (hamlezamani) 
+		if (hamlezamani && basildi) 
 		{
 			
 			mx2=Input.mousePosition.x;
@@ -89,6 +91,10 @@ public class level74kodcicekhamlesi : MonoBehaviour {
 			
 			mxfark = mx2-mx1;
 			myfark = my2-my1;
+			if(mxfark==0 && myfark==0)
+			{
+				return;
+			}
 			
 			
 			if(mxfark>0)
@@ -109,8 +115,8 @@ public class level74kodcicekhamlesi : MonoBehaviour {
 				mymutlakfark = -myfark;
 			}
 			
-			// Vertical wins only when strictly larger. Ties, including a click with no drag, count
-			// as horizontal, and a zero drag gives 4.
+			// Vertical wins only when strictly larger. Ties count as horizontal; a click with no
+			// drag has already returned.
 			if(mymutlakfark>mxmutlakfark)
 			{
 				if(myfark>0)
@@ -136,7 +142,7 @@ public class level74kodcicekhamlesi : MonoBehaviour {
 			}
 			
 			// Both values go to the game script together. It receives a direction after every
-			// release in the move window.
+			// drag pressed and released in the move window.
 			GameObject.Find ("script").GetComponent<level74kodgame>().hareketlicicek = hareketlicicek;
 			GameObject.Find ("script").GetComponent<level74kodgame>().myonu = myonu;
 			

@@ -12,6 +12,7 @@ public class level75kodcicekhamlesi : MonoBehaviour
         mxmutlakfark, mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     // Update is called once per frame
@@ -35,6 +36,7 @@ public class level75kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             //mouse x
@@ -46,7 +48,7 @@ public class level75kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             //mouse y
@@ -56,6 +58,10 @@ public class level75kodcicekhamlesi : MonoBehaviour
             mxfark = mx2 - mx1;
             //mouse y fark (my2 - my1)
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
 
             //pozitif mx
             //if mx ise 0 den büyük ise
@@ -91,7 +97,7 @@ public class level75kodcicekhamlesi : MonoBehaviour
                 if (myfark > 0.0f)
                 {
                     // Codes: 1 up, 2 down, 3 right, 4 left, in screen pixels with y pointing up.
-                    // Ties in size count as horizontal, so a release at zero distance gives 4.
+                    // Ties in size count as horizontal; a release at zero distance sends nothing.
                     myonu = 1;
                 }
                 else
@@ -117,8 +123,8 @@ public class level75kodcicekhamlesi : MonoBehaviour
 
             //Oyun script programına değer ver
             GameObject.Find("script").GetComponent<level75kodgame>().hareketlicicek = hareketlicicek;
-            // Written only when moves are allowed at release; if permission was off when the piece
-            // was pressed, the old start point is used.
+            // Written only when moves are allowed at release and were allowed when the piece was
+            // pressed, so an old start point is never used.
             GameObject.Find("script").GetComponent<level75kodgame>().myonu = myonu;
         }
     }

@@ -9,6 +9,7 @@ public class level76kodcicekhamlesi : MonoBehaviour
      private float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
     private int myonu;
     private bool hamlezamani;
+    private bool basildi;
     private string hareketlicicek;
 
     void Update()
@@ -32,6 +33,7 @@ public class level76kodcicekhamlesi : MonoBehaviour
 
     void OnMouseDown ()
     {
+        basildi=hamlezamani;
         if(hamlezamani)
         {
             mx1=Input.mousePosition.x;
@@ -42,13 +44,15 @@ public class level76kodcicekhamlesi : MonoBehaviour
 
     void OnMouseUp ()
     {
-        if(hamlezamani)
+        if(hamlezamani && basildi)
         {
             mx2=Input.mousePosition.x;
             my2=Input.mousePosition.y;
 
             mxfark=mx2-mx1;
             myfark=my2-my1;
+            if(mxfark==0 && myfark==0)
+                return;
 
             if(mxfark>0)
                 mxmutlakfark=mxfark;
@@ -61,7 +65,7 @@ public class level76kodcicekhamlesi : MonoBehaviour
                 mymutlakfark=-myfark;
 
             // The larger axis wins; ties go to horizontal. 1 means up, 2 down, 3 right and 4 left.
-            // A release with no movement gives 4.
+            // A release with no movement sends nothing.
             if(mymutlakfark>mxmutlakfark)
             {
                 if(myfark>0)

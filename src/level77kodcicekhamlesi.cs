@@ -15,6 +15,7 @@ public class level77kodcicekhamlesi : MonoBehaviour
     float mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     private void Update()
@@ -34,6 +35,7 @@ public class level77kodcicekhamlesi : MonoBehaviour
     }
     private void OnMouseDown()
     {
+        basildi = hamlezamani;
         if(hamlezamani) {
             mx1 = Input.mousePosition.x;
             my1 = Input.mousePosition.y;
@@ -42,11 +44,15 @@ public class level77kodcicekhamlesi : MonoBehaviour
 
     private void OnMouseUp()
     {
-        if(hamlezamani) {
+        if(hamlezamani && basildi) {
         mx2 = Input.mousePosition.x;
         my2 = Input.mousePosition.y;
         mxfark = mx2 - mx1;
         myfark = my2 - my1;
+        if (mxfark == 0 && myfark == 0)
+        {
+            return;
+        }
         if (mxfark > 0)
         {
             mxmutlakfark = mxfark;

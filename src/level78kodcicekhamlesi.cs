@@ -4,6 +4,7 @@ public class level78kodcicekhamlesi : MonoBehaviour {
 	float mx1,mx2,my1,my2,mxfark,myfark,mxmutlakfark,mymutlakfark;
 	int myonu;
 	bool hamlezamani;
+	bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -21,6 +22,7 @@ public class level78kodcicekhamlesi : MonoBehaviour {
 		transform.localScale= new Vector3(1.25f,1.25f,1f);
 	}
 	void OnMouseDown(){
+		basildi=hamlezamani;
 		if (hamlezamani)
 		{
 			mx1=Input.mousePosition.x;
@@ -28,12 +30,14 @@ public class level78kodcicekhamlesi : MonoBehaviour {
 		}
 	}
 	void OnMouseUp(){
-		if (hamlezamani)
+		if (hamlezamani && basildi)
 		{
 			mx2=Input.mousePosition.x;
 			my2=Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if (mxfark==0 && myfark==0)
+			{ return;}
 			if (mxfark>0)
 			{ mxmutlakfark=mxfark;}
 			else
@@ -42,8 +46,8 @@ public class level78kodcicekhamlesi : MonoBehaviour {
 			{ mymutlakfark=myfark;}
 			else
 			{ mymutlakfark=-myfark;}
-			// The longer axis picks the direction. A tie, including no movement, counts as
-			// horizontal, and zero goes to 4.
+			// The longer axis picks the direction. A tie counts as horizontal; no movement at
+			// all has already returned.
 			if (mymutlakfark>mxmutlakfark)
 			{
 			// Screen y grows upward: 1 is up, 2 down, 3 right, 4 left.

@@ -22,6 +22,7 @@ public class level79kodcicekhamlesi : MonoBehaviour {
 
 	//hamle yapilabilirmi
 	private bool hamlezamani;
+	private bool basildi;
 
 	private string hareketlicicek;
 	
@@ -46,6 +47,7 @@ public class level79kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
+		basildi = hamlezamani;
 		if (hamlezamani) {
 			mx1 = Input.mousePosition.x;
 			my1 = Input.mousePosition.y;
@@ -55,9 +57,9 @@ public class level79kodcicekhamlesi : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-		// If hamlezamani changes between press and release, mx1 and my1 may hold values from an
-		// earlier press.
-		if (hamlezamani) {
+		// If hamlezamani changes between press and release, basildi keeps mx1 and my1 from an
+		// earlier press from being used.
+		if (hamlezamani && basildi) {
 			mx2 = Input.mousePosition.x;
 			my2 = Input.mousePosition.y;
 			
@@ -65,6 +67,9 @@ public class level79kodcicekhamlesi : MonoBehaviour {
 			//x ekseninde tanimla
 			mxfark = mx2 - mx1;
 			myfark = my2 - my1;
+			if (mxfark == 0 && myfark == 0) {
+				return;
+			}
 			
 			
 			

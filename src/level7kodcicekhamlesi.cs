@@ -12,6 +12,7 @@ public class level7kodcicekhamlesi : MonoBehaviour {
  private int myonu;
  
  private bool hamlezamani;
+ private bool basildi;
 string hareketlicicek;
 
 
@@ -38,6 +39,7 @@ void OnMouseDown()
 
 	// Start and end points are recorded only while hamlezamani, copied from level7kodgame each
 	// frame, is true.
+	basildi=hamlezamani;
 	if(hamlezamani==true){
 	mx1=Input.mousePosition.x;
 	my1=Input.mousePosition.y;
@@ -47,7 +49,7 @@ void OnMouseDown()
 void OnMouseUp() 
 	{
 
-	if(hamlezamani==true){
+	if(hamlezamani==true&&basildi){
 	mx2=Input.mousePosition.x;
 	my2=Input.mousePosition.y;
 	

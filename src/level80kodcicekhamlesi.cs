@@ -9,6 +9,7 @@ public class level80kodcicekhamlesi : MonoBehaviour {
     float mx1, mx2, my1, my2, mxfark, myfark, mxmutlakfark, mymutlakfark;
     int myonu;
     bool hamlezamani;
+    bool basildi;
     string hareketlicicek;
 
     void Update()
@@ -34,6 +35,7 @@ public class level80kodcicekhamlesi : MonoBehaviour {
 
     void OnMouseDown()
     {
+        basildi = hamlezamani;
         if (hamlezamani)
         {
             mx1 = Input.mousePosition.x;
@@ -43,12 +45,16 @@ public class level80kodcicekhamlesi : MonoBehaviour {
 
     void OnMouseUp()
     {
-        if (hamlezamani)
+        if (hamlezamani && basildi)
         {
             mx2 = Input.mousePosition.x;
             my2 = Input.mousePosition.y;
             mxfark = mx2 - mx1;
             myfark = my2 - my1;
+            if (mxfark == 0 && myfark == 0)
+            {
+                return;
+            }
             if (mxfark > 0)
             {
                 mxmutlakfark = mxfark;

@@ -11,6 +11,7 @@ public class level8kodcicekhamlesi : MonoBehaviour {
 	private float mymutlakfark;
 	private int myonu;
 	private	bool hamlezamani;
+	private bool basildi;
 	string hareketlicicek;
 	
 	// Update is called once per frame
@@ -30,6 +31,7 @@ public class level8kodcicekhamlesi : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
+		basildi=hamlezamani;
 		if (hamlezamani==true)
 		{
 			mx1=Input.mousePosition.x;
@@ -39,12 +41,14 @@ public class level8kodcicekhamlesi : MonoBehaviour {
 	void OnMouseUp()
 	{
 		
-		if (hamlezamani==true)
+		if (hamlezamani==true && basildi)
 		{
 			mx2=Input.mousePosition.x;
 			my2 =Input.mousePosition.y;
 			mxfark=mx2-mx1;
 			myfark=my2-my1;
+			if (mxfark==0&&myfark==0)
+				return;
 			// Absolute values of the swipe deltas. Screen y grows upward.
 			if (mxfark>0)
 				mxmutlakfark=mxfark;
@@ -56,7 +60,7 @@ public class level8kodcicekhamlesi : MonoBehaviour {
 			else
 				mymutlakfark=-myfark;
 			// Direction codes: 1 up, 2 down, 3 right, 4 left. A diagonal with equal deltas counts
-			// as horizontal, and a zero-length swipe gives 4.
+			// as horizontal, and a zero-length swipe sends nothing.
 			if (mymutlakfark>mxmutlakfark)
 			{
 				if (myfark>0)

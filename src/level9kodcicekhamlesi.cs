@@ -61,6 +61,10 @@ public class level9kodcicekhamlesi : MonoBehaviour
             my2 = Input.mousePosition.y;
             mxfark = mx2-mx1;
             myfark = my2-my1;
+            if(mxfark==0 && myfark==0)
+            {
+                return;
+            }
             
             // These are absolute values computed by hand. A difference of zero stays zero either
             // way.
@@ -83,7 +87,7 @@ public class level9kodcicekhamlesi : MonoBehaviour
             }
             
             // The larger axis wins, and a tie goes to horizontal. For example, dx = 30 and dy =
-            // -50 gives 2 (down). With no movement at all, the result is 4.
+            // -50 gives 2 (down). With no movement at all, nothing is sent.
             if(mymutlakfark>mxmutlakfark)
             {
                 if(myfark>0)
