@@ -1,4 +1,4 @@
-// Stand-in for the Unity player loop: the one loaded scene, its objects and scripts, and the frame (Start, FixedUpdate, Update, Invokes, destroys, scene swap).
+// Stand-in for the Unity player loop: the one loaded scene, its objects and scripts, and the frame (Start, FixedUpdate, Update, Invokes, destroys with OnDestroy, scene swap).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -138,10 +138,11 @@ namespace UnityEngine
 
         static void DestroyNow(Object obj)
         {
+            if (obj is MonoBehaviour script) Send(script, "OnDestroy");
             obj.destroyed = true;
             if (obj is GameObject go)
             {
-                foreach (Component c in go.components) c.destroyed = true;
+                foreach (Component c in go.components.ToList()) { if (c is MonoBehaviour mb) Send(mb, "OnDestroy"); c.destroyed = true; }
                 objects.Remove(go);
             }
             else if (obj is Component c) c.gameObject.components.Remove(c);
