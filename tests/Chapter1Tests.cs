@@ -54,6 +54,17 @@ public class Chapter1Tests : GameTest
         NoScriptErrors();
     }
 
+    // A tap is a press and release in one place: it names no direction, so no flower moves.
+    [Fact]
+    public void ATapOnAFlowerSpendsNoMove()
+    {
+        StartLevel1();
+        Do("click c2", "wait 0.5");
+        Assert.Equal("30", Text("hamletext"));
+        Assert.True(Script<level1kodgame>("script").hamlezamani);
+        NoScriptErrors();
+    }
+
     [Fact]
     public void OutOfMovesRetryCostsALifeAndCloseReturnsToTheMapWithTheLevelRecorded()
     {

@@ -64,6 +64,20 @@ public class ScreenTests : GameTest
         NoScriptErrors();
     }
 
+    // The rewarded video is one shared instance; a scene that is left must stop listening to it.
+    [Fact]
+    public void AReopenedAdSceneHandlesAClosedVideoOnce()
+    {
+        Open("reklam1");
+        Do("wait 0.2");
+        Open("reklam1");
+        Do("wait 0.2");
+        int from = Printed.Count;
+        Do("click r3", "wait 2");
+        Assert.Single(Printed.Skip(from), l => l == "Debug.Log: OnRewardBasedVideoClosed()");
+        NoScriptErrors();
+    }
+
     [Fact]
     public void LoadingScreenFallsBackToTheMapForAnUnknownLevel()
     {
