@@ -218,11 +218,11 @@ public class level10kodgame : MonoBehaviour {
 			GameObject.Find("c"+x.ToString()).transform.position = new Vector3(1000, 1000, 1000);
 		}	
 		
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
 	}
 	
 	void tamamlananciceklerinyerleri()
@@ -296,9 +296,9 @@ public class level10kodgame : MonoBehaviour {
 				}
 				break;
 			case 2:
-				((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-				((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-				((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+				GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+				GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 				if(bolum == 1)
 				{
 					hiz=0;	
@@ -1128,7 +1128,7 @@ public class level10kodgame : MonoBehaviour {
 					if(hedef2kontrol[x] == 2)
 					{
 						GameObject.Find("c"+hucrecicekisimleri[hedef2[x]]).transform.position = new Vector3(1000,1000,1000);
-						((Renderer)GameObject.Find("c"+hucrecicekisimleri[hedef2[x]]).GetComponent<MeshRenderer>()).enabled = false;
+						GameObject.Find("c"+hucrecicekisimleri[hedef2[x]]).GetComponent<MeshRenderer>().enabled = false;
 						GameObject.Find("hedef2cicek"+x).transform.Translate(0,0,10);
 						GameObject.Find("hedef2zemincicek"+x).transform.position = new Vector3(1000,1000,1000);
 					}
@@ -1443,74 +1443,74 @@ public class level10kodgame : MonoBehaviour {
 /////////--------------------------------------------------------------------
 	void ilkAcilisCanSayisiSifir()
 	{
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		
 		efekleri1000gotur();
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text=string.Empty;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-		((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = false;
-		((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;	
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;	
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 	}
 	
 	/////////--------------------------------------------------------------------
 	void oyunundevamiicinayar()
 	{
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;	
-		((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = false;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false;
-		((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = false;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;	
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 	}
 
 	/////////--------------------------------------------------------------------
 	void hamlesifirlandipenceresi()
 	{
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		
 		kameranokta = GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f,-200f,-10);
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;	
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = true;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;	
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Tekrar Oyna";
 		switch(PlayerPrefs.GetString("dilsecimi"))
 		{
@@ -1530,18 +1530,18 @@ public class level10kodgame : MonoBehaviour {
 				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Повторить";
 				break;
 		}
-		((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("cantext1").GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cansayisi").ToString();
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 		if(reklam15saniye)
 		{
-			((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
-			((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find("arti1hamle").GetComponent<level10kodartihamlekazanbutonu>().drm1=1;	
 			GameObject.Find("Tekraroyna").GetComponent<level10kodtektaroyna>().drm1=0;
 		}
@@ -1606,12 +1606,12 @@ public class level10kodgame : MonoBehaviour {
 		Destroy(GameObject.Find("particlecicektamamlandi1"));
 		Destroy(GameObject.Find("particlecicektamamlandi2"));
 		Destroy(GameObject.Find("particlecicektamamlandi3"));
-		((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-		((Collider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled = true;
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 	}
 	
@@ -2604,7 +2604,7 @@ public class level10kodgame : MonoBehaviour {
 							= new Color(255, 0, 255, 0.6f);
 							break;
 					}
-					((Renderer)GameObject.Find("c"+hucrecicekisimleri[boscs].ToString()).GetComponent<MeshRenderer>()).enabled = true;
+					GameObject.Find("c"+hucrecicekisimleri[boscs].ToString()).GetComponent<MeshRenderer>().enabled = true;
 					GameObject.Find("c"+hucrecicekisimleri[boscs].ToString()).transform.position = dizihucrenokta[boscs];
 		}
 	}
@@ -3000,10 +3000,10 @@ public class level10kodgame : MonoBehaviour {
 		GameObject.Find("Tekraroyna").GetComponent<level10kodtektaroyna>().drm1=0;
 		GameObject.Find("script").GetComponent<level10kodReklam>().reklam=0;
 
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
 			GameObject.Find("htext1").GetComponent<TextMesh>().text=hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();
 			GameObject.Find("htext2").GetComponent<TextMesh>().text=hedefcs[2].ToString()+"/"+hedeftcs[2].ToString();
@@ -3095,7 +3095,7 @@ public class level10kodgame : MonoBehaviour {
 			drmbocek=0;drmbocek1=0;drmbocek2=0;
 				for(int x = 1; x <= hs; x++)
 					{	
-						((Renderer)GameObject.Find("c"+x.ToString()).GetComponent<MeshRenderer>()).enabled = false;
+						GameObject.Find("c"+x.ToString()).GetComponent<MeshRenderer>().enabled = false;
 						GameObject.Find("c"+x.ToString()).transform.position = new Vector3(1000,1000,1000);
 						hucrekod[x]=0;
 						// Object numbers go back to the cell numbers, undoing the swaps made in
@@ -3173,7 +3173,7 @@ public class level10kodgame : MonoBehaviour {
 							// Only filled cells are shown on the board; code 9 is left hidden.
 							if(hucrekod[x] > 0 && hucrekod[x] != 9)
 							{
-								((Renderer)GameObject.Find("c"+x.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+								GameObject.Find("c"+x.ToString()).GetComponent<MeshRenderer>().enabled = true;
 								GameObject.Find("c"+x.ToString()).transform.position = dizihucrenokta[x];
 							}
 						}

@@ -62,7 +62,7 @@ public class level12kodartihamlekazanbutonu : MonoBehaviour {
 			GameObject.Find ("rasgele4").GetComponent<MeshRenderer> ().enabled = true;
 			// The integer Random.Range excludes its upper bound, so sayac is 1–199: 7 moves for
 			// 1–49 (49 values), 5 and 3 for 50 each, 1 for 150–199 (50 values).
-			sayac = (int)Random.Range (1, 200);
+			sayac = Random.Range (1, 200);
 			if (sayac<50) {
 				artipuan=7;
 				}else if(sayac<100) {

@@ -148,7 +148,7 @@ public class level13kodCanKutucugu : MonoBehaviour
 			// marker.
 			if (fark >= 5) {
 				if (fark >= 5) {
-					GameObject.Find ("can1" + ((int)PlayerPrefs.GetInt ("cansayisi")).ToString ()).GetComponent<MeshRenderer> ().enabled = false;
+					GameObject.Find ("can1" + PlayerPrefs.GetInt ("cansayisi").ToString ()).GetComponent<MeshRenderer> ().enabled = false;
 					GameObject.Find ("can1" + maxcansayisi.ToString ()).GetComponent<MeshRenderer> ().enabled = true;
 				}
 				
@@ -162,9 +162,9 @@ public class level13kodCanKutucugu : MonoBehaviour
 			
 			// Splits the life count into base-5 digits: 0..4, then fives, then twenty-fives; e.g.
 			// 7 gives 2, 1, 0.
-			results ((int)((int)fark % 5));
-			results ((int)((int)((int)fark % 25) / 5));
-			results ((int)((int)((int)fark % 125) / 25));
+			results ((int)fark % 5);
+			results ((int)fark % 25 / 5);
+			results ((int)fark % 125 / 25);
 			
 				PlayerPrefs.SetInt("cansayisi", (int)fark);
 		}

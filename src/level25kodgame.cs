@@ -1262,7 +1262,7 @@ public class level25kodgame : MonoBehaviour {
             if (hucrebocek[x] == 1)
                 bocekhucresayisi++;
         }
-        bocekhucreisirala = (int)UnityEngine.Random.Range(1, bocekhucresayisi + 1);
+        bocekhucreisirala = UnityEngine.Random.Range(1, bocekhucresayisi + 1);
         bocekhucresayisi = 0;
         for (int x = 1; x <= hs; x++) {
             if (hucrebocek[x] == 1)
@@ -1313,7 +1313,7 @@ public class level25kodgame : MonoBehaviour {
         }
         // Picks one of the filled neighbour slots, 1..jokerchs, so the target is never a 0 padding
         // slot.
-        bocekhucre2 = jokercevresi[(int)UnityEngine.Random.Range(1, jokerchs + 1)];
+        bocekhucre2 = jokercevresi[UnityEngine.Random.Range(1, jokerchs + 1)];
     }
     void kamerabolum1denbolum2ye()
     {
@@ -2797,13 +2797,13 @@ public class level25kodgame : MonoBehaviour {
         // Nothing is placed unless at least two empty cells are available.
         if (boshucresayisi > 1)
         {
-            boshucresayisi = (int)UnityEngine.Random.Range(1, boshucresayisi + 1);
+            boshucresayisi = UnityEngine.Random.Range(1, boshucresayisi + 1);
             boshucresayisi = boshucrelerisec[boshucresayisi];
-            hucrekod[boshucresayisi] = (int)UnityEngine.Random.Range(1, renksayisi + 1);
+            hucrekod[boshucresayisi] = UnityEngine.Random.Range(1, renksayisi + 1);
             // Random.Range with ints excludes the upper bound, so this is a coin flip between 1
             // and 2; the joker counter only advances on 2, and every fourth such advance turns the
             // new flower into a joker.
-            switch ((int)UnityEngine.Random.Range(1, 3))
+            switch (UnityEngine.Random.Range(1, 3))
             {
                 case 1: // normal acilis
                     break;
@@ -3609,7 +3609,7 @@ public class level25kodgame : MonoBehaviour {
         hucrekod[0] = 0;
         for (int x = 1; x <= hs; x++)
         {
-            hucrekod[x] = (int)UnityEngine.Random.Range(1, renksayisi + 1);
+            hucrekod[x] = UnityEngine.Random.Range(1, renksayisi + 1);
         }
         // Fixed joker cells overwrite the random colours.
         hucrekod[22] = 100; hucrekod[23] = 100; hucrekod[24] = 100; hucrekod[25] = 100; hucrekod[28] = 100;

@@ -128,10 +128,10 @@ public class level27kodgame : MonoBehaviour {
 		}
 
 		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled=false;
 	}
 	/// <summary>
 	/// The score-slot positions are read from the htc objects. They are read again after each
@@ -205,9 +205,9 @@ public class level27kodgame : MonoBehaviour {
 				}
 				break;
 				case 2:
-				((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-				((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-				((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+				GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+				GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
 				// Section 1 starts with the camera fly-in. Other sections jump straight to the
 				// board view.
 				if(bolum==1)
@@ -1115,7 +1115,7 @@ public class level27kodgame : MonoBehaviour {
 					if(hedef2kontrol[h2]==2)
 					{
 						GameObject.Find("c"+hucrecicekisimleri[hedef2[h2]]).transform.position=new UnityEngine.Vector3(1000f,1000f,1000f);
-						((Renderer)GameObject.Find("c"+hucrecicekisimleri[hedef2[h2]]).GetComponent<MeshRenderer>()).enabled=false;
+						GameObject.Find("c"+hucrecicekisimleri[hedef2[h2]]).GetComponent<MeshRenderer>().enabled=false;
 						GameObject.Find("hedef2cicek"+h2.ToString()).transform.Translate(0f,0f,10f);
 						GameObject.Find("hedef2zemincicek"+h2.ToString()).transform.position=new UnityEngine.Vector3(1000f,1000f,1000f);
 					}
@@ -1406,70 +1406,70 @@ public class level27kodgame : MonoBehaviour {
 	}
 	void ilkAcilisCanSayisiSifir()
 	{
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		efekleri1000gotur();
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="";
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=false;
 		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=false;
-		((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true;
 	}
 	void oyunundevamiicinayar()
 	{
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=false;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=false;
 		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=false;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
 	}
 		void hamlesifirlandipenceresi()
 	{
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		// The board camera position is saved so state 60 can return to it after extra moves are
 		// granted.
 		kameranokta=GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position=new UnityEngine.Vector3(-202.5f,-200f,-10f);
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
 		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=true;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Tekrar Oyna";
 		string en=PlayerPrefs.GetString("dilsecimi");
 		// PlayerPrefs.GetString returns an empty string, not null, for a missing key. Unknown keys
@@ -1507,19 +1507,19 @@ public class level27kodgame : MonoBehaviour {
 			}
 		}
 		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("cantext1").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("cansayisi").ToString();
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true;
 		// The extra-moves button is offered only once per level attempt, because reklam15saniye is
 		// cleared below and set again only on a board reset.
 		if(reklam15saniye==true)
 		{
-			((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=true;
+			GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("arti1hamle").GetComponent<level27kodartihamlekazanbutonu>().drm1=1;
 			GameObject.Find("Tekraroyna").GetComponent<level27kodtektaroyna>().drm1=0;
 		}
@@ -1590,11 +1590,11 @@ public class level27kodgame : MonoBehaviour {
 		Destroy(GameObject.Find("particlecicektamamlandi1"));
 		Destroy(GameObject.Find("particlecicektamamlandi2"));
 		Destroy(GameObject.Find("particlecicektamamlandi3"));
-		((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled=true;
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 	}
@@ -2537,7 +2537,7 @@ public class level27kodgame : MonoBehaviour {
 					GameObject.Find("c"+hucrecicekisimleri[h1].ToString()).GetComponent<ParticleSystem>().startColor=new UnityEngine.Color(255,0,255,0.6f);
 					break;
 			}
-			((Renderer)GameObject.Find("c"+hucrecicekisimleri[h1].ToString()).GetComponent<MeshRenderer>()).enabled=true;
+			GameObject.Find("c"+hucrecicekisimleri[h1].ToString()).GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("c"+hucrecicekisimleri[h1].ToString()).transform.position=dizihucrenokta[h1];
 		}
 	}
@@ -3178,10 +3178,10 @@ public class level27kodgame : MonoBehaviour {
 		GameObject.Find("Tekraroyna").GetComponent<level27kodtektaroyna>().drm=0;
 		GameObject.Find("Tekraroyna").GetComponent<level27kodtektaroyna>().drm1=0;
 		GameObject.Find("script").GetComponent<level27kodReklam>().reklam=0;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
 		GameObject.Find("htext1").GetComponent<TextMesh>().text=hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();
 		GameObject.Find("htext2").GetComponent<TextMesh>().text=hedefcs[2].ToString()+"/"+hedeftcs[2].ToString();
@@ -3249,7 +3249,7 @@ public class level27kodgame : MonoBehaviour {
 		drmbocek=0;drmbocek1=0;drmbocek2=0;
 		for(int i1=1;i1<=hs;i1++)
 		{
-			((Renderer)GameObject.Find("c"+i1.ToString()).GetComponent<MeshRenderer>()).enabled=false;
+			GameObject.Find("c"+i1.ToString()).GetComponent<MeshRenderer>().enabled=false;
 			GameObject.Find("c"+i1.ToString()).transform.position=new UnityEngine.Vector3(1000f,1000f,1000f);
 			// Every cell starts with its own object (ci in cell i). Moves then swap these names.
 			hucrekod[i1]=0;hucrecicekisimleri[i1]=i1;hucrebocek[i1]=0;
@@ -3310,7 +3310,7 @@ public class level27kodgame : MonoBehaviour {
 			}
 			if(hucrekod[i1]>0 && hucrekod[i1]!=9)
 			{
-				((Renderer)GameObject.Find("c"+i1.ToString()).GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("c"+i1.ToString()).GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("c"+i1.ToString()).transform.position=dizihucrenokta[i1];
 			}
 		}

@@ -181,11 +181,11 @@ for(int e=1;e<=hs;e++){
 dizihucrenokta[e]=GameObject.Find("c"+e.ToString()).transform.position;
 GameObject.Find("c"+e.ToString()).transform.position=new Vector3(1000f,1000f,1000f);
 }
-((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled=false;
+GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled=false;
 }
 void tamamlananciceklerinyerleri(){
 
@@ -275,9 +275,9 @@ if(cansayisinibirAzalt()){drm=2;}
 else{drm=200;}
 break;
 case 2:
-((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
 // Only bolum 1 gets the camera pan. In every other case the camera jumps to the board view.
 if(bolum==1){
 hiz=0;
@@ -984,7 +984,7 @@ case 1:
 for(int e=1;e<=hedef2sayi;e++){
 if(hedef2kontrol[e]==2){
 GameObject.Find("c"+hucrecicekisimleri[hedef2[e]]).transform.position=new Vector3(1000,1000,1000);
-((Renderer)GameObject.Find("c"+hucrecicekisimleri[hedef2[e]]).GetComponent<MeshRenderer>()).enabled=false;
+GameObject.Find("c"+hucrecicekisimleri[hedef2[e]]).GetComponent<MeshRenderer>().enabled=false;
 GameObject.Find("hedef2cicek"+e.ToString()).transform.Translate(0,0,10);
 GameObject.Find("hedef2zemincicek"+e.ToString()).transform.position=new Vector3(1000,1000,1000);
 }
@@ -1167,70 +1167,70 @@ dizitcy[3]=new Vector3(-5.87f,7.16f,-8f);
 /// Shows the no-lives waiting screen and hides the board and move UI.
 /// </summary>
 void ilkAcilisCanSayisiSifir(){
-((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 efekleri1000gotur();
 GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="";
-((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=false;
-((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled=false;
-((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=false;
+GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true;
 }
 void oyunundevamiicinayar(){
 GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
-((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled=false;
-((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=false;
-((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled=false;
-((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
+GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=false;
+GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=false;
+GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
 }
 /// <summary>
 /// Out-of-moves window. It saves the camera position for state 60 and then shows the retry panel in
 /// the language stored under "dilsecimi".
 /// </summary>
 void hamlesifirlandipenceresi(){
-((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 kameranokta=GameObject.Find("Main Camera").transform.position;
 GameObject.Find("Main Camera").transform.position=new Vector3(-202.5f,-200f,-10f);
-((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
-((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled=true;
-((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
+GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=true;
+GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
 GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Tekrar Oyna";
 switch(PlayerPrefs.GetString("dilsecimi")){
 case "ingilizce":GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Retry";break;
@@ -1239,19 +1239,19 @@ case "almanca":GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="
 case "cince":GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="??";break;
 case "rusca":GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="????????? ???????";break;
 }
-((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled=true;
-((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=true;
+GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
 GameObject.Find("cantext1").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("cansayisi").ToString();
-((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true;
 // The bonus-move offer appears only once per level start, since ciceklerinilkhali sets the flag
 // and this clears it.
 if(reklam15saniye){
-((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=true;
-((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled=true;
-((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=true;
+GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=true;
 GameObject.Find("arti1hamle").GetComponent<level29kodartihamlekazanbutonu>().drm1=1;
 GameObject.Find("Tekraroyna").GetComponent<level29kodtektaroyna>().drm1=0;
 }
@@ -1308,12 +1308,12 @@ Destroy(GameObject.Find("particlecicektamamlandi"));
 Destroy(GameObject.Find("particlecicektamamlandi1"));
 Destroy(GameObject.Find("particlecicektamamlandi2"));
 Destroy(GameObject.Find("particlecicektamamlandi3"));
-((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled=true;
-((Collider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled=true;
+GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled=true;
 GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 }
 bool bolum1kontrolet(){
@@ -2308,7 +2308,7 @@ case 4:GameObject.Find("c"+hucrecicekisimleri[sayi].ToString()).GetComponent<Par
 case 5:GameObject.Find("c"+hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor=new Color(0,0,255f,0.6f);break;
 case 6:GameObject.Find("c"+hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor=new Color(255f,0,255f,0.6f);break;
 }
-((Renderer)GameObject.Find("c"+hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("c"+hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>().enabled=true;
 GameObject.Find("c"+hucrecicekisimleri[sayi].ToString()).transform.position=dizihucrenokta[sayi];
 }
 }
@@ -2509,10 +2509,10 @@ GameObject.Find("arti1hamle").GetComponent<level29kodartihamlekazanbutonu>().drm
 GameObject.Find("Tekraroyna").GetComponent<level29kodtektaroyna>().drm=0;
 GameObject.Find("Tekraroyna").GetComponent<level29kodtektaroyna>().drm1=0;
 GameObject.Find("script").GetComponent<level29kodReklam>().reklam=0;
-((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
+GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
 GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
 GameObject.Find("htext1").GetComponent<TextMesh>().text=hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();
 GameObject.Find("htext2").GetComponent<TextMesh>().text=hedefcs[2].ToString()+"/"+hedeftcs[2].ToString();
@@ -2575,7 +2575,7 @@ drmbocek=0;
 drmbocek1=0;
 drmbocek2=0;
 for(int e=1;e<=hs;e++){
-((Renderer)GameObject.Find("c"+e.ToString()).GetComponent<MeshRenderer>()).enabled=false;
+GameObject.Find("c"+e.ToString()).GetComponent<MeshRenderer>().enabled=false;
 GameObject.Find("c"+e.ToString()).transform.position=new Vector3(1000,1000,1000);
 hucrekod[e]=0;
 // Each cell starts with the object of the same number.
@@ -2616,7 +2616,7 @@ for(int e=1;e<=hs;e++){
 	else{GameObject.Find("c"+e).GetComponent<Renderer>().material=mat[hucrekod[e]];}
 	// Only cells with a code are shown; empty ones stay parked.
 	if(hucrekod[e]>0&&hucrekod[e]!=9){
-	((Renderer)GameObject.Find("c"+e.ToString()).GetComponent<MeshRenderer>()).enabled=true;
+	GameObject.Find("c"+e.ToString()).GetComponent<MeshRenderer>().enabled=true;
 	GameObject.Find("c"+e.ToString()).transform.position=dizihucrenokta[e];
 	}
 	

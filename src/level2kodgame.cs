@@ -2514,7 +2514,7 @@ public class level2kodgame : MonoBehaviour
                     = new Color(255, 0, 255, 0.6f);
                     break;
             }
-            ((Renderer)GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>()).enabled=true;
+            GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>().enabled=true;
             GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).transform.position = dizihucrenokta[sayi];
         }
     }
@@ -3012,7 +3012,7 @@ public class level2kodgame : MonoBehaviour
         drmbocek2 = 0;
         for (int i = 1; i <= hs; i++)
         {
-            ((Renderer)GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>()).enabled = false;
+            GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("c" + i.ToString()).transform.position = new Vector3(1000, 1000, 1000);
             hucrekod[i] = 0;
             // Object numbers start equal to cell numbers. Later swaps can change them, which is
@@ -3076,7 +3076,7 @@ public class level2kodgame : MonoBehaviour
             // A code of 9 is excluded from display along with empty cells.
             if (hucrekod[i] > 0 && hucrekod[i] != 9)
             {
-                ((Renderer)GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
                 GameObject.Find("c" + i.ToString()).transform.position = dizihucrenokta[i];
             }
         }

@@ -166,17 +166,17 @@ public class level32kodgame : MonoBehaviour
             dizihucrenokta[i] = GameObject.Find("c" + i.ToString()).transform.position;
             GameObject.Find("c" + i.ToString()).transform.position = new Vector3(1000, 1000, 1000);//ekrandan silinme
         }
-        ((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled = false;
     }
     void tamamlananciceklerinyerleri()
     {
@@ -250,10 +250,10 @@ public class level32kodgame : MonoBehaviour
                 }
                 break;
             case 2:
-                ((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-                ((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-                ((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-                ((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+                GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+                GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+                GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = true;
                 // bolum is 0 after ciceklerinilkhali, so this branch goes straight to drm 4. Only
                 // bolum 1 plays the opening camera pan.
                 if (bolum == 1)
@@ -1197,7 +1197,7 @@ public class level32kodgame : MonoBehaviour
                     if (hedef2kontrol[x] == 2)
                     {
                         GameObject.Find("c" + hucrecicekisimleri[hedef2[x]]).transform.position = new Vector3(1000, 1000, 1000);
-                        ((MeshRenderer)GameObject.Find("c" + hucrecicekisimleri[hedef2[x]]).GetComponent<MeshRenderer>()).enabled = false;
+                        GameObject.Find("c" + hucrecicekisimleri[hedef2[x]]).GetComponent<MeshRenderer>().enabled = false;
                         // The icon is moved back 10 in z, matching the z offset stored in
                         // gecicibaslangicnokta, so the Lerp in step 3 starts from the same point.
                         GameObject.Find("hedef2cicek" + x.ToString()).transform.Translate(0, 0, 10);
@@ -1517,88 +1517,88 @@ public class level32kodgame : MonoBehaviour
 
     void ilkAcilisCanSayisiSifir()
     {
-        ((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "";
-        ((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-        ((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
 
-        ((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 
 
-        ((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
     }
     void oyunundevamiicinayar()
     {
         GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
-        ((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
 
-        ((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = true;
 
-        ((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
 
-        ((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false;
-        ((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = false;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 
     }
     void hamlesifirlandipenceresi()
     {
-        ((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 
         kameranokta = GameObject.Find("Main Camera").transform.position;
         GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f,-200,-10);
-        ((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = false;
 
-        ((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
 
-        ((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 
-        ((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
 
-        ((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
         // This default Turkish label is replaced by the language table below, and the text is
         // cleared again further down. Only the box and button stay visible.
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
@@ -1637,22 +1637,22 @@ public class level32kodgame : MonoBehaviour
                 }
             }
         }
-        ((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
         
         GameObject.Find("cantext1").GetComponent<TextMesh>().text = (PlayerPrefs.GetInt("cansayisi")).ToString();
-        ((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
         // reklam15saniye is true for the first run-out after a life starts. Only then is the
         // extra-moves button offered, and it is cleared below so it is offered once per life.
         if (reklam15saniye) 
         { 
-            ((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-            ((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-            ((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
 
-            ((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = true;
-            ((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-            ((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = true;
+            GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("arti1hamle").GetComponent<level32kodartihamlekazanbutonu>().drm1 = 1;
             GameObject.Find("Tekraroyna").GetComponent<level32kodtektaroyna>().drm1 = 0;
         }
@@ -1716,12 +1716,12 @@ public class level32kodgame : MonoBehaviour
         Destroy(GameObject.Find("particlecicektamamlandi"));
         Destroy(GameObject.Find("particlecicektamamlandi1"));
 
-        ((MeshRenderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-        ((BoxCollider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled = true;
+        GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
     }
     bool bolum1kontrolet()
@@ -2977,7 +2977,7 @@ public class level32kodgame : MonoBehaviour
                 case 5: GameObject.Find("c" + hucrecicekisimleri[boshucrechs].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0, 0, 255, 0.6f); break;
                 case 6: GameObject.Find("c" + hucrecicekisimleri[boshucrechs].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255, 0, 255, 0.6f); break;
             }
-            ((MeshRenderer)GameObject.Find("c" + hucrecicekisimleri[boshucrechs].ToString()).GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("c" + hucrecicekisimleri[boshucrechs].ToString()).GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("c" + hucrecicekisimleri[boshucrechs].ToString()).transform.position = dizihucrenokta[boshucrechs];
         }
     }
@@ -3470,11 +3470,11 @@ public class level32kodgame : MonoBehaviour
         GameObject.Find("Tekraroyna").GetComponent<level32kodtektaroyna>().drm = 0;
         GameObject.Find("Tekraroyna").GetComponent<level32kodtektaroyna>().drm1 = 0;
         GameObject.Find("script").GetComponent<level32kodReklam>().reklam = 0;
-        ((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-        ((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = true;
         GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
         GameObject.Find("htext1").GetComponent<TextMesh>().text = hedefcs[1].ToString() + "/" + hedeftcs[1].ToString();
         GameObject.Find("htext2").GetComponent<TextMesh>().text = hedefcs[2].ToString() + "/" + hedeftcs[2].ToString();
@@ -3518,7 +3518,7 @@ public class level32kodgame : MonoBehaviour
         drmbocek = 0;drmbocek1 = 0;drmbocek2 = 0;
         for (int x = 1; x <= hs; x++)
         {
-            ((MeshRenderer)GameObject.Find("c" + x.ToString()).GetComponent<MeshRenderer>()).enabled = false;
+            GameObject.Find("c" + x.ToString()).GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("c" + x.ToString()).transform.position = new Vector3(1000, 1000, 1000);
             hucrekod[x] = 0;
             // Reset to the identity mapping, so that cell x draws object "c<x>".
@@ -3576,7 +3576,7 @@ public class level32kodgame : MonoBehaviour
             // this method.
             if (hucrekod[x] > 0 && hucrekod[x]!=9)
             {
-                ((MeshRenderer)GameObject.Find("c" + x.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("c" + x.ToString()).GetComponent<MeshRenderer>().enabled = true;
                 GameObject.Find("c" + x.ToString()).transform.position = dizihucrenokta[x];
             }
         }

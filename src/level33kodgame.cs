@@ -242,15 +242,15 @@ public class level33kodgame : MonoBehaviour
 			dizihucrenokta[i] = GameObject.Find("c" + i).transform.position;
 			GameObject.Find("c" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 		}
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled = false;
 	}
 
 	private void tamamlananciceklerinyerleri()
@@ -322,9 +322,9 @@ public class level33kodgame : MonoBehaviour
 			}
 			break;
 		case 2:
-			((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+			GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 			// Only bolum 1 plays the intro camera sweep. Every other value jumps straight to the
 			// first board view.
 			if (bolum == 1)
@@ -1284,7 +1284,7 @@ public class level33kodgame : MonoBehaviour
 				if (hedef2kontrol[i] == 2)
 				{
 					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					((Renderer)GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>()).enabled = false;
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
 					GameObject.Find("hedef2cicek" + i).transform.Translate(0f, 0f, 10f);
 					GameObject.Find("hedef2zemincicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
@@ -1586,69 +1586,69 @@ public class level33kodgame : MonoBehaviour
 	private void ilkAcilisCanSayisiSifir()
 	{
 		efekleri1000gotur();
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = string.Empty;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-		((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = false;
-		((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 	}
 
 	private void oyunundevamiicinayar()
 	{
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-		((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = false;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false;
-		((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = false;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 	}
 
 	private void hamlesifirlandipenceresi()
 	{
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 		kameranokta = GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f, -200f, -10f);
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = true;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
 		string a = PlayerPrefs.GetString("dilsecimi");
 		if (a != null)
@@ -1682,18 +1682,18 @@ public class level33kodgame : MonoBehaviour
 				}
 			}
 		}
-		((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("cantext1").GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cansayisi").ToString();
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 		if (reklam15saniye)
 		{
-			((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
-			((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find("arti1hamle").GetComponent<level33kodartihamlekazanbutonu>().drm1 = 1;
 			GameObject.Find("Tekraroyna").GetComponent<level33kodtektaroyna>().drm1 = 0;
 		}
@@ -1750,12 +1750,12 @@ public class level33kodgame : MonoBehaviour
 		Object.Destroy(GameObject.Find("particlecicektamamlandi"));
 		Object.Destroy(GameObject.Find("particlecicektamamlandi1"));
 		Object.Destroy(GameObject.Find("particlecicektamamlandi2"));
-		((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-		((Collider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled = true;
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 	}
 
@@ -3075,7 +3075,7 @@ public class level33kodgame : MonoBehaviour
 			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 			break;
 		}
-		((Renderer)GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("c" + hucrecicekisimleri[num]).transform.position = dizihucrenokta[num];
 	}
 
@@ -3869,10 +3869,10 @@ public class level33kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<level33kodtektaroyna>().drm = 0;
 		GameObject.Find("Tekraroyna").GetComponent<level33kodtektaroyna>().drm1 = 0;
 		GameObject.Find("script").GetComponent<level33kodReklam>().reklam = 0;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
 		GameObject.Find("htext1").GetComponent<TextMesh>().text = hedefcs[1] + "/" + hedeftcs[1];
 		GameObject.Find("htext2").GetComponent<TextMesh>().text = hedefcs[2] + "/" + hedeftcs[2];
@@ -3953,7 +3953,7 @@ public class level33kodgame : MonoBehaviour
 		drmbocek2 = 0;
 		for (int i = 1; i <= hs; i++)
 		{
-			((Renderer)GameObject.Find("c" + i).GetComponent<MeshRenderer>()).enabled = false;
+			GameObject.Find("c" + i).GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find("c" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 			hucrekod[i] = 0;
 			hucrecicekisimleri[i] = i;
@@ -4020,7 +4020,7 @@ public class level33kodgame : MonoBehaviour
 			// nothing at setup.
 			if (hucrekod[i] > 0 && hucrekod[i] != 9)
 			{
-				((Renderer)GameObject.Find("c" + i).GetComponent<MeshRenderer>()).enabled = true;
+				GameObject.Find("c" + i).GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("c" + i).transform.position = dizihucrenokta[i];
 			}
 		}

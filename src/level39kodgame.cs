@@ -153,15 +153,15 @@ public class level39kodgame : MonoBehaviour {
 						dizihucrenokta [k] = GameObject.Find ("c" + k).transform.position;
 			GameObject.Find ("c" + k).transform.position = new Vector3(1000,1000,1000);
 				}
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled = false;
 	}
 	void tamamlananciceklerinyerleri(){
 		dizitcy [1] = GameObject.Find ("htc1").transform.position;
@@ -221,9 +221,9 @@ public class level39kodgame : MonoBehaviour {
 			}
 			break;
 		case 2:
-			((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+			GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 			// Section 1 first plays the camera intro; every other section jumps the camera
 			// straight to its position.
 			if(bolum==1){
@@ -990,7 +990,7 @@ public class level39kodgame : MonoBehaviour {
 			for (int k=1; k<=hedef2sayi; k+=1) {
 				if (hedef2kontrol[k]==2) {
 					GameObject.Find ("c" + hucrecicekisimleri [hedef2 [k]]).transform.position = new Vector3 (1000, 1000, 1000);
-					((MeshRenderer)GameObject.Find ("c" + hucrecicekisimleri [hedef2 [k]]).GetComponent<MeshRenderer> ()).enabled = false;
+					GameObject.Find ("c" + hucrecicekisimleri [hedef2 [k]]).GetComponent<MeshRenderer> ().enabled = false;
 					GameObject.Find ("hedef2cicek" + k.ToString ()).transform.Translate (0, 0, 10);
 					GameObject.Find ("hedef2zemincicek" + k.ToString ()).transform.position = new Vector3 (1000, 1000, 1000);
 				}
@@ -1250,71 +1250,71 @@ public class level39kodgame : MonoBehaviour {
 	/// </summary>
 	void ilkAcilisCanSayisiSifir(){
 		efekleri1000gotur ();
-		((MeshRenderer)GameObject.Find ("rasgele1").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("rasgele2").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("rasgele3").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("rasgele4").GetComponent<MeshRenderer> ()).enabled = false;
+		GameObject.Find ("rasgele1").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("rasgele2").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("rasgele3").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("rasgele4").GetComponent<MeshRenderer> ().enabled = false;
 		GameObject.Find ("Tekraroynatext").GetComponent<TextMesh> ().text = string.Empty;
-		((MeshRenderer)GameObject.Find ("hamletext").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("htext1").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("htext2").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("hamlekalansure").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("hamlekalansurebox").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("arti1hamle").GetComponent<MeshRenderer> ()).enabled = false;
-		((BoxCollider)GameObject.Find ("arti1hamle").GetComponent<BoxCollider> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("artibirhamletext").GetComponent<MeshRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("artibirhamletextzaman").GetComponent<MeshRenderer> ()).enabled = false;
+		GameObject.Find ("hamletext").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("htext1").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("htext2").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("hamlekalansure").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("hamlekalansurebox").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("arti1hamle").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("arti1hamle").GetComponent<BoxCollider> ().enabled = false;
+		GameObject.Find ("artibirhamletext").GetComponent<MeshRenderer> ().enabled = false;
+		GameObject.Find ("artibirhamletextzaman").GetComponent<MeshRenderer> ().enabled = false;
 		
-		((SpriteRenderer)GameObject.Find ("puantablosu").GetComponent<SpriteRenderer> ()).enabled = false;
-		((MeshRenderer)GameObject.Find ("Planehamlesifirlandi").GetComponent<MeshRenderer> ()).enabled = true;
-		((MeshRenderer)GameObject.Find ("Planehamlesifirlandi1").GetComponent<MeshRenderer> ()).enabled = true;
-		((MeshRenderer)GameObject.Find ("Tekraroyna").GetComponent<MeshRenderer> ()).enabled = true;
-		((MeshRenderer)GameObject.Find ("Tekraroynatext").GetComponent<MeshRenderer> ()).enabled = true;
-		((MeshRenderer)GameObject.Find ("can1").GetComponent<MeshRenderer> ()).enabled = true;
-		((MeshRenderer)GameObject.Find ("cantext1").GetComponent<MeshRenderer> ()).enabled = true;
+		GameObject.Find ("puantablosu").GetComponent<SpriteRenderer> ().enabled = false;
+		GameObject.Find ("Planehamlesifirlandi").GetComponent<MeshRenderer> ().enabled = true;
+		GameObject.Find ("Planehamlesifirlandi1").GetComponent<MeshRenderer> ().enabled = true;
+		GameObject.Find ("Tekraroyna").GetComponent<MeshRenderer> ().enabled = true;
+		GameObject.Find ("Tekraroynatext").GetComponent<MeshRenderer> ().enabled = true;
+		GameObject.Find ("can1").GetComponent<MeshRenderer> ().enabled = true;
+		GameObject.Find ("cantext1").GetComponent<MeshRenderer> ().enabled = true;
 		
 	}
 	void oyunundevamiicinayar(){
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled=false;
-		((MeshRenderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=false;
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled=false;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
 	}
 	/// <summary>
 	/// Out-of-moves panel. It saves the camera position so state 60 can return there when play
 	/// continues with extra moves.
 	/// </summary>
 	void hamlesifirlandipenceresi(){
-		((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		kameranokta=GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f, -200f, -10);
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled=true;
-		((MeshRenderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;
-	  ((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-      ((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;
+	  GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+      GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
 		string k=PlayerPrefs.GetString ("dilsecimi");
 		GameObject.Find ("Tekraroynatext").GetComponent<TextMesh> ().text = "Tekrar Oyna";
 		// The saved language picks the retry label; an unknown key keeps the default set above.
@@ -1350,20 +1350,20 @@ public class level39kodgame : MonoBehaviour {
 			}
 		}
 
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled=true;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("cantext1").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("cansayisi").ToString();
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true; 
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true; 
 		
 		// The extra-move offer shows only once per board. ciceklerinilkhali arms reklam15saniye
 		// and this panel disarms it.
 		if (reklam15saniye == true) {
-			((MeshRenderer)GameObject.Find ("arti1hamle").GetComponent<MeshRenderer> ()).enabled = true;
-			((MeshRenderer)GameObject.Find ("artibirhamletext").GetComponent<MeshRenderer> ()).enabled = true;
-			((MeshRenderer)GameObject.Find ("artibirhamletextzaman").GetComponent<MeshRenderer> ()).enabled = true;
-			((BoxCollider)GameObject.Find ("arti1hamle").GetComponent<BoxCollider> ()).enabled = true;
-			((MeshRenderer)GameObject.Find ("artibirhamletext").GetComponent<MeshRenderer> ()).enabled = true;
-			((MeshRenderer)GameObject.Find ("artibirhamletextzaman").GetComponent<MeshRenderer> ()).enabled = true;
+			GameObject.Find ("arti1hamle").GetComponent<MeshRenderer> ().enabled = true;
+			GameObject.Find ("artibirhamletext").GetComponent<MeshRenderer> ().enabled = true;
+			GameObject.Find ("artibirhamletextzaman").GetComponent<MeshRenderer> ().enabled = true;
+			GameObject.Find ("arti1hamle").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("artibirhamletext").GetComponent<MeshRenderer> ().enabled = true;
+			GameObject.Find ("artibirhamletextzaman").GetComponent<MeshRenderer> ().enabled = true;
 			GameObject.Find("arti1hamle").GetComponent<level39kodartihamlekazanbutonu>().drm1=1;
 			GameObject.Find("Tekraroyna").GetComponent<level39kodtektaroyna>().drm1=0;
 		} else {
@@ -1430,12 +1430,12 @@ public class level39kodgame : MonoBehaviour {
 		Destroy (GameObject.Find("particlecicektamamlandi"));
 		Destroy (GameObject.Find("particlecicektamamlandi1"));
 		Destroy (GameObject.Find("particlecicektamamlandi2"));
-		((MeshRenderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled=true;
-		((BoxCollider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled=true;
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled=true;
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 	}
 	bool bolum1kontrolet(){
@@ -2814,7 +2814,7 @@ public class level39kodgame : MonoBehaviour {
 				break;
 				
 			}
-			((MeshRenderer)GameObject.Find("c"+hucrecicekisimleri[boshhucres].ToString()).GetComponent<MeshRenderer>()).enabled=true;
+			GameObject.Find("c"+hucrecicekisimleri[boshhucres].ToString()).GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("c"+hucrecicekisimleri[boshhucres].ToString()).transform.position = dizihucrenokta[boshhucres];
 		}	
 		
@@ -3426,10 +3426,10 @@ public class level39kodgame : MonoBehaviour {
 		GameObject.Find("Tekraroyna").GetComponent<level39kodtektaroyna>().drm=0;
 		GameObject.Find("Tekraroyna").GetComponent<level39kodtektaroyna>().drm1=0;
 		GameObject.Find("script").GetComponent<level39kodReklam>().reklam=0;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
 		GameObject.Find("htext1").GetComponent<TextMesh>().text=hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();
 		GameObject.Find("htext2").GetComponent<TextMesh>().text=hedefcs[2].ToString()+"/"+hedeftcs[2].ToString();
@@ -3516,7 +3516,7 @@ public class level39kodgame : MonoBehaviour {
 		drmbocek1=0;
 		drmbocek2=0;
 		for (int k=1; k<=hs; k+=1) {
-			((MeshRenderer)GameObject.Find ("c" + k.ToString ()).GetComponent<MeshRenderer> ()).enabled = false;
+			GameObject.Find ("c" + k.ToString ()).GetComponent<MeshRenderer> ().enabled = false;
 			GameObject.Find ("c" + k.ToString ()).transform.position = new Vector3(1000,1000,1000);
 			hucrekod[k]=0;
 			// Each cell starts with its own object (cell k uses object ck). Later moves keep this
@@ -3581,7 +3581,7 @@ public class level39kodgame : MonoBehaviour {
 			}
 			// Cells with code 0 or 9 stay hidden off-screen.
 			if(hucrekod[k]>0 && hucrekod[k]!=9){
-				((MeshRenderer)GameObject.Find("c"+k.ToString()).GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("c"+k.ToString()).GetComponent<MeshRenderer>().enabled=true;
 				GameObject.Find("c"+k.ToString()).transform.position = dizihucrenokta[k];
 			}
 		}

@@ -102,7 +102,7 @@ public class level3kodtektaroyna : MonoBehaviour
                 break;
             case 50:
                 cansayisinihesapla();
-                GameObject.Find("cantext1").GetComponent<TextMesh>().text = ((int)PlayerPrefs.GetInt("cansayisi")).ToString();
+                GameObject.Find("cantext1").GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cansayisi").ToString();
                 GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
                 // Any other language keeps the Turkish label set just above.
                 switch (PlayerPrefs.GetString("dilsecimi"))

@@ -56,7 +56,7 @@ public class level43kodtektaroyna : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		sure = (int)PlayerPrefs.GetInt("cansure");
+		sure = PlayerPrefs.GetInt("cansure");
 	}
 	
 	/// <summary>

@@ -144,14 +144,14 @@ public class level50kodgame : MonoBehaviour {
 			// Cell markers are read for their positions and then parked at 1000,1000,1000. That
 			// point is used everywhere as the hidden spot.
 			GameObject.Find("c"+i).transform.position=new Vector3(1000,1000,1000);}
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled = false;
 	}
 	/// <summary>
 	/// Reads the scoreboard row positions used as fly-to targets. They are read again after each
@@ -210,8 +210,8 @@ public class level50kodgame : MonoBehaviour {
 			}else{drm=200;}
 			break;
 		case 2:
-			((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-			((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+			GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
 			if(bolum==1){
 				hiz=0;
 				drm=3;
@@ -815,7 +815,7 @@ public class level50kodgame : MonoBehaviour {
 			for(int i=1; i<= hedef2sayi; i++){
 				if(hedef2kontrol[i]==2){
 					GameObject.Find("c"+hucrecicekisimleri[hedef2[i]]).transform.position=new Vector3(1000,1000,1000);
-					((MeshRenderer)GameObject.Find("c"+hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>()).enabled=false;
+					GameObject.Find("c"+hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled=false;
 					GameObject.Find("hedef2cicek"+i).transform.Translate(0,0,10);
 					GameObject.Find("hedef2zemincicek"+i).transform.position=new Vector3(1000,1000,1000);
 				}
@@ -1059,46 +1059,46 @@ public class level50kodgame : MonoBehaviour {
 	/// </summary>
 	void ilkAcilisCanSayisiSifir(){
 		efekleri1000gotur();
-		((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh> ().text=string.Empty;
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-		((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled =false;
-		((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled =false;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 	}
 	/// <summary>
 	/// Restores the play UI after bonus moves and hides every retry-window element.
 	/// </summary>
 	void oyunundevamiicinayar(){
 		GameObject.Find("hamletext").GetComponent<TextMesh> ().text=hamlesayisi.ToString();
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled =false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled =false;
 		((MeshRenderer )GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false; ;
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled =false;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled =false;
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false; ;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled =false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled =false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 	}
 	/// <summary>
 	/// Retry window after running out of moves. It saves the camera spot for state 60. The
@@ -1106,23 +1106,23 @@ public class level50kodgame : MonoBehaviour {
 	/// button is told whether any life is left.
 	/// </summary>
 	void hamlesifirlandipenceresi(){
-		((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 		kameranokta=GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position=new Vector3(-202.5f,-200,-10);
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled =true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled =true;
 		((MeshRenderer )GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true; 
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true; 
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh> ().text="Tekrar Oyna";
 		string asdas = PlayerPrefs.GetString("dilsecimi");
 		switch (asdas) {
@@ -1132,17 +1132,17 @@ public class level50kodgame : MonoBehaviour {
 		case "cince":GameObject.Find("Tekraroynatext").GetComponent<TextMesh> ().text="重试";break;
 		case "rusca":GameObject.Find("Tekraroynatext").GetComponent<TextMesh> ().text="Повторить попытку";break;
 		}
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled =true;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled =true;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled =true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled =true;
 		GameObject.Find("cantext1").GetComponent<TextMesh> ().text=PlayerPrefs.GetInt("cansayisi").ToString();
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 		if(reklam15saniye){
-		((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;							
-		((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
-		((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled =true;
-		((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;							
-		((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;							
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled =true;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;							
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find ("arti1hamle").GetComponent<level50kodartihamlekazanbutonu> ().drm1 =1;
 		GameObject.Find ("Tekraroyna").GetComponent<level50kodtektaroyna> ().drm1 = 0;
 		}else{
@@ -1198,12 +1198,12 @@ public class level50kodgame : MonoBehaviour {
 		Destroy(GameObject.Find("particlecicektamamlandi"));
 		Destroy(GameObject.Find("particlecicektamamlandi1"));
 		Destroy(GameObject.Find("particlecicektamamlandi2"));
-		((MeshRenderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-		((BoxCollider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled =true;	
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled =true;	
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 	}
 	/// <summary>
@@ -2041,7 +2041,7 @@ public class level50kodgame : MonoBehaviour {
 		break;
 	}
 
-				((MeshRenderer)GameObject.Find("c"+hucrecicekisimleri[a].ToString()).GetComponent<MeshRenderer>()).enabled = true;
+				GameObject.Find("c"+hucrecicekisimleri[a].ToString()).GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find("c"+hucrecicekisimleri[a].ToString()).transform.position=dizihucrenokta[a];
 
 		}
@@ -2817,9 +2817,9 @@ public class level50kodgame : MonoBehaviour {
 		GameObject.Find ("Tekraroyna").GetComponent<level50kodtektaroyna> ().drm = 0;
 		GameObject.Find ("Tekraroyna").GetComponent<level50kodtektaroyna> ().drm1 = 0;
 		GameObject.Find ("script").GetComponent<level50kodReklam> ().reklam = 0;			
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("hamletext").GetComponent<TextMesh> ().text=hamlesayisi.ToString();
 		GameObject.Find("htext1").GetComponent<TextMesh> ().text=hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();
 	}
@@ -2873,7 +2873,7 @@ public class level50kodgame : MonoBehaviour {
 		bocekseviyeRengi ();
 		for(int i=1;i<=hs;i++){GameObject.Find("c"+i.ToString()).transform.localScale =new Vector3(cicekbuyuklugu,cicekbuyuklugu,1);}
 		drmbocek=0;drmbocek1=0;drmbocek2=0;
-		for(int i=1;i<=hs;i++){((MeshRenderer)GameObject.Find("c"+i.ToString()).GetComponent<MeshRenderer>()).enabled = false;
+		for(int i=1;i<=hs;i++){GameObject.Find("c"+i.ToString()).GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find("c"+i.ToString()).transform.position=new Vector3(1000,1000,1000);
 			// hucrecicekisimleri[i] = i undoes earlier swaps, so cell i again drives object "c" +
 			// i.
@@ -2931,7 +2931,7 @@ public class level50kodgame : MonoBehaviour {
 					// Only cells with a code get a visible flower at their grid position. Empty
 					// bug cells stay hidden off-board.
 					if(hucrekod[i]>0 && hucrekod[i]!=9){
-						((MeshRenderer)GameObject.Find("c"+i.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+						GameObject.Find("c"+i.ToString()).GetComponent<MeshRenderer>().enabled = true;
 						GameObject.Find("c"+i.ToString()).transform.position=dizihucrenokta[i];
 					}
 		}

@@ -51,30 +51,30 @@ public class level52kodartihamlekazanbutonu : MonoBehaviour {
 			
 			case 6:
 			
-				((MeshRenderer)GetComponent<MeshRenderer>()).enabled=false;
+				GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=false;
 				
 				GetComponent<BoxCollider>().enabled=false;
 				
 				
-				((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=false;
 				
 				// Retry is disabled as well so it cannot interrupt the bonus sequence.
 				GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=false;
 				
 				
-				((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=true;
 				
-				((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=true;
 				
 
 
@@ -116,9 +116,9 @@ public class level52kodartihamlekazanbutonu : MonoBehaviour {
 			
 			case 8:
 			
-				((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
 				
 				
 				
@@ -129,13 +129,13 @@ public class level52kodartihamlekazanbutonu : MonoBehaviour {
 				
 				
 				
-				((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=true;
 				
-				((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=true;
 				
-				((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=true;
 				
-				((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=true;
 				
 				
 				
@@ -279,17 +279,17 @@ public class level52kodartihamlekazanbutonu : MonoBehaviour {
 			
 			case 15:
 			
-				((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 
-				((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=false;
 				
 				GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=false;
 				
@@ -359,14 +359,14 @@ public class level52kodartihamlekazanbutonu : MonoBehaviour {
 			
 			
 			
-				((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=false;
 				
 				
 				
 				
-				((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=false;
 				
-				((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=false;
+				GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=false;
 				
 				GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=false;
 				

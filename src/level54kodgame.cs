@@ -158,16 +158,16 @@ public class level54kodgame : MonoBehaviour {
 			dizihucrenokta[i]=GameObject.Find("c"+i.ToString()).transform.position;
 			GameObject.Find("c"+i.ToString()).transform.position=new Vector3(1000f,1000f,1000f);
 		}
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled=false;		
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled=false;		
 	}
 
 	void tamamlananciceklerinyerleri(){
@@ -228,10 +228,10 @@ public class level54kodgame : MonoBehaviour {
 				drm=200;
 				}
 			break;
-		case 2:((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled=true;
+		case 2:GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+			GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled=true;
 			if(bolum==1){
 				hiz=0f;
 				ky=1;
@@ -989,7 +989,7 @@ public class level54kodgame : MonoBehaviour {
 						// and lifts the matching goal marker forward by 10 so it animates above
 						// the board.
 						GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).transform.position=new Vector3(1000f,1000f,1000f);
-						((Renderer)GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>()).enabled=false;
+						GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled=false;
 						GameObject.Find("hedef2cicek"+i.ToString()).transform.Translate(0f,0f,10f);
 						GameObject.Find("hedef2zemincicek"+i.ToString()).transform.position=new Vector3(1000f,1000f,1000f);
 					}
@@ -1255,76 +1255,76 @@ public class level54kodgame : MonoBehaviour {
 	/// counter.
 	/// </summary>
 	void ilkAcilisCanSayisiSifir(){
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		efekleri1000gotur();
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text=string.Empty;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=false;
-		((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled=false;
-		((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;			
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=false;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;			
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true;
 	}
 	/// <summary>
 	/// Hides the out-of-moves window and brings the board interface back for play to continue.
 	/// </summary>
 	void oyunundevamiicinayar(){
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();				
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled=false;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=false;			
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=false;	
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled=false;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=false;			
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=false;	
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
 	}	
 	/// <summary>
 	/// Out-of-moves window. The camera position is saved in kameranokta so state 60 can return to
 	/// it.
 	/// </summary>
 	void hamlesifirlandipenceresi(){
-		((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled=false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled=false;
 		kameranokta=GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position=new Vector3(-202.5f,-200f,-10f);
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled=false;
-		((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled=false;
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled=true;
-		((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled=true;			
-		((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled=false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled=true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled=true;			
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Tekrar Oyna";
 		// Label chosen by the saved language. An unknown value keeps the text set just above.
 		string x = PlayerPrefs.GetString("dilsecimi");
@@ -1343,19 +1343,19 @@ public class level54kodgame : MonoBehaviour {
 					break;
 				}
 			}					
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled=true;
-		((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled=true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("cantext1").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("cansayisi").ToString();
-		((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled=true;
 		// The extra-moves offer is shown only once per life, because reklam15saniye is cleared
 		// below and set again only by ciceklerinilkhali.
 		if(reklam15saniye){
-			((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=true;
-			((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled=true;
-			((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled=true;
+			GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled=true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled=true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("arti1hamle").GetComponent<level54kodartihamlekazanbutonu>().drm1=1;
 			GameObject.Find("Tekraroyna").GetComponent<level54kodtektaroyna>().drm1=0;
 		}
@@ -1412,12 +1412,12 @@ public class level54kodgame : MonoBehaviour {
 		Destroy(GameObject.Find("particlecicektamamlandi"));
 		Destroy(GameObject.Find("particlecicektamamlandi1"));
 		Destroy(GameObject.Find("particlecicektamamlandi2"));
-		((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled=true;
-		((BoxCollider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled=true;
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled=true;
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 		
 	}
@@ -2449,7 +2449,7 @@ public class level54kodgame : MonoBehaviour {
 					break;
 			}
 			
-			((Renderer)GameObject.Find("c" + hucrecicekisimleri[k].ToString()).GetComponent<MeshRenderer>()).enabled=true;
+			GameObject.Find("c" + hucrecicekisimleri[k].ToString()).GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("c" + hucrecicekisimleri[k].ToString()).transform.position=dizihucrenokta[k];
 			
 		}
@@ -2899,11 +2899,11 @@ public class level54kodgame : MonoBehaviour {
 		GameObject.Find("Tekraroyna").GetComponent<level54kodtektaroyna>().drm=0;
 		GameObject.Find("Tekraroyna").GetComponent<level54kodtektaroyna>().drm1=0;
 		GameObject.Find("script").GetComponent<level54kodReklam>().reklam=0;
-		((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled=true;
-		((Renderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled=true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled=true;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled=true;
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text=hamlesayisi.ToString();
 
 		GameObject.Find("htext1").GetComponent<TextMesh>().text=hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();	
@@ -2973,7 +2973,7 @@ public class level54kodgame : MonoBehaviour {
 		drmbocek1=0;
 		drmbocek2=0;
 		for(int i=1;i<=hs;i++){
-			((Renderer)GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>()).enabled=false;
+			GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled=false;
 			GameObject.Find("c" + i.ToString()).transform.position=new Vector3(1000f,1000f,1000f);
 			hucrekod[i]=0;
 			hucrecicekisimleri[i]=i;
@@ -3021,7 +3021,7 @@ public class level54kodgame : MonoBehaviour {
 				GameObject.Find("c" + i).GetComponent<Renderer>().material=mat[hucrekod[i]];
 				}
 			if(hucrekod[i]>0 && hucrekod[i]!=9){
-				((Renderer)GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>()).enabled=true;
+				GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled=true;
 			
 				GameObject.Find("c" + i.ToString()).transform.position=dizihucrenokta[i];
 			}

@@ -172,17 +172,17 @@ public class level56kodgame : MonoBehaviour
 			GameObject.Find("c"+k).transform.position = new Vector3(1000,1000,1000);
 		}
 		
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
 
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled = false;
 		
 		
 	}
@@ -254,11 +254,11 @@ public class level56kodgame : MonoBehaviour
 			break;
 			
 			case 2:
-				((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
+				GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
 				
-				((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-				((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-				((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = true;
+				GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = true;
 				if(bolum == 1)
 				{
 					
@@ -711,7 +711,7 @@ public class level56kodgame : MonoBehaviour
 					sn = (fark1%60).ToString();
 				}
 			
-				((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = dk+":"+sn;// kalan oyun zamanı
+				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = dk+":"+sn;// kalan oyun zamanı
 			
 			}
 		
@@ -1330,7 +1330,7 @@ public class level56kodgame : MonoBehaviour
 					if(hedef2kontrol[k]==2)
 					{
 						GameObject.Find("c"+hucrecicekisimleri[hedef2[k]]).transform.position = new Vector3 (1000,1000,1000);
-						((MeshRenderer)GameObject.Find("c"+hucrecicekisimleri[hedef2[k]]).GetComponent<MeshRenderer>()).enabled = false;
+						GameObject.Find("c"+hucrecicekisimleri[hedef2[k]]).GetComponent<MeshRenderer>().enabled = false;
 						GameObject.Find("hedef2cicek"+k).transform.Translate(0,0,10);
 						GameObject.Find("hedef2zemincicek"+k).transform.position = new Vector3 (1000,1000,1000);;
 					}
@@ -1695,90 +1695,90 @@ public class level56kodgame : MonoBehaviour
 	{
 		
 		efekleri1000gotur();
-		((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
-		((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = string.Empty;
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-		((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = false;
-		((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = string.Empty;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
 		
 		
 		
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 	}
 	
 	void oyunundevamiicinayar()
 	{
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text    = hamlesayisi.ToString();
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
 		
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = true;
 		
 		
 		
 		
 	
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
 		
 		
 		
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = false;
 		
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false;
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = false;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 	}
 	
 	void hamlesifirlandipenceresi()
 	{
-		((MeshRenderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 		// Saves the board camera position so that state 60 can return to it.
 		kameranokta = GameObject.Find("Main Camera").transform.position;
 		GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f,-200f,-10);
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = false;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-		((MeshRenderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 		
 		
-		((BoxCollider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = true;
-		((MeshRenderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = true;
+		GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = true;
 		
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
-		((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = "Tekrar Oyna";
+		GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = "Tekrar Oyna";
         string dill = PlayerPrefs.GetString("dilsecimi");
         if (dill != null)
         {
@@ -1787,43 +1787,43 @@ public class level56kodgame : MonoBehaviour
 			{
                 case "ingilizce":
 				
-					((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = "Retry";
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = "Retry";
 					break;
                 case "isponyalca":
 				
-					((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = "Rever";
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = "Rever";
 					break;
                 case "almanca":
 				
-					((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = "Wiederholen";
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = "Wiederholen";
 					break;
                 case "cince":
 				
-					((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = "重试";
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = "重试";
 					break;
                 case "rusca":
 				
-					((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = "Повторить попытку";
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = "Повторить попытку";
 					break;
             
 			
             }
 		}
-		((BoxCollider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = true;
-		((MeshRenderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-		((TextMesh)GameObject.Find("cantext1").GetComponent<TextMesh>()).text   = (PlayerPrefs.GetInt("cansayisi")).ToString();
-		((MeshRenderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
+		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("cantext1").GetComponent<TextMesh>().text   = (PlayerPrefs.GetInt("cansayisi")).ToString();
+		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 		// The extra-move offer appears only once per start of the level. The flag is cleared
 		// below, so a second run-out offers retry only.
 		if(reklam15saniye)
 		{
-			((MeshRenderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
 			
-			((BoxCollider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = true;
-			((MeshRenderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-			((MeshRenderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = true;
+			GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find("arti1hamle").GetComponent<level56kodartihamlekazanbutonu>().drm1 = 1;
 			GameObject.Find("Tekraroyna").GetComponent<level56kodtektaroyna>().drm1 = 0;
 		}
@@ -1832,7 +1832,7 @@ public class level56kodgame : MonoBehaviour
 			GameObject.Find("Tekraroyna").GetComponent<level56kodtektaroyna>().drm1 = 1;
 		}
 		reklam15saniye = false;
-		((TextMesh)GameObject.Find("Tekraroynatext").GetComponent<TextMesh>()).text   = string.Empty;
+		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text   = string.Empty;
 		
 		
 		
@@ -1905,12 +1905,12 @@ public class level56kodgame : MonoBehaviour
 		Destroy(GameObject.Find("particlecicektamamlandi"));
 		Destroy(GameObject.Find("particlecicektamamlandi1"));
 		Destroy(GameObject.Find("particlecicektamamlandi2"));
-		((MeshRenderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-		((BoxCollider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled = true;
+		GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
 	}
 	
@@ -3098,7 +3098,7 @@ public class level56kodgame : MonoBehaviour
 					GameObject.Find("c"+hucrecicekisimleri[boshucreler].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255,0,255,.6f);
 					break;
 			}
-			((MeshRenderer)GameObject.Find("c"+hucrecicekisimleri[boshucreler].ToString()).GetComponent<MeshRenderer>()).enabled = true;
+			GameObject.Find("c"+hucrecicekisimleri[boshucreler].ToString()).GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find("c"+hucrecicekisimleri[boshucreler].ToString()).transform.position = dizihucrenokta[boshucreler];
 			
 			
@@ -3786,11 +3786,11 @@ public class level56kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<level56kodtektaroyna>().drm = 0;
 		GameObject.Find("Tekraroyna").GetComponent<level56kodtektaroyna>().drm1 = 0;
 		GameObject.Find("script").GetComponent<level56kodReklam>().reklam = 0;
-		((SpriteRenderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-		((MeshRenderer)GameObject.Find("htext3").GetComponent<MeshRenderer>()).enabled = true;
+		GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("htext3").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("hamletext").GetComponent<TextMesh>().text    = hamlesayisi.ToString();
 		GameObject.Find("htext1").GetComponent<TextMesh>().text = hedefcs[1].ToString()+"/"+hedeftcs[1].ToString();
 		GameObject.Find("htext2").GetComponent<TextMesh>().text = hedefcs[2].ToString()+"/"+hedeftcs[2].ToString();
@@ -3902,7 +3902,7 @@ public class level56kodgame : MonoBehaviour
 		
 		for(int k = 1;k <= hs;k++)
 		{
-			((MeshRenderer)GameObject.Find("c"+k).GetComponent<MeshRenderer>()).enabled = false;
+			GameObject.Find("c"+k).GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find("c"+k).transform.position = new Vector3(1000,1000,1000);
 			hucrekod[k] = 0;
 			hucrecicekisimleri[k] = k;
@@ -3975,7 +3975,7 @@ public class level56kodgame : MonoBehaviour
 			{
 				if(hucrekod[k] !=9)
 				{
-					((MeshRenderer)GameObject.Find("c"+k.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+					GameObject.Find("c"+k.ToString()).GetComponent<MeshRenderer>().enabled = true;
 					GameObject.Find("c"+k.ToString()).transform.position = dizihucrenokta[k];
 				}
 			}

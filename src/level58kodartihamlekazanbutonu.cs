@@ -80,7 +80,7 @@ public class level58kodartihamlekazanbutonu : MonoBehaviour {
 
 			// Range(1, 200) on ints gives 1..199: 7 moves for 1 value, 5 for 4, 3 for 9, 1 for the
 			// other 185.
-			sayac = (int)UnityEngine.Random.Range (1, 200);
+			sayac = UnityEngine.Random.Range (1, 200);
 			if (sayac < 2) {
 				artipuan = 7;
 			} else if (sayac < 6) {

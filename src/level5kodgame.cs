@@ -193,11 +193,11 @@ public class level5kodgame : MonoBehaviour
 
 
 
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
 
 
     }
@@ -269,9 +269,9 @@ public class level5kodgame : MonoBehaviour
                 break;
 
             case 2:
-                ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-                ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-                ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+                GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+                GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 
                 // Section 1 opens with the camera pan; every other section snaps the camera and
                 // starts play.
@@ -1337,7 +1337,7 @@ public class level5kodgame : MonoBehaviour
                     if (hedef2kontrol[k1] == 2)
                     {
                         GameObject.Find("c" + hucrecicekisimleri[hedef2[k1]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-                        ((Renderer)GameObject.Find("c" + hucrecicekisimleri[hedef2[k1]]).GetComponent<MeshRenderer>()).enabled = false;
+                        GameObject.Find("c" + hucrecicekisimleri[hedef2[k1]]).GetComponent<MeshRenderer>().enabled = false;
                         GameObject.Find("hedef2cicek" + k1).transform.Translate(0f, 0f, 10f);
                         GameObject.Find("hedef2zemincicek" + k1).transform.position = new Vector3(1000f, 1000f, 1000f);
                     }
@@ -1661,50 +1661,50 @@ public class level5kodgame : MonoBehaviour
     }
     private void ilkAcilisCanSayisiSifir()
     {
-        ((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 
         efekleri1000gotur();
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = string.Empty;
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-        ((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = false;
-        ((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
         //tekrar oyna
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 
-        ((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
     }
     private void oyunundevamiicinayar()
     {
         GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-        ((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = false;
-        ((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
     }
     /// <summary>
     /// Opens the out-of-moves window and saves the camera position, so that state 60 can restore
@@ -1712,30 +1712,30 @@ public class level5kodgame : MonoBehaviour
     /// </summary>
     private void hamlesifirlandipenceresi()
     {
-        ((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
 
         //tekrar oyna kamerayi verdik
         kameranokta = GameObject.Find("Main Camera").transform.position;
         GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f, -200.0f, -10.0f);
 
 
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
 
-        ((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 
-        ((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = true;
-        ((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 
 
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
@@ -1783,21 +1783,21 @@ public class level5kodgame : MonoBehaviour
 
 
         }
-        ((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = true;
-        ((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
         GameObject.Find("cantext1").GetComponent<TextMesh>().text = (PlayerPrefs.GetInt("cansayisi")).ToString();
-        ((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
         // The extra-moves offer is shown only on the first out-of-moves window after the level is
         // set up. The flag is then cleared, and only a rebuild in ciceklerinilkhali turns it on
         // again.
         if (reklam15saniye)
         {
-            ((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
-            ((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = true;
+            GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("arti1hamle").GetComponent<level5kodartihamlekazanbutonu>().drm1 = 1; //arti1hamle
 
             GameObject.Find("Tekraroyna").GetComponent<level5kodtektaroyna>().drm1 = 0; //tektaroyna
@@ -1887,12 +1887,12 @@ public class level5kodgame : MonoBehaviour
         Destroy(GameObject.Find("particlecicektamamlandi3"));
 
 
-        ((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-        ((Collider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled = true;
+        GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
     }
     private bool bolum1kontrolet()
@@ -2722,7 +2722,7 @@ public class level5kodgame : MonoBehaviour
                 case 5: GameObject.Find("c" + hucrecicekisimleri[say].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0, 0, 255, 0.6f); break;
                 case 6: GameObject.Find("c" + hucrecicekisimleri[say].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255, 0, 255, 0.6f); break;
             }
-            ((Renderer)GameObject.Find("c" + hucrecicekisimleri[say].ToString()).GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("c" + hucrecicekisimleri[say].ToString()).GetComponent<MeshRenderer>().enabled = true;
 
             GameObject.Find("c" + hucrecicekisimleri[say].ToString()).transform.position = dizihucrenokta[say];
         }
@@ -3184,10 +3184,10 @@ public class level5kodgame : MonoBehaviour
         GameObject.Find("Tekraroyna").GetComponent<level5kodtektaroyna>().drm = 0; //tektaroyna
         GameObject.Find("Tekraroyna").GetComponent<level5kodtektaroyna>().drm1 = 0; //tektaroyna
         GameObject.Find("script").GetComponent<level5kodReklam>().reklam = 0; //reklam
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
         GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
         GameObject.Find("htext1").GetComponent<TextMesh>().text = hedefcs[1].ToString() + "/" + hedeftcs[1].ToString();
         GameObject.Find("htext2").GetComponent<TextMesh>().text = hedefcs[2].ToString() + "/" + hedeftcs[2].ToString();
@@ -3290,7 +3290,7 @@ public class level5kodgame : MonoBehaviour
 
         for (int k1 = 1; k1 <= hs; k1++)
         {
-            ((Renderer)GameObject.Find("c" + k1).GetComponent<MeshRenderer>()).enabled = false;
+            GameObject.Find("c" + k1).GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("c" + k1).transform.position = new Vector3(1000f, 1000f, 1000f);
 
 
@@ -3387,7 +3387,7 @@ public class level5kodgame : MonoBehaviour
             if (hucrekod[k1] > 0 && hucrekod[k1] != 9)
             {
 
-                ((Renderer)GameObject.Find("c" + k1.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("c" + k1.ToString()).GetComponent<MeshRenderer>().enabled = true;
 
                 GameObject.Find("c" + k1.ToString()).transform.position = dizihucrenokta[k1];
             }

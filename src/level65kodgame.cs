@@ -240,16 +240,16 @@ public class level65kodgame : MonoBehaviour
             GameObject.Find("c" + i.ToString()).transform.position = new Vector3(1000, 1000, 1000);
         }
 
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
 
-        ((Renderer)GameObject.Find("htc1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc3").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc4").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc5").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htc6").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("htc1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc4").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc5").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htc6").GetComponent<MeshRenderer>().enabled = false;
 
     }
 
@@ -332,9 +332,9 @@ public class level65kodgame : MonoBehaviour
                 }
                 break;
             case 2:
-                ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-                ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-                ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+                GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+                GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
                 // Only section 1 plays the intro camera pan. Any other section goes straight to
                 // the fixed start view.
                 if (bolum == 1)
@@ -1400,7 +1400,7 @@ public class level65kodgame : MonoBehaviour
                 if (hedef2kontrol[i] == 2)
                 {
                     GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).transform.position = new Vector3(1000, 1000, 1000);
-                    ((Renderer)GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>()).enabled = false;
+                    GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
                     // Moves the target icon 10 units back in z while it animates.
                     GameObject.Find("hedef2cicek" + i.ToString()).transform.Translate(0f, 0f, 10f);
                     GameObject.Find("hedef2zemincicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
@@ -1746,28 +1746,28 @@ public class level65kodgame : MonoBehaviour
     void ilkAcilisCanSayisiSifir ()
     {
         efekleri1000gotur();
-        ((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = string.Empty;
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = false;
-        ((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = false;
-        ((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
 
-        ((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 
 
     }
@@ -1779,23 +1779,23 @@ public class level65kodgame : MonoBehaviour
     {
 
         GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;       
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;       
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
 
-        ((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = false;
 
-        ((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = false;
-        ((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 
 
     }
@@ -1805,28 +1805,28 @@ public class level65kodgame : MonoBehaviour
     /// </summary>
     void hamlesifirlandipenceresi()
     {
-        ((Renderer)GameObject.Find("rasgele1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele2").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele3").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("rasgele4").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("rasgele1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele2").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele3").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("rasgele4").GetComponent<MeshRenderer>().enabled = false;
         kameranokta = GameObject.Find("Main Camera").transform.position;
         GameObject.Find("Main Camera").transform.position = new Vector3(-202.5f, -200.0f, -10.0f);
 
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = false;
 
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>()).enabled = false;
-        ((Renderer)GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>()).enabled = false;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("hamlekalansure").GetComponent<MeshRenderer>().enabled = false;
+        GameObject.Find("hamlekalansurebox").GetComponent<MeshRenderer>().enabled = false;
 
 
-        ((Collider)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>()).enabled = true;
-        ((Renderer)GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("hamlesifirlandikapatbutonu").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehamlesifirlandi1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
 
         //dil set aktarımı
@@ -1877,25 +1877,25 @@ public class level65kodgame : MonoBehaviour
         }
        
 
-        ((Collider)GameObject.Find("Tekraroyna").GetComponent<BoxCollider>()).enabled = true;
+        GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
 
-        ((Renderer)GameObject.Find("can1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
 
 
         GameObject.Find("cantext1").GetComponent<TextMesh>().text = PlayerPrefs.GetInt("cansayisi").ToString();
-        ((Renderer)GameObject.Find("cantext1").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 
 
         // The extra-move offer is shown only once per round: reklam15saniye is set in
         // ciceklerinilkhali and cleared here after the first out-of-moves window.
         if (reklam15saniye)
         {
-            ((Renderer)GameObject.Find("arti1hamle").GetComponent<MeshRenderer>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
-            ((Collider)GameObject.Find("arti1hamle").GetComponent<BoxCollider>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>()).enabled = true;
-            ((Renderer)GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("arti1hamle").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("arti1hamle").GetComponent<BoxCollider>().enabled = true;
+            GameObject.Find("artibirhamletext").GetComponent<MeshRenderer>().enabled = true;
+            GameObject.Find("artibirhamletextzaman").GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("arti1hamle").GetComponent<level65kodartihamlekazanbutonu>().drm1 = 1;
             GameObject.Find("Tekraroyna").GetComponent<level65kodtektaroyna>().drm1 = 0;
         }
@@ -1971,13 +1971,13 @@ public class level65kodgame : MonoBehaviour
         Destroy(GameObject.Find("particlecicektamamlandi1"));
         Destroy(GameObject.Find("particlecicektamamlandi2"));
 
-        ((Renderer)GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("Planehedeftamam2").GetComponent<MeshRenderer>().enabled = true;
 
-        ((Renderer)GameObject.Find("ileributonu").GetComponent<MeshRenderer>()).enabled = true;
-        ((Collider)GameObject.Find("ileributonu").GetComponent<BoxCollider>()).enabled = true;
+        GameObject.Find("ileributonu").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("ileributonu").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("starileri").GetComponent<ParticleSystem>().Play();
     }
     /// <summary>
@@ -3551,7 +3551,7 @@ public class level65kodgame : MonoBehaviour
                 break;
             }
 
-            ((Renderer)GameObject.Find("c" + hucrecicekisimleri[sayac].ToString()).GetComponent<MeshRenderer>()).enabled = true;
+            GameObject.Find("c" + hucrecicekisimleri[sayac].ToString()).GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("c" + hucrecicekisimleri[sayac].ToString()).transform.position = dizihucrenokta[sayac];
         }
 
@@ -4367,10 +4367,10 @@ public class level65kodgame : MonoBehaviour
         GameObject.Find("Tekraroyna").GetComponent<level65kodtektaroyna>().drm1 = 0;
         GameObject.Find("script").GetComponent<level65kodReklam>().reklam = 0;
 
-        ((Renderer)GameObject.Find("puantablosu").GetComponent<SpriteRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("hamletext").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext1").GetComponent<MeshRenderer>()).enabled = true;
-        ((Renderer)GameObject.Find("htext2").GetComponent<MeshRenderer>()).enabled = true;
+        GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("hamletext").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("htext2").GetComponent<MeshRenderer>().enabled = true;
 
         GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
         GameObject.Find("htext1").GetComponent<TextMesh>().text = hedefcs[1].ToString() + "/" + hedeftcs[1].ToString();
@@ -4468,7 +4468,7 @@ public class level65kodgame : MonoBehaviour
         drmbocek2 = 0;
         for (int i = 1; i <= hs; i++)
         {
-            ((Renderer)GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>()).enabled = false;
+            GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("c" + i.ToString()).transform.position = new Vector3(1000, 1000, 1000);
             hucrekod[i] = 0;
             hucrecicekisimleri[i] = i;
@@ -4552,7 +4552,7 @@ public class level65kodgame : MonoBehaviour
             // Code 9 never occurs with renksayisi 2; empty pest cells (0) stay hidden and parked.
             if (hucrekod[i] > 0 && hucrekod[i] != 9)
             {
-                ((Renderer)GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+                GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
                 GameObject.Find("c" + (i).ToString()).transform.position = dizihucrenokta[i];
             }
         }

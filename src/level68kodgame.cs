@@ -1342,7 +1342,7 @@ public class level68kodgame : MonoBehaviour {
 			for (int e = 1; e <= hedef2sayi; e++) {
 				if (hedef2kontrol [e] == 2) {
 					GameObject.Find ("c" + hucrecicekisimleri [hedef2 [e]]).transform.position = new Vector3 (1000, 1000, 1000); 
-					((Renderer)GameObject.Find ("c" + hucrecicekisimleri [hedef2 [e]]).GetComponent<MeshRenderer> ()).enabled = false;
+					GameObject.Find ("c" + hucrecicekisimleri [hedef2 [e]]).GetComponent<MeshRenderer> ().enabled = false;
 					// Moves the goal icon 10 units in z. This matches the z offset of
 					// gecicibaslangicnokta, so the flight below starts at the same depth.
 					GameObject.Find ("hedef2cicek" + e.ToString ()).transform.Translate (0, 0, 10);
@@ -3147,7 +3147,7 @@ public class level68kodgame : MonoBehaviour {
 			}
 			
 			
-			((Renderer)GameObject.Find ("c" + hucrecicekisimleri [bohesap].ToString ()).GetComponent<MeshRenderer> ()).enabled = true;
+			GameObject.Find ("c" + hucrecicekisimleri [bohesap].ToString ()).GetComponent<MeshRenderer> ().enabled = true;
 			GameObject.Find ("c" + hucrecicekisimleri [bohesap].ToString ()).transform.position = dizihucrenokta [bohesap]; 
 
 		}
@@ -4116,7 +4116,7 @@ public class level68kodgame : MonoBehaviour {
 
 
 		for (int e = 1; e <= hs; e++) {
-			((Renderer)GameObject.Find ("c"+e.ToString()).GetComponent<MeshRenderer>()).enabled = false;
+			GameObject.Find ("c"+e.ToString()).GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find ("c"+e.ToString()).transform.position = new Vector3(1000, 1000, 1000); 
 
 			hucrekod [e] = 0;
@@ -4180,7 +4180,7 @@ public class level68kodgame : MonoBehaviour {
 				GameObject.Find ("c"+e).GetComponent<Renderer>().material=mat[hucrekod[e]];
 			}
 			if (hucrekod [e] > 0 && hucrekod [e] != 9) {
-				((Renderer)GameObject.Find ("c"+e.ToString()).GetComponent<MeshRenderer>()).enabled = true;
+				GameObject.Find ("c"+e.ToString()).GetComponent<MeshRenderer>().enabled = true;
 				GameObject.Find ("c"+e.ToString()).transform.position = dizihucrenokta [e];
 			}
 		}

@@ -261,7 +261,7 @@ public class level74kodgame : MonoBehaviour
     // The "materyaller" holder is destroyed only in Start, after Awake has copied its materials
     // into mat and matbocek. Destroying it earlier would leave those arrays pointing at materials
     // of a destroyed object.
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("materyaller"));
+    UnityEngine.Object.Destroy(GameObject.Find("materyaller"));
   }
 
   /// <summary>
@@ -1627,13 +1627,13 @@ public class level74kodgame : MonoBehaviour
   private void hedeftamamlandi()
   {
     GameObject.Find("Main Camera").transform.position = new Vector3(-231f, 3.8f, -10f);
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("cicekler"));
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("hedefiyaz"));
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("hedefyazilari"));
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("puantablosu"));
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("particlecicektamamlandi"));
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("particlecicektamamlandi1"));
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("particlecicektamamlandi2"));
+    UnityEngine.Object.Destroy(GameObject.Find("cicekler"));
+    UnityEngine.Object.Destroy(GameObject.Find("hedefiyaz"));
+    UnityEngine.Object.Destroy(GameObject.Find("hedefyazilari"));
+    UnityEngine.Object.Destroy(GameObject.Find("puantablosu"));
+    UnityEngine.Object.Destroy(GameObject.Find("particlecicektamamlandi"));
+    UnityEngine.Object.Destroy(GameObject.Find("particlecicektamamlandi1"));
+    UnityEngine.Object.Destroy(GameObject.Find("particlecicektamamlandi2"));
     GameObject.Find("hedeftamamlandi").GetComponent<MeshRenderer>().enabled = true;
     GameObject.Find("Planehedeftamam").GetComponent<MeshRenderer>().enabled = true;
     GameObject.Find("Planehedeftamam1").GetComponent<MeshRenderer>().enabled = true;
