@@ -171,7 +171,7 @@ public class level13kodCanKutucugu : MonoBehaviour
 		
 	}
 	
-	void results(int spaceinvator){
+	void results(int basamak){
 		if(drm2 == 1)
 		{
 			gecici = "1";
@@ -181,7 +181,7 @@ public class level13kodCanKutucugu : MonoBehaviour
 			gecici = "2";
 		}
 
-		switch(spaceinvator)
+		switch(basamak)
 		{
 		case 2:
 			GameObject.Find ("result"+gecici).transform.localScale = new Vector3 (1.5f, 1.5f, 0f);
