@@ -13,7 +13,7 @@ public class briledortektaroyna : MonoBehaviour {
 	private double fark2;
 	private string zaman1;
 	private string zaman2;
-	static Dictionary<string, int> gp;
+	static Dictionary<string, int> dilsirasi;
 	
 	void  OnMouseEnter () {
 		if(PlayerPrefs.GetInt ("cansayisi")>0){

@@ -78,7 +78,7 @@ public class level12kodgame : MonoBehaviour
     int sayac1;
     bool reklam15saniye;
 
-    private static Dictionary<string, int> ce;
+    private static Dictionary<string, int> dilsirasi;
 
     double fark;
 
@@ -1688,12 +1688,12 @@ public class level12kodgame : MonoBehaviour
         {
             // The language table is built once and shared by every instance through the static
             // field.
-            if (ce == null)
+            if (dilsirasi == null)
             {
-                ce = new Dictionary<string, int>(5) { { "ingilizce", 0 }, { "isponyalca", 1 }, { "almanca", 2 }, { "cince", 3 }, { "rusca", 4 } };
+                dilsirasi = new Dictionary<string, int>(5) { { "ingilizce", 0 }, { "isponyalca", 1 }, { "almanca", 2 }, { "cince", 3 }, { "rusca", 4 } };
             }
             int kc;
-            if (ce.TryGetValue(dil, out kc))
+            if (dilsirasi.TryGetValue(dil, out kc))
             {
                 switch (kc)
                 {

@@ -8,7 +8,7 @@ public class level13kodtektaroyna : MonoBehaviour {
 	int sure, maxcansayisi;
 	double fark,fark1,fark2;
 	string zaman1, zaman2;
-	static Dictionary<string, int>  ch;
+	static Dictionary<string, int>  dilsirasi;
 
 	void OnMouseEnter(){
 		if(PlayerPrefs.GetInt("cansayisi")>0){

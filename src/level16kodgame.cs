@@ -61,7 +61,7 @@ public class level16kodgame : MonoBehaviour
 
     int sure;
 
-    static Dictionary<string, int> cm;
+    static Dictionary<string, int> dilsirasi;
 
     private void Awake()
     {
@@ -1218,16 +1218,16 @@ public class level16kodgame : MonoBehaviour
         // known key. Unknown keys keep the default.
         if (PlayerPrefs.GetString("dilsecimi") != null)
         {
-            if (cm == null)
+            if (dilsirasi == null)
             {
-                cm = new Dictionary<string, int>(5) {
+                dilsirasi = new Dictionary<string, int>(5) {
                     { "ingilizce", 0 },{ "isponyalca", 1},
                     { "almanca", 2},{ "cince", 3},
                     {"rusca", 4 } };
             }
 
             int v;
-            if (cm.TryGetValue(PlayerPrefs.GetString("dilsecimi"), out v))
+            if (dilsirasi.TryGetValue(PlayerPrefs.GetString("dilsecimi"), out v))
             {
                 switch (v)
                 {

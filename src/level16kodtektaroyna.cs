@@ -20,7 +20,7 @@ public class level16kodtektaroyna : MonoBehaviour
     double fark2;
     string zaman1;
     string zaman2;
-    static Dictionary<string, int> cn;
+    static Dictionary<string, int> dilsirasi;
 
 	void OnMouseEnter () 
 	{

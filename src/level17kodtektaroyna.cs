@@ -7,7 +7,7 @@ public class level17kodtektaroyna : MonoBehaviour {
 	int sure,maxcansayisi;
 	double fark,fark1,fark2;
 	string zaman1,zaman2;
-	private static Dictionary<string,int> cp;
+	private static Dictionary<string,int> dilsirasi;
 	void OnMouseEnter () {
 		if(PlayerPrefs.GetInt("cansayisi")>0)
 		{

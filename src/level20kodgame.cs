@@ -60,7 +60,7 @@ public class level20kodgame : MonoBehaviour
     int[] bocektopnereden = new int[17];
     int[] bocektopnereye = new int[17];
     int[] jokercevresi2a = new int[9];
-    static Dictionary<string, int> cw;
+    static Dictionary<string, int> dilsirasi;
     // Use this for initialization
     void Awake()
     {
@@ -1369,7 +1369,7 @@ public class level20kodgame : MonoBehaviour
         {
             Dictionary<string, int> dictionary;
             int num;
-            if (level20kodgame.cw == null)
+            if (level20kodgame.dilsirasi == null)
             {
                 dictionary = new Dictionary<string, int>(5);
                 dictionary.Add("ingilizce", 0);
@@ -1377,9 +1377,9 @@ public class level20kodgame : MonoBehaviour
                 dictionary.Add("almanca", 2);
                 dictionary.Add("cince", 3);
                 dictionary.Add("rusca", 4);
-                level20kodgame.cw = dictionary;
+                level20kodgame.dilsirasi = dictionary;
             }
-            if (level20kodgame.cw.TryGetValue(dilsecimi, out num))
+            if (level20kodgame.dilsirasi.TryGetValue(dilsecimi, out num))
             {
                 switch (num)
                 {

@@ -20,7 +20,7 @@ public class level20kodtektaroyna : MonoBehaviour {
 
 	private int maxcansayisi;
 
-	private static System.Collections.Generic.Dictionary<string,int> cx;
+	private static System.Collections.Generic.Dictionary<string,int> dilsirasi;
 
 	 /// <summary>
 	 /// The hover enlargement shows only while at least one life is left.

@@ -12,7 +12,7 @@ public class level21kodtektaroyna : MonoBehaviour {
 	string zaman1;
 	string zaman2;
 	
-	private static System.Collections.Generic.Dictionary<string,int> cz;
+	private static System.Collections.Generic.Dictionary<string,int> dilsirasi;
 	
 	void OnMouseEnter()
 	{

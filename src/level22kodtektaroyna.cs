@@ -14,7 +14,7 @@ public class level22kodtektaroyna : MonoBehaviour {
 	string zaman1;
 	string zaman2;
 	
-	static Dictionary<string, int> db;
+	static Dictionary<string, int> dilsirasi;
 	
 	/// <summary>
 	/// The hover enlargement happens only while the player has lives to spend.

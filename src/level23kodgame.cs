@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// 0 is empty, 1..renksayisi is a base colour, each merge adds 10, 31..49 counts as a finished
 /// flower whose type is the value mod 10, and 100 is a wildcard.
 /// </summary>
-public class level23kodgame:MonoBehaviour{Vector3[]dizitcy=new Vector3[5];Vector3[]dizicamera=new Vector3[7];int[]hedefcs=new int[5];int[]hedeftcs=new int[5];int[]hedef2=new int[9];int[]hedef2kontrol=new int[9];int[]hedef2kontrol1=new int[9];Vector3 kameranokta;Vector3[]hedef2cicekyerleri=new Vector3[9];bool bocekvar;float cicekbuyuklugu=1.4f;int drmbocek,drmbocek1,drmbocek2,ky=1,hs=31;float h2buyukluk,h2hiz;float hizbocek,hizbocek2;int bolum,jokersirasi,tamamlananciceksayisi,hedef2sayi=4,jokerchs;public int drm;bool hedefyeriaynimi=false;int drm1;public int drmh2;int hamlesayisi;public bool hamlezamani;public int myonu;public string hareketlicicek;int can;float buyukluk;int tckodu;int hangihedef;int bocekseviye;Material matx;int renksayisi=2;int hc1,hc2;float hiz;int sayac=0,sayac1=0;bool reklam15saniye=false;double fark,fark1;int sure;int jhucresi;bool hedef1yerinegotur;int boceksayisi;int bocekhucre1,bocekhucre2;static Dictionary<string,int>dc;Vector3[]dizihucrenokta=new Vector3[32];int[]hucrecicekisimleri=new int[32];
+public class level23kodgame:MonoBehaviour{Vector3[]dizitcy=new Vector3[5];Vector3[]dizicamera=new Vector3[7];int[]hedefcs=new int[5];int[]hedeftcs=new int[5];int[]hedef2=new int[9];int[]hedef2kontrol=new int[9];int[]hedef2kontrol1=new int[9];Vector3 kameranokta;Vector3[]hedef2cicekyerleri=new Vector3[9];bool bocekvar;float cicekbuyuklugu=1.4f;int drmbocek,drmbocek1,drmbocek2,ky=1,hs=31;float h2buyukluk,h2hiz;float hizbocek,hizbocek2;int bolum,jokersirasi,tamamlananciceksayisi,hedef2sayi=4,jokerchs;public int drm;bool hedefyeriaynimi=false;int drm1;public int drmh2;int hamlesayisi;public bool hamlezamani;public int myonu;public string hareketlicicek;int can;float buyukluk;int tckodu;int hangihedef;int bocekseviye;Material matx;int renksayisi=2;int hc1,hc2;float hiz;int sayac=0,sayac1=0;bool reklam15saniye=false;double fark,fark1;int sure;int jhucresi;bool hedef1yerinegotur;int boceksayisi;int bocekhucre1,bocekhucre2;static Dictionary<string,int>dilsirasi;Vector3[]dizihucrenokta=new Vector3[32];int[]hucrecicekisimleri=new int[32];
 /// <summary>
 /// These arrays are sized 32 so cell indexes 1..31 are direct subscripts. The joker neighbour
 /// arrays use slots 1..8, and bocektopnereden/bocektopnereye use slots 1..16.
@@ -895,8 +895,8 @@ GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Tekrar Oyna";st
 // The retry caption is taken from the stored language key when it is one of the five listed. The
 // text is set to empty a few lines below.
 int val=-1;if(s2!=null){
-if(dc==null){dc=new Dictionary<string,int>(5){{"ingilizce",0},{"isponyalca",1},{"almanca",2},{"cince",3},{"rusca",4}};}
-if(dc.TryGetValue(s2,out val)){switch(val){
+if(dilsirasi==null){dilsirasi=new Dictionary<string,int>(5){{"ingilizce",0},{"isponyalca",1},{"almanca",2},{"cince",3},{"rusca",4}};}
+if(dilsirasi.TryGetValue(s2,out val)){switch(val){
 		case 0:GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Retry";break;
 		case 1:GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Rever";break;
 		case 2:GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Wiederholen";break;

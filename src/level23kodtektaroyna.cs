@@ -16,7 +16,7 @@ public class level23kodtektaroyna : MonoBehaviour {
 
 
 	private static System.Collections.Generic.Dictionary<string, int>
-	dd;
+	dilsirasi;
 
 
 	void OnMouseEnter () {

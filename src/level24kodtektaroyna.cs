@@ -12,7 +12,7 @@ public class level24kodtektaroyna : MonoBehaviour {
 	int maxcansayisi;
 	double fark,fark1,fark2;
 	string zaman1,zaman2;
-	static Dictionary<string, int> df;
+	static Dictionary<string, int> dilsirasi;
 
 	/// <summary>
 	/// The hover enlargement only happens while the player has lives.

@@ -61,7 +61,7 @@ public class level26kodgame : MonoBehaviour {
 	private float hizbocek2;
 	private int bolum;
 
-	private static Dictionary<string, int> di;
+	private static Dictionary<string, int> dilsirasi;
 
 	private UnityEngine.Vector3[] hedef2cicekyerleri = new UnityEngine.Vector3[9];
 	private float cicekbuyuklugu = 1.3f;
@@ -1468,10 +1468,10 @@ public class level26kodgame : MonoBehaviour {
 			// Cant' switch on strings pre C# 7, so use a dictionary
 			// Strings require a culture compare, so there is a constructor just for that,
 			// but default is Ordinal which is what we want.
-			if (di == null)
-				di = new Dictionary<string, int>(5) { { "ingilizce", 0 }, { "isponyalca", 1 }, { "almanca", 2 }, { "cince", 3 }, { "rusca", 4 } };
+			if (dilsirasi == null)
+				dilsirasi = new Dictionary<string, int>(5) { { "ingilizce", 0 }, { "isponyalca", 1 }, { "almanca", 2 }, { "cince", 3 }, { "rusca", 4 } };
 			int what;
-			if (di.TryGetValue (pw, out what))
+			if (dilsirasi.TryGetValue (pw, out what))
 			{
 				switch(what)
 				{

@@ -14,7 +14,7 @@ public class level26kodtektaroyna : MonoBehaviour {
 	private double fark1;
 	private double fark2;
 	private string zaman1,zaman2;
-	static System.Collections.Generic.Dictionary<string, int> dj;
+	static System.Collections.Generic.Dictionary<string, int> dilsirasi;
 	void OnMouseEnter(){
 
 		if(PlayerPrefs.GetInt("cansayisi")>0)

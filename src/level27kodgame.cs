@@ -74,7 +74,7 @@ public class level27kodgame : MonoBehaviour {
 	double fark;
 	double fark1;
 	int sure;
-	private static Dictionary<string,int> dk;
+	private static Dictionary<string,int> dilsirasi;
 	// Use this for initialization
 	void Awake()
 	{
@@ -1476,8 +1476,8 @@ public class level27kodgame : MonoBehaviour {
 		// fall through TryGetValue and keep the default text.
 		if(en!=null)
 		{
-			if(dk == null) {
-				dk=new Dictionary<string,int>(5){
+			if(dilsirasi == null) {
+				dilsirasi=new Dictionary<string,int>(5){
 					{"ingilizce",0},
 					{"isponyalca",1},
 					{"almanca",2},
@@ -1486,7 +1486,7 @@ public class level27kodgame : MonoBehaviour {
 				};
 			}
 			int dilno;
-			if(dk.TryGetValue(en,out dilno)){
+			if(dilsirasi.TryGetValue(en,out dilno)){
 				switch(dilno){
 					case 0:
 					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Retry";

@@ -18,7 +18,7 @@ public class level27kodtektaroyna : MonoBehaviour
     double fark2;
     string zaman1;
     string zaman2;
-    static Dictionary<string, int> dl;
+    static Dictionary<string, int> dilsirasi;
 
     void OnMouseEnter()
     {

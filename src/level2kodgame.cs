@@ -76,7 +76,7 @@ public class level2kodgame : MonoBehaviour
     Material[] mat = new Material[25];
     Material[] matbocek = new Material[6];
     Vector3[] gecicibaslangicnokta = new Vector3[10];
-    static Dictionary<string, int> dr;
+    static Dictionary<string, int> dilsirasi;
     int[,] jokercevresi2 = new int[9, 9];
     int[] bocektopnereden = new int[17];
     int[] bocektopnereye = new int[17];
@@ -1564,9 +1564,9 @@ public class level2kodgame : MonoBehaviour
         // default text.
         if (dili != null)
         {
-            if (dr == null)
+            if (dilsirasi == null)
             {
-                dr = new Dictionary<string, int>(5)
+                dilsirasi = new Dictionary<string, int>(5)
                 {
                     {"ingilizce", 0},
                     {"isponyalca", 1},
@@ -1576,7 +1576,7 @@ public class level2kodgame : MonoBehaviour
                 };
             }
             int id;
-            if (dr.TryGetValue(dili, out id))
+            if (dilsirasi.TryGetValue(dili, out id))
             {
                 switch (id)
                 {

@@ -96,7 +96,7 @@ public class level30kodgame : MonoBehaviour {
 	private int[] bocektopnereden = new int[17];
 	private int[] bocektopnereye = new int[17];
 	private int[] jokercevresi2a = new int[9];
-	private static Dictionary<string, int> dt;
+	private static Dictionary<string, int> dilsirasi;
 	/// <summary>
 	/// Cell positions are read from the scene objects here before the objects are parked off
 	/// screen. All later placement reads dizihucrenokta, so this must run before anything is
@@ -1280,16 +1280,16 @@ void hamlesifirlandipenceresi(){
 		string dilsecimi = PlayerPrefs.GetString ("dilsecimi");
 	// If the saved language is not in the table, the Turkish default text stays.
 	if (dilsecimi != null) {
-		if (dt == null) {
-			dt = new Dictionary<string, int> (5);
-			dt.Add ("ingilizce", 0);
-			dt.Add ("isponyalca", 1);
-			dt.Add ("almanca", 2);
-			dt.Add ("cince", 3);
-			dt.Add ("rusca", 4);
+		if (dilsirasi == null) {
+			dilsirasi = new Dictionary<string, int> (5);
+			dilsirasi.Add ("ingilizce", 0);
+			dilsirasi.Add ("isponyalca", 1);
+			dilsirasi.Add ("almanca", 2);
+			dilsirasi.Add ("cince", 3);
+			dilsirasi.Add ("rusca", 4);
 		}
 		int hi;
-		if (dt.TryGetValue (dilsecimi, out hi)) {
+		if (dilsirasi.TryGetValue (dilsecimi, out hi)) {
 			switch (hi) {
 			case 0:
 			GameObject.Find ("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";

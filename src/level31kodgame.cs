@@ -78,7 +78,7 @@ public class level31kodgame : MonoBehaviour
     int boceksayisi;
     int bocekhucre1;
     int bocekhucre2;
-    static Dictionary<string, int> dv;
+    static Dictionary<string, int> dilsirasi;
     Vector3[] gecicibaslangicnokta = new Vector3[10];
     /// <summary>
     /// Declared, but nothing in this file reads or writes it.
@@ -1606,17 +1606,17 @@ public class level31kodgame : MonoBehaviour
         // GetString returns "" rather than null for a missing key, so this check always passes. An
         // unknown key simply finds no entry in the table.
         if (dilsecimi!=null) {
-            if (dv==null) {
+            if (dilsirasi==null) {
                 // The table is static, so it is built once and shared by every instance.
-                dv = new Dictionary<string, int> (5);
-                dv.Add ("ingilizce", 0);
-                dv.Add ("isponyalca", 1);
-                dv.Add ("almanca", 2);
-                dv.Add ("cince", 3);
-                dv.Add ("rusca", 4);
+                dilsirasi = new Dictionary<string, int> (5);
+                dilsirasi.Add ("ingilizce", 0);
+                dilsirasi.Add ("isponyalca", 1);
+                dilsirasi.Add ("almanca", 2);
+                dilsirasi.Add ("cince", 3);
+                dilsirasi.Add ("rusca", 4);
             }
             int dilkodu;
-            if(dv.TryGetValue (dilsecimi, out dilkodu)){
+            if(dilsirasi.TryGetValue (dilsecimi, out dilkodu)){
                 switch (dilkodu) {
                 case 0:
                     GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";

@@ -18,7 +18,7 @@ public class level33kodtektaroyna : MonoBehaviour {
     string zaman1;
     string zaman2;
 
-    private static Dictionary<string, int> ea;
+    private static Dictionary<string, int> dilsirasi;
 
 
     void OnMouseEnter()

@@ -14,7 +14,7 @@ public class level35kodtektaroyna : MonoBehaviour {
 	private string zaman1;
 	private string zaman2;
 
-	private static Dictionary<string, int> ee;
+	private static Dictionary<string, int> dilsirasi;
 	
 	void OnMouseEnter(){
 		if (PlayerPrefs.GetInt ("cansayisi") >0) {

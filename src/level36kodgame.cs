@@ -118,7 +118,7 @@ public class level36kodgame : MonoBehaviour {
     /// <summary>
     /// Language-name-to-index map. It is static, so it is built once and shared by every instance.
     /// </summary>
-    static Dictionary<string, int> eh;
+    static Dictionary<string, int> dilsirasi;
 
     /// <summary>
     /// Caches scene positions and materials before any Start runs, then moves every flower
@@ -1619,7 +1619,7 @@ public class level36kodgame : MonoBehaviour {
         {
 
             int simdikidil;
-            if (eh == null)
+            if (dilsirasi == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
                 dictionary.Add("ingilizce", 0);
@@ -1627,9 +1627,9 @@ public class level36kodgame : MonoBehaviour {
                 dictionary.Add("almanca", 2);
                 dictionary.Add("cince", 3);
                 dictionary.Add("rusca", 4);
-                eh = dictionary;
+                dilsirasi = dictionary;
             }
-            if (eh.TryGetValue(diller, out simdikidil))
+            if (dilsirasi.TryGetValue(diller, out simdikidil))
             {
                 switch (simdikidil)
                 {

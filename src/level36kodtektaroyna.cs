@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 public class level36kodtektaroyna : MonoBehaviour {
-    private static Dictionary<string, int> eg;
+    private static Dictionary<string, int> dilsirasi;
 
     void OnMouseEnter()
     {

@@ -83,7 +83,7 @@ public class level39kodgame : MonoBehaviour {
 	private int boceksayisi;
 	private int bocekhucre1;
 	private int bocekhucre2;
-	private static Dictionary<string, int> em;
+	private static Dictionary<string, int> dilsirasi;
 	/// <summary>
 	/// Caches the cell positions, then parks all flower objects off-screen. Materials are read from
 	/// scene objects before Start destroys their holder.
@@ -1319,8 +1319,8 @@ public class level39kodgame : MonoBehaviour {
 		GameObject.Find ("Tekraroynatext").GetComponent<TextMesh> ().text = "Tekrar Oyna";
 		// The saved language picks the retry label; an unknown key keeps the default set above.
 		if (k != null) {
-			if (em == null) {
-				em = new Dictionary<string, int>(5){
+			if (dilsirasi == null) {
+				dilsirasi = new Dictionary<string, int>(5){
 					{"ingilizce",0},
 					{"isponyalca",1},
 					{"almanca",2},
@@ -1329,7 +1329,7 @@ public class level39kodgame : MonoBehaviour {
 				};
 			}
 			int vx;
-			if(em.TryGetValue(k,out vx)){
+			if(dilsirasi.TryGetValue(k,out vx)){
 				switch(vx){
 				case 0:
 			GameObject.Find ("Tekraroynatext").GetComponent<TextMesh> ().text = "Retry";

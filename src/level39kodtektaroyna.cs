@@ -19,7 +19,7 @@ public class level39kodtektaroyna : MonoBehaviour {
     private string zaman2; // geçen zamanı hesaplamak için başlangıç zamanı
     // Use this for initialization
     //key value ikilisiyle renk kodunu verdik.
-    private static Dictionary<string, int> en = new Dictionary<string, int>
+    private static Dictionary<string, int> dilsirasi = new Dictionary<string, int>
              {
                 {"red",0},
                 {"green",1},

@@ -17,7 +17,7 @@ public class level3kodtektaroyna : MonoBehaviour
     double fark2;
     private string zaman1;
     private string zaman2;
-    static Dictionary<string, int> ds;
+    static Dictionary<string, int> dilsirasi;
 
     void OnMouseEnter()
     {

@@ -78,7 +78,7 @@ public class level40kodgame : MonoBehaviour
     int boceksayisi = 0;
     int bocekhucre1 = 0;
     int bocekhucre2 = 0;
-    static Dictionary<string, int> eq;
+    static Dictionary<string, int> dilsirasi;
 
 
 
@@ -1623,9 +1623,9 @@ public class level40kodgame : MonoBehaviour
         {
             // The language map is built on first use and shared across instances. An unknown or
             // empty language key keeps the Turkish default label.
-            if ((object)eq == null)
+            if ((object)dilsirasi == null)
             {
-                eq = new Dictionary<string, int>(5)
+                dilsirasi = new Dictionary<string, int>(5)
                 {
                     { "ingilizce", 0 },
                     { "isponyalca", 1 },
@@ -1635,7 +1635,7 @@ public class level40kodgame : MonoBehaviour
                 };
             }
 
-            if (eq.TryGetValue(s, out int index))
+            if (dilsirasi.TryGetValue(s, out int index))
             {
                 switch (index)
                 {

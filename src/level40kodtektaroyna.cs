@@ -18,7 +18,7 @@ public class level40kodtektaroyna : MonoBehaviour {
 
 	string zaman1;
 	string zaman2;
-	static Dictionary<string, int> er;
+	static Dictionary<string, int> dilsirasi;
 
 	void OnMouseEnter(){
 		if(PlayerPrefs.GetInt("cansayisi")>0){

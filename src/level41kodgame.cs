@@ -1592,7 +1592,7 @@ public class level41kodgame : MonoBehaviour
         if (dil != null)
         {
             // Localises the retry label. An unknown or unset language keeps the default text.
-            Dictionary<string, int> es = new Dictionary<string, int>(5) {
+            Dictionary<string, int> dilsirasi = new Dictionary<string, int>(5) {
                 { "ingilizce", 0 },
                 { "isponyalca", 1 },
                 { "almanca", 2 },
@@ -1600,7 +1600,7 @@ public class level41kodgame : MonoBehaviour
                 { "rusca", 4 }
             };
             int index;
-            if (es.TryGetValue(dil, out index))
+            if (dilsirasi.TryGetValue(dil, out index))
             {
                 switch (index)
                 {

@@ -30,7 +30,7 @@ public class level43kodtektaroyna : MonoBehaviour {
 	int maxcansayisi;
 	
 	
-	static Dictionary<string, int> ex;
+	static Dictionary<string, int> dilsirasi;
 
 	
 	void OnMouseEnter(){

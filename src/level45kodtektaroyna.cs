@@ -13,7 +13,7 @@ public class level45kodtektaroyna : MonoBehaviour
     private double fark2;
     private string zaman1;
     private string zaman2;
-    private static Dictionary<string, int> fb;
+    private static Dictionary<string, int> dilsirasi;
 
     /// <summary>
     /// The hover enlargement only appears while at least one life is left.

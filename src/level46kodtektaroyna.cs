@@ -16,7 +16,7 @@ public class level46kodtektaroyna : MonoBehaviour {
     double fark2;
     string zaman1;
     string zaman2;
-    static Dictionary<string, int> fd;
+    static Dictionary<string, int> dilsirasi;
 
     void OnMouseEnter() {
         // The button only grows on hover while a life is left.

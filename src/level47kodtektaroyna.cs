@@ -10,7 +10,7 @@ public class level47kodtektaroyna : MonoBehaviour {
     double fark2;
     string zaman1;
     string zaman2;
-    static Dictionary<string, int> ff;
+    static Dictionary<string, int> dilsirasi;
     /// <summary>
     /// The button only grows on hover while the player has at least one life.
     /// </summary>

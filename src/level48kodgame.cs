@@ -46,7 +46,7 @@ public class level48kodgame : MonoBehaviour {
 	/// </summary>
 	int[,] jokercevresi2 = new int[9,9];private int[] bocektopnereden = new int[17];private int[] bocektopnereye = new int[17];
 	private int[] jokercevresi2a = new int[9];
-	private static Dictionary<string, int> fg;
+	private static Dictionary<string, int> dilsirasi;
 	
     
     /// <summary>
@@ -772,11 +772,11 @@ public class level48kodgame : MonoBehaviour {
 
         if (value != null)
         {
-            if (fg == null)
-                fg = new Dictionary<string, int>(5) { { "ingilizce", 0 }, { "isponyalca", 1 }, { "almanca", 2 }, { "cince", 3},{"rusca",4} };
+            if (dilsirasi == null)
+                dilsirasi = new Dictionary<string, int>(5) { { "ingilizce", 0 }, { "isponyalca", 1 }, { "almanca", 2 }, { "cince", 3},{"rusca",4} };
 
             int caseSwitch;
-            if (fg.TryGetValue(value, out caseSwitch))
+            if (dilsirasi.TryGetValue(value, out caseSwitch))
             {
                 switch (caseSwitch)
                 {

@@ -9,7 +9,7 @@ public class level53kodtektaroyna : MonoBehaviour {
 	private int sure,maxcansayisi;
 	private double fark,fark1,fark2;
 	private string zaman1,zaman2;
-	private static System.Collections.Generic.Dictionary<string, int> ft ;
+	private static System.Collections.Generic.Dictionary<string, int> dilsirasi ;
 	void OnMouseEnter()
 	{
 		if (PlayerPrefs.GetInt ("cansayisi") > 0) {

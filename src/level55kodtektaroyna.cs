@@ -17,7 +17,7 @@ public class level55kodtektaroyna : MonoBehaviour
     private string zaman1;
     private string zaman2;
 
-    static System.Collections.Generic.Dictionary<string,int> fx;
+    static System.Collections.Generic.Dictionary<string,int> dilsirasi;
 
     void OnMouseEnter()
     {

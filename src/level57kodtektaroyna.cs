@@ -24,7 +24,7 @@ public class level57kodtektaroyna : MonoBehaviour {
 		zaman1,
 		zaman2;
 	private static Dictionary<string, int>
-	gb;
+	dilsirasi;
 
 
 	void OnMouseEnter(){

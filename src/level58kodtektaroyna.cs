@@ -12,7 +12,7 @@ using UnityEngine.UI;
 public class level58kodtektaroyna : MonoBehaviour
 {
     public int drm;
-     static Dictionary<string, int> gd;
+     static Dictionary<string, int> dilsirasi;
     int sure;
     int maxcansayisi;
     double fark = 0;

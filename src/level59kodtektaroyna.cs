@@ -48,7 +48,7 @@ public class level59kodtektaroyna : MonoBehaviour {
 		
 
 
-		private static Dictionary<string,int> gf; 
+		private static Dictionary<string,int> dilsirasi; 
 		
 		
 			// Use this for initialization

@@ -112,7 +112,7 @@ public class level5kodgame : MonoBehaviour
     private int[] bocektopnereye = new int[17];
     private int[] jokercevresi2a = new int[9];
 
-    private static Dictionary<string, int> fk;
+    private static Dictionary<string, int> dilsirasi;
 
 
     /// <summary>
@@ -1746,7 +1746,7 @@ public class level5kodgame : MonoBehaviour
         string dilSecim = PlayerPrefs.GetString("dilsecimi");
         if (dilSecim != null)
         {
-            if (fk == null)
+            if (dilsirasi == null)
             {
                 var dictionary = new Dictionary<string, int>(5);
                 dictionary.Add("ingilizce", 0);
@@ -1754,11 +1754,11 @@ public class level5kodgame : MonoBehaviour
                 dictionary.Add("almanca", 2);
                 dictionary.Add("cince", 3);
                 dictionary.Add("rusca", 4);
-                fk = dictionary;
+                dilsirasi = dictionary;
             }
 
             int value;
-            if (fk.TryGetValue(dilSecim, out value))
+            if (dilsirasi.TryGetValue(dilSecim, out value))
             {
                 switch (value)
                 {

@@ -7,7 +7,7 @@ public class level5kodtektaroyna : MonoBehaviour {
     double fark,fark1,fark2;
     string zaman1,zaman2;
     int maxcansayisi;
-    static Dictionary<string, int> fl;
+    static Dictionary<string, int> dilsirasi;
 	void OnMouseEnter()
     {
         if (PlayerPrefs.GetInt("cansayisi") > 0)

@@ -53,7 +53,7 @@ public class level60kodgame: MonoBehaviour
     bool hedef1yerinegotur;
     int boceksayisi;
     int bocekhucre1, bocekhucre2; // bocek goturuluyorsa 1 den 2 ye goturulur
-    static Dictionary<string, int> gi;
+    static Dictionary<string, int> dilsirasi;
     Vector3[] dizihucrenokta = new Vector3[41]; // hucrelerin nereye konacagn tutacak dizi
     int[] hucrecicekisimleri = new int[41];// hucredeki cicek nesnesinin numarasi
     int[] hucrekod = new int[41]; // hucrelerde hangi cicek oldugu bunda kodlu olacak bu kod da sudur 0 Bos 1 Kirmizi 2 Sari 3 Yesil 4 Camgobegi 5 Mavi 6 Mor 100 Joker
@@ -1541,7 +1541,7 @@ public class level60kodgame: MonoBehaviour
 		// just keeps the Turkish default text.
 		if (varsa != null)
 		{
-			if(gi == null)
+			if(dilsirasi == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
 				dictionary.Add("ingilizce", 0);
@@ -1549,10 +1549,10 @@ public class level60kodgame: MonoBehaviour
 				dictionary.Add("almanca", 2);
 				dictionary.Add("cince", 3);
 				dictionary.Add("rusca", 4);
-				gi = dictionary;
+				dilsirasi = dictionary;
 			}
 			int item;
-			if (gi.TryGetValue(varsa, out item))
+			if (dilsirasi.TryGetValue(varsa, out item))
 			{
 				switch (item)
 				{

@@ -14,7 +14,7 @@ public class level60kodtektaroyna : MonoBehaviour {
 	string zaman1;
 	string zaman2;
 
-	static Dictionary<string,int> gj;
+	static Dictionary<string,int> dilsirasi;
 
 	void OnMouseEnter(){
 		

@@ -13,7 +13,7 @@ public class level61kodtektaroyna : MonoBehaviour
 {
     public int drm = 0;
     public int drm1 = 0;
-    private static Dictionary<string, int> gl;
+    private static Dictionary<string, int> dilsirasi;
     private int sure;
     private int maxcansayisi;
     private double fark = 0;

@@ -46,7 +46,7 @@ public class level62kodtektaroyna : MonoBehaviour
        
     }
 
- static Dictionary<string, int> gn = new Dictionary<string, int>()
+ static Dictionary<string, int> dilsirasi = new Dictionary<string, int>()
         {
         { "cansayisi", 0},
         };

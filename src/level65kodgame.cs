@@ -157,7 +157,7 @@ public class level65kodgame : MonoBehaviour
     /// Language-name-to-index table built lazily the first time it is needed and shared across
     /// instances because it is static.
     /// </summary>
-    static Dictionary<string, int> gt;
+    static Dictionary<string, int> dilsirasi;
 
     // Use this for initialization
     void Awake()
@@ -1836,7 +1836,7 @@ public class level65kodgame : MonoBehaviour
         // fails TryGetValue and keeps "Tekrar Oyna".
         if (dgiris != null)
         {
-            if (gt == null)
+            if (dilsirasi == null)
             {
                 Dictionary<string, int> dsec = new Dictionary<string, int>(5);
                 dsec.Add("ingilizce", 0);
@@ -1844,11 +1844,11 @@ public class level65kodgame : MonoBehaviour
                 dsec.Add("almanca", 2);
                 dsec.Add("cince", 3);
                 dsec.Add("rusca", 4);
-                gt = dsec;
+                dilsirasi = dsec;
             }
 
             int secilendil;
-            if (gt.TryGetValue(dgiris, out secilendil))
+            if (dilsirasi.TryGetValue(dgiris, out secilendil))
             {
                 switch (secilendil)
                 {

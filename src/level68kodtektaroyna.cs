@@ -17,7 +17,7 @@ public class level68kodtektaroyna : MonoBehaviour {
 	private	double fark2;
 	private string zaman1;
 	private string zaman2;
-	private static Dictionary<string,int>ha;
+	private static Dictionary<string,int>dilsirasi;
 	void OnMouseEnter()
 	{
 		// The hover enlargement applies only while at least one life remains.

@@ -52,7 +52,7 @@ public class level69kodgame : MonoBehaviour
 	private int boceksayisi;
 	private int bocekhucre1;
 	private int bocekhucre2;
-	private static Dictionary<string, int> hb;
+	private static Dictionary<string, int> dilsirasi;
 
 	private int[] hedefcs = new int[5];
 	private Vector3[] dizitcy = new Vector3[5];
@@ -1570,7 +1570,7 @@ public class level69kodgame : MonoBehaviour
 		string dilsecimi = PlayerPrefs.GetString("dilsecimi");
 		if (dilsecimi != null)
 		{
-			if (hb == null)
+			if (dilsirasi == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
 				dictionary.Add("ingilizce", 0);
@@ -1578,10 +1578,10 @@ public class level69kodgame : MonoBehaviour
 				dictionary.Add("almanca", 2);
 				dictionary.Add("cince", 3);
 				dictionary.Add("rusca", 4);
-				hb = dictionary;
+				dilsirasi = dictionary;
 			}
 			int state;
-			bool was = hb.TryGetValue(dilsecimi, out state);
+			bool was = dilsirasi.TryGetValue(dilsecimi, out state);
 			if (was)
 			{
 				switch (state)

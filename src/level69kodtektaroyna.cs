@@ -15,7 +15,7 @@ private string zaman2;
 
 //kod okutmak içinde yukarıda dictionary yazıldı
  //rakamla metni ilişkilendiriyor
-private static Dictionary<string,int>hd=new Dictionary<string,int>
+private static Dictionary<string,int>dilsirasi=new Dictionary<string,int>
 {
 {"1",1},
 {"2",2},

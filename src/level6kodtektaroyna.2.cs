@@ -18,7 +18,7 @@ public class level6kodtektaroyna : MonoBehaviour
 
 
 
-    static Dictionary<string, int> gh;
+    static Dictionary<string, int> dilsirasi;
 
 
     void OnMouseEnter() // fare objenin üzerindelikemn buyusun.

@@ -83,7 +83,7 @@ public class level71kodgame : MonoBehaviour
 	int[] bocektopnereden=new int[17];
 	int[] bocektopnereye=new int[17];
 	int[] jokercevresi2a=new int[9];
-	static private Dictionary<string,int> hi;
+	static private Dictionary<string,int> dilsirasi;
 	
 	void Awake ()
 	{
@@ -1360,8 +1360,8 @@ public class level71kodgame : MonoBehaviour
 		int index;
 		if(staticadi!=null)
 			{
-			if(hi==null)
-				hi=new Dictionary<string, int>(5) 
+			if(dilsirasi==null)
+				dilsirasi=new Dictionary<string, int>(5) 
 				{ 
 					{ "ingilizce", 0 }, 
 					{ "isponyalca", 1 }, 
@@ -1369,7 +1369,7 @@ public class level71kodgame : MonoBehaviour
 					{ "cince", 3 }, 
 					{ "rusca", 4 } 
 				};
-			if(hi.TryGetValue(staticadi,out index))
+			if(dilsirasi.TryGetValue(staticadi,out index))
 				{
 				switch(index)
 					{

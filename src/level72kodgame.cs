@@ -63,7 +63,7 @@ public class level72kodgame : MonoBehaviour {
 	double fark1;
 	int sure;
 	bool hedef1yerinegotur;
-	private static Dictionary<string, int> hk;
+	private static Dictionary<string, int> dilsirasi;
 	int[] jokercevresitamamlanancicek=new int[9];
 	int[,] jokercevresi2=new int[9,9];
 	int[] bocektopnereden=new int[17];
@@ -1496,17 +1496,17 @@ public class level72kodgame : MonoBehaviour {
 		{
 	           // The language table is built once and shared as a static. An unknown language
 	           // leaves the text unchanged.
-	           if (hk == null) {
+	           if (dilsirasi == null) {
                     Dictionary<string, int> dilkodlari = new Dictionary<string, int>(5);
                      dilkodlari.Add("ingilizce",0);
                       dilkodlari.Add("isponyalca",1);
                        dilkodlari.Add("almanca",2);
                         dilkodlari.Add("cince",3);
                          dilkodlari.Add("rusca",4);
-                    hk = dilkodlari;
+                    dilsirasi = dilkodlari;
                 } 
 		   int bhkjt;
-		    if (hk.TryGetValue(dilsecimi, out bhkjt)) {
+		    if (dilsirasi.TryGetValue(dilsecimi, out bhkjt)) {
 	           switch(bhkjt) {
 				case 0:
 				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Retry";

@@ -15,7 +15,7 @@ public class level72kodtektaroyna : MonoBehaviour {
 	private double fark2;
 	private string zaman1;
 	private string zaman2;
-	private static Dictionary<string, int> hl;
+	private static Dictionary<string, int> dilsirasi;
 	void OnMouseEnter() {
 		// The hover enlargement only appears while the player has lives.
 		if (PlayerPrefs.GetInt ("cansayisi") > 0) {

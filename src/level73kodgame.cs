@@ -1509,7 +1509,7 @@ public class level73kodgame : MonoBehaviour
         string dil = PlayerPrefs.GetString("dilsecimi");
         if (dil != null)
         {
-            Dictionary<string, int> hm = new Dictionary<string, int>(5)
+            Dictionary<string, int> dilsirasi = new Dictionary<string, int>(5)
     {
         { "ingilizce", 0 },
         { "isponyalca", 1 },
@@ -1519,7 +1519,7 @@ public class level73kodgame : MonoBehaviour
     };
 
             int intDil;
-            if (hm.TryGetValue(dil, out intDil))
+            if (dilsirasi.TryGetValue(dil, out intDil))
             {
                 switch (intDil)
                 {

@@ -20,7 +20,7 @@ public class level74kodtektaroyna : MonoBehaviour {
 
     public int drm1;
 
-    static Dictionary<string, int> hp;
+    static Dictionary<string, int> dilsirasi;
 
     int sure;
     int maxcansayisi;

@@ -11,7 +11,7 @@ public class level75kodtektaroyna : MonoBehaviour {
     private double fark, fark1, fark2;
     private int sure, maxcansayisi;
     private string zaman1,zaman2;
-    private static System.Collections.Generic.Dictionary<string, int> hr;
+    private static System.Collections.Generic.Dictionary<string, int> dilsirasi;
 
     void OnMouseEnter()
     {

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class level76kodtektaroyna : MonoBehaviour
 {
-    static Dictionary<string, int> hu;
+    static Dictionary<string, int> dilsirasi;
 
     public int drm;
     public int drm1;

@@ -10,7 +10,7 @@ public class level77kodtektaroyna : MonoBehaviour {
 	double fark1;
 	double fark2;
 	string zaman1,zaman2;
-	static Dictionary<string, int> hw;
+	static Dictionary<string, int> dilsirasi;
 
 	void OnMouseEnter(){
 		if (PlayerPrefs.GetInt("cansayisi")>0){

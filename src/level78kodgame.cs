@@ -102,7 +102,7 @@ public class level78kodgame : MonoBehaviour {
 	int bocekhucre1;int bocekhucre2;
 	
 		
-	static Dictionary<string,int> hx;
+	static Dictionary<string,int> dilsirasi;
 	int sure;
 	
 	/// <summary>
@@ -1341,16 +1341,16 @@ public class level78kodgame : MonoBehaviour {
 				Dictionary<string,int> x;
 				int dil1;
 				if (dil!=null){ 
-					if(hx==null){
+					if(dilsirasi==null){
 						x = new Dictionary<string,int>(5);
 						x.Add("ingilizce",0);
 						x.Add("isponyalca",1);
 						x.Add("almanca",2);
 						x.Add("cince",3);
 						x.Add("rusca",4);
-						hx = x;
+						dilsirasi = x;
 					}
-					if(hx.TryGetValue(dil, out dil1)){
+					if(dilsirasi.TryGetValue(dil, out dil1)){
 						switch (dil1) {
 						case 0:
 							GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text="Retry";

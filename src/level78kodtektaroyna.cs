@@ -18,7 +18,7 @@ public class level78kodtektaroyna : MonoBehaviour {
 	int maxcansayisi;
 
 	//VURGULANMIS DERINLESTIRILMIS DIZI
-	private static Dictionary<string, int> hz = new Dictionary<string, int>()
+	private static Dictionary<string, int> dilsirasi = new Dictionary<string, int>()
 	{ {"00", 0},{"01", 0},{"02", 0},{"03", 0},{"04", 0},{"05", 0},
 		{"10", 0},{"11", 0},{"12", 0},{"13", 0},{"14", 0},{"15", 0},
 		{"20", 0},{"21", 0},{"22", 0},{"23", 0},{"24", 0},{"25", 0},

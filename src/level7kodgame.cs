@@ -88,7 +88,7 @@ public class level7kodgame : MonoBehaviour
 
 	private int bocekhucre2;
 
-	private static Dictionary<string, int> he;
+	private static Dictionary<string, int> dilsirasi;
 
 	private Vector3[] dizitcy = new Vector3[5];
 
@@ -1635,7 +1635,7 @@ public class level7kodgame : MonoBehaviour
 		string dil = PlayerPrefs.GetString("dilsecimi");
 		if (dil != null)
 		{
-			if (he == null)
+			if (dilsirasi == null)
 			{
 				Dictionary<string, int> sozluk = new Dictionary<string, int>(5);
 				sozluk.Add("ingilizce", 0);
@@ -1643,10 +1643,10 @@ public class level7kodgame : MonoBehaviour
 				sozluk.Add("almanca", 2);
 				sozluk.Add("cince", 3);
 				sozluk.Add("rusca", 4);
-				he = sozluk;
+				dilsirasi = sozluk;
 			}
 			int value;
-			if (he.TryGetValue(dil, out value))
+			if (dilsirasi.TryGetValue(dil, out value))
 			{
 				switch (value)
 				{

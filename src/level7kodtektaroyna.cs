@@ -8,7 +8,7 @@ public class level7kodtektaroyna : MonoBehaviour {
     private int maxcansayisi;
     private double fark, fark1, fark2;
     private string zaman1, zaman2;
-    private static Dictionary<string, int> hf;
+    private static Dictionary<string, int> dilsirasi;
     
     /// <summary>
     /// The hover enlargement only shows while the player has lives.

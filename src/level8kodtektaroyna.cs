@@ -12,7 +12,7 @@ public class level8kodtektaroyna : MonoBehaviour {
     int sure,maxcansayisi;
     double fark, fark1, fark2;
     string zaman1, zaman2;
-    static Dictionary<string, int> id;
+    static Dictionary<string, int> dilsirasi;
 
 
     void OnMouseEnter()
