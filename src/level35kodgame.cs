@@ -148,14 +148,14 @@ public class level35kodgame:MonoBehaviour
         this.matbocek[4] = GameObject.Find("mbocek4").GetComponent<Renderer>().material;
         this.matbocek[5] = GameObject.Find("mbocek5").GetComponent<Renderer>().material;
         this.tamamlananciceklerinyerleri();
-        int num = 1;
+        int a = 1;
         // Cell positions are read from objects c1..c48. Index 0 stays unused because cell numbers
         // are 1-based throughout, and 0 stands for "no cell".
-        while (num <= this.hs)
+        while (a <= this.hs)
         {
-            this.dizihucrenokta[num] = GameObject.Find("c" + num.ToString()).transform.position;
-            GameObject.Find("c" + num.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
-            ++num;
+            this.dizihucrenokta[a] = GameObject.Find("c" + a.ToString()).transform.position;
+            GameObject.Find("c" + a.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+            ++a;
         }
         GameObject.Find("puantablosu").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("htext1").GetComponent<MeshRenderer>().enabled = false;
@@ -581,8 +581,8 @@ public class level35kodgame:MonoBehaviour
                 this.drm = 202;
                 break;
             case 202:
-                string text = "a";
-                string text1 = "b";
+                string dakika1 = "a";
+                string saniye1 = "b";
                 // Remaining wait until the next life, in seconds. A negative value means the
                 // period is over, so lives are recomputed and the round restarts through state 1.
                 this.fark1 = ( System.DateTime.Parse(System.DateTime.Now.ToString()) - System.DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
@@ -599,34 +599,34 @@ public class level35kodgame:MonoBehaviour
                 // "00" and "42".
                 if (this.fark1 >= 600)
                 {
-                    text = ((this.fark1 - this.fark1 % 60) / 60).ToString();
+                    dakika1 = ((this.fark1 - this.fark1 % 60) / 60).ToString();
                 }
                 else if (this.fark1 >= 60)
                 {
-                    text = "0" + ((this.fark1 - this.fark1 % 60) / 60).ToString();
+                    dakika1 = "0" + ((this.fark1 - this.fark1 % 60) / 60).ToString();
                 }
                 else
                 {
-                    text = "00";
+                    dakika1 = "00";
                 }
                 if (this.fark1 % 60 < 10)
                 {
-                    text1 = "0" + (this.fark1 % 60).ToString();
+                    saniye1 = "0" + (this.fark1 % 60).ToString();
                 }
                 else
                 {
-                    text1 = (this.fark1 % 60).ToString();
+                    saniye1 = (this.fark1 % 60).ToString();
                 }
-                GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = text + ":" + text1;
+                GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika1 + ":" + saniye1;
                 break;
             // Two jokers merged. The pending joker list is cleared and the blast effect starts at
             // the target cell. Both cells are emptied before the ring of neighbours is processed.
             case 300:
-                int num = 1;
-                while (num <= 15)
+                int a = 1;
+                while (a <= 15)
                 {
-                    this.jokercevjoker[num] = 0;
-                    ++num;
+                    this.jokercevjoker[a] = 0;
+                    ++a;
                 }
                 this.ikijokerbirlesti(this.hc2, true);
                 this.hucrekod[this.hc1] = 0;
@@ -758,12 +758,12 @@ public class level35kodgame:MonoBehaviour
                 this.tamamlananciceksayisi = 0;
                 this.hc1 = 0;
                 this.hc2 = 0;
-                int num1 = 1;
-                while (num1 < 9)
+                int b = 1;
+                while (b < 9)
                 {
-                    this.jokercevresitamamlanancicek[num1] = 0;
-                    this.jokercevresi[num1] = 0;
-                    ++num1;
+                    this.jokercevresitamamlanancicek[b] = 0;
+                    this.jokercevresi[b] = 0;
+                    ++b;
                 }
                 this.drm = 321;
                 break;
@@ -771,25 +771,25 @@ public class level35kodgame:MonoBehaviour
             // blasts its neighbourhood. When the list is empty the loop ends at slot 15, and the
             // move finishes after the particle pause.
             case 321:
-                int num2 = 1;
-                while (num2 <= 15)
+                int c = 1;
+                while (c <= 15)
                 {
-                    if (this.jokercevjoker[num2] > 0)
+                    if (this.jokercevjoker[c] > 0)
                     {
-                        this.jhucresi = this.jokercevjoker[num2];
-                        this.jokercevjoker[num2] = 0;
+                        this.jhucresi = this.jokercevjoker[c];
+                        this.jokercevjoker[c] = 0;
                         this.hucrekod[this.jhucresi] = 0;
                         this.ikijokerbirlesti(this.jhucresi, false);
                         this.hiz = 0f;
                         this.drm = 322;
                         break;
                     }
-                    if (num2 == 15)
+                    if (c == 15)
                     {
                         this.sayac1 = 0;
                         this.drm = 3210;
                     }
-                    ++num2;
+                    ++c;
                 }
                 break;
             case 3210:
@@ -895,37 +895,37 @@ public class level35kodgame:MonoBehaviour
             // removes duplicates. A joker hit by two blasts therefore fires only once. The list
             // uses slots 1..14 here.
             case 350:
-                int num3 = 1;
-                while (num3 <= this.jokerchs)
+                int d = 1;
+                while (d <= this.jokerchs)
                 {
-                    if (this.hucrekod[this.jokercevresi[num3]] == 100)
+                    if (this.hucrekod[this.jokercevresi[d]] == 100)
                     {
-                        int num4 = 1;
-                        while (num4 < 15)
+                        int e = 1;
+                        while (e < 15)
                         {
-                            if (this.jokercevjoker[num4] == 0)
+                            if (this.jokercevjoker[e] == 0)
                             {
-                                this.jokercevjoker[num4] = this.jokercevresi[num3];
+                                this.jokercevjoker[e] = this.jokercevresi[d];
                                 break;
                             }
-                            ++num4;
+                            ++e;
                         }
                     }
-                    ++num3;
+                    ++d;
                 }
-                int num5 = 1;
-                while (num5 < 15)
+                int f = 1;
+                while (f < 15)
                 {
-                    int num6 = num5 + 1;
-                    while (num6 < 15)
+                    int g = f + 1;
+                    while (g < 15)
                     {
-                        if (this.jokercevjoker[num5] == this.jokercevjoker[num6])
+                        if (this.jokercevjoker[f] == this.jokercevjoker[g])
                         {
-                            this.jokercevjoker[num6] = 0;
+                            this.jokercevjoker[g] = 0;
                         }
-                        ++num6;
+                        ++g;
                     }
-                    ++num5;
+                    ++f;
                 }
                 this.drm = 320;
                 break;
@@ -933,18 +933,18 @@ public class level35kodgame:MonoBehaviour
             // change colour. At level 5 one random bug moves to a neighbouring cell and eats its
             // flower, and the level resets to 1 afterwards.
             case 400:
-                int num7 = this.boceksayisi;
+                int boceksayisi1 = this.boceksayisi;
                 this.boceksayisi = 0;
-                int num8 = 1;
-                while (num8 <= this.hs)
+                int alt = 1;
+                while (alt <= this.hs)
                 {
-                    if (this.hucrebocek[num8] == 1)
+                    if (this.hucrebocek[alt] == 1)
                     {
                         ++this.boceksayisi;
                     }
-                    ++num8;
+                    ++alt;
                 }
-                if (num7 == this.boceksayisi)
+                if (boceksayisi1 == this.boceksayisi)
                 {
                     ++this.bocekseviye;
                     this.bocekseviyeRengi();
@@ -1005,17 +1005,17 @@ public class level35kodgame:MonoBehaviour
         switch (this.drmbocek1)
         {
             case 1:
-                bool flag = false;
-                int num9 = 1;
-                while (num9 < 9)
+                bool bocekvarmi = false;
+                int a = 1;
+                while (a < 9)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num9]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[a]] == 1)
                     {
-                        flag = true;
+                        bocekvarmi = true;
                     }
-                    ++num9;
+                    ++a;
                 }
-                if (flag)
+                if (bocekvarmi)
                 {
                     this.drmbocek1 = 2;
                     break;
@@ -1028,14 +1028,14 @@ public class level35kodgame:MonoBehaviour
                 break;
             case 3:
                 this.hizbocek -= Time.deltaTime * 1.5f;
-                int num10 = 1;
-                while (num10 < 9)
+                int b = 1;
+                while (b < 9)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num10]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[b]] == 1)
                     {
-                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num10]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
+                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[b]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
                     }
-                    ++num10;
+                    ++b;
                 }
                 if (this.hizbocek <= 0)
                 {
@@ -1044,37 +1044,37 @@ public class level35kodgame:MonoBehaviour
                 }
                 break;
             case 4:
-                int num11 = 1;
-                while (num11 < 9)
+                int c = 1;
+                while (c < 9)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num11]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[c]] == 1)
                     {
-                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num11]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[c]]).transform.position = new Vector3(1000f, 1000f, 1000f);
                     }
-                    ++num11;
+                    ++c;
                 }
                 this.drmbocek1 = 5;
                 break;
             case 5:
-                int num12 = 1;
-                while (num12 < 9)
+                int d = 1;
+                while (d < 9)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num12]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[d]] == 1)
                     {
-                        this.hucrebocek[this.jokercevresi[num12]] = 0;
-                        this.hucrebocekisimleri[this.jokercevresi[num12]] = 0;
+                        this.hucrebocek[this.jokercevresi[d]] = 0;
+                        this.hucrebocekisimleri[this.jokercevresi[d]] = 0;
                     }
-                    ++num12;
+                    ++d;
                 }
                 this.bocekvar = false;
-                int num13 = 1;
-                while (num13 <= this.hs)
+                int e = 1;
+                while (e <= this.hs)
                 {
-                    if (this.hucrebocek[num13] == 1)
+                    if (this.hucrebocek[e] == 1)
                     {
                         this.bocekvar = true;
                     }
-                    ++num13;
+                    ++e;
                 }
                 this.drmbocek1 = 0;
                 break;
@@ -1085,33 +1085,33 @@ public class level35kodgame:MonoBehaviour
         switch (this.drmbocek2)
         {
             case 1:
-                int num14 = 0;
-                int num15 = 1;
-                while (num15 < 17)
+                int bktopilkyer = 0;
+                int a = 1;
+                while (a < 17)
                 {
-                    if (this.bocektopnereden[num15] > 0)
+                    if (this.bocektopnereden[a] > 0)
                     {
-                        ++num14;
-                        GameObject.Find("bocektopgonder" + num14.ToString()).transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
-                        GameObject.Find("bocektopgonder" + num14.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[num15]];
+                        ++bktopilkyer;
+                        GameObject.Find("bocektopgonder" + bktopilkyer.ToString()).transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
+                        GameObject.Find("bocektopgonder" + bktopilkyer.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[a]];
                     }
-                    ++num15;
+                    ++a;
                 }
                 this.hizbocek2 = 0f;
                 ++this.drmbocek2;
                 break;
             case 2:
-                num14 = 0;
+                bktopilkyer = 0;
                 this.hizbocek2 += Time.deltaTime;
-                int num16 = 1;
-                while (num16 < 17)
+                int b = 1;
+                while (b < 17)
                 {
-                    if (this.bocektopnereden[num16] > 0)
+                    if (this.bocektopnereden[b] > 0)
                     {
-                        ++num14;
-                        GameObject.Find("bocektopgonder" + num14.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[num16]], this.dizihucrenokta[this.bocektopnereye[num16]], this.hizbocek2);
+                        ++bktopilkyer;
+                        GameObject.Find("bocektopgonder" + bktopilkyer.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[b]], this.dizihucrenokta[this.bocektopnereye[b]], this.hizbocek2);
                     }
-                    ++num16;
+                    ++b;
                 }
                 // All balls travel with the same t. Once t reaches 1, Lerp returns its end point
                 // exactly, so testing the first ball is enough to know they have all arrived.
@@ -1120,57 +1120,57 @@ public class level35kodgame:MonoBehaviour
                 ++this.drmbocek2;
                 break;
             case 3:
-                int num17 = 1;
-                while (num17 < 17)
+                int c = 1;
+                while (c < 17)
                 {
-                    GameObject.Find("bocektopgonder" + num17.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
-                    ++num17;
+                    GameObject.Find("bocektopgonder" + c.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+                    ++c;
                 }
                 this.hizbocek2 = 1f;
                 ++this.drmbocek2;
                 break;
             case 4:
                 this.hizbocek2 -= Time.deltaTime * 1.5f;
-                int num18 = 1;
-                while (num18 < 17)
+                int d = 1;
+                while (d < 17)
                 {
-                    if (this.bocektopnereye[num18] > 0)
+                    if (this.bocektopnereye[d] > 0)
                     {
-                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[num18]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
+                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[d]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
                     }
-                    ++num18;
+                    ++d;
                 }
                 if (this.hizbocek2 > 0)
                     break;
                 ++this.drmbocek2;
                 break;
             case 5:
-                int num19 = 1;
-                while (num19 < 17)
+                int e = 1;
+                while (e < 17)
                 {
-                    if (this.bocektopnereye[num19] > 0)
+                    if (this.bocektopnereye[e] > 0)
                     {
-                        if (this.hucrebocekisimleri[this.bocektopnereye[num19]] != 0)
+                        if (this.hucrebocekisimleri[this.bocektopnereye[e]] != 0)
                         {
-                            GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[num19]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-                            this.hucrebocek[this.bocektopnereye[num19]] = 0;
-                            this.hucrebocekisimleri[this.bocektopnereye[num19]] = 0;
+                            GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[e]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+                            this.hucrebocek[this.bocektopnereye[e]] = 0;
+                            this.hucrebocekisimleri[this.bocektopnereye[e]] = 0;
                         }
                     }
-                    ++num19;
+                    ++e;
                 }
                 this.drmbocek2 = 6;
                 break;
             case 6:
                 this.bocekvar = false;
-                int num20 = 1;
-                while (num20 <= this.hs)
+                int f = 1;
+                while (f <= this.hs)
                 {
-                    if (this.hucrebocek[num20] == 1)
+                    if (this.hucrebocek[f] == 1)
                     {
                         this.bocekvar = true;
                     }
-                    ++num20;
+                    ++f;
                 }
                 this.drmbocek2 = 0;
                 break;
@@ -1182,17 +1182,17 @@ public class level35kodgame:MonoBehaviour
         switch (this.drmh2)
         {
             case 1:
-                int num21 = 1;
-                while (num21 <= this.hedef2sayi)
+                int a = 1;
+                while (a <= this.hedef2sayi)
                 {
-                    if (this.hedef2kontrol[num21] == 2)
+                    if (this.hedef2kontrol[a] == 2)
                     {
-                        GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[num21]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-                        GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[num21]]).GetComponent<MeshRenderer>().enabled = false;
-                        GameObject.Find("hedef2cicek" + num21.ToString()).transform.Translate(0f, 0f, 10f);
-                        GameObject.Find("hedef2zemincicek" + num21.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+                        GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[a]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+                        GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[a]]).GetComponent<MeshRenderer>().enabled = false;
+                        GameObject.Find("hedef2cicek" + a.ToString()).transform.Translate(0f, 0f, 10f);
+                        GameObject.Find("hedef2zemincicek" + a.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
                     }
-                    ++num21;
+                    ++a;
                 }
                 this.h2buyukluk = 1f;
                 this.h2hiz = 0f;
@@ -1200,14 +1200,14 @@ public class level35kodgame:MonoBehaviour
                 break;
             case 2:
                 this.h2buyukluk += Time.deltaTime * 9f;
-                int num22 = 1;
-                while (num22 <= this.hedef2sayi)
+                int b = 1;
+                while (b <= this.hedef2sayi)
                 {
-                    if (this.hedef2kontrol[num22] == 2)
+                    if (this.hedef2kontrol[b] == 2)
                     {
-                        GameObject.Find("hedef2cicek" + num22.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+                        GameObject.Find("hedef2cicek" + b.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
                     }
-                    ++num22;
+                    ++b;
                 }
                 if (!(this.h2buyukluk > 5f))
                     break;
@@ -1217,33 +1217,33 @@ public class level35kodgame:MonoBehaviour
             case 3:
                 this.h2hiz += Time.deltaTime * 5f;
                 this.h2buyukluk -= Time.deltaTime * 4f;
-                int num23 = 1;
-                while (num23 <= this.hedef2sayi)
+                int c = 1;
+                while (c <= this.hedef2sayi)
                 {
-                    if (this.hedef2kontrol[num23] == 2)
+                    if (this.hedef2kontrol[c] == 2)
                     {
-                        GameObject.Find("hedef2cicek" + num23.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
-                        GameObject.Find("hedef2cicek" + num23.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[num23], this.dizitcy[this.hedef2kontrol1[num23]], this.h2hiz);
+                        GameObject.Find("hedef2cicek" + c.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+                        GameObject.Find("hedef2cicek" + c.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[c], this.dizitcy[this.hedef2kontrol1[c]], this.h2hiz);
                         // Any marker reaching its slot ends the flight. Markers started together
                         // share h2hiz, so they arrive in the same frame.
-                        if (GameObject.Find("hedef2cicek" + num23.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[num23]])
+                        if (GameObject.Find("hedef2cicek" + c.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[c]])
                         {
                             this.drmh2 = 4;
                         }
                     }
-                    ++num23;
+                    ++c;
                 }
                 break;
             case 4:
                 this.h2buyukluk -= Time.deltaTime * 10f;
-                int num24 = 1;
-                while (num24 <= this.hedef2sayi)
+                int d = 1;
+                while (d <= this.hedef2sayi)
                 {
-                    if (this.hedef2kontrol[num24] == 2)
+                    if (this.hedef2kontrol[d] == 2)
                     {
-                        GameObject.Find("hedef2cicek" + num24.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+                        GameObject.Find("hedef2cicek" + d.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
                     }
-                    ++num24;
+                    ++d;
                 }
                 if (!(this.h2buyukluk < 0))
                     break;
@@ -1251,41 +1251,41 @@ public class level35kodgame:MonoBehaviour
                 this.drmh2 = 5;
                 break;
             case 5:
-                bool flag0 = false;
-                bool flag1 = false;
-                bool flag2 = false;
-                bool flag3 = false;
-                int num25 = 1;
-                while (num25 <= this.hedef2sayi)
+                bool h2efek1 = false;
+                bool h2efek2 = false;
+                bool h2efek3 = false;
+                bool h2efek4 = false;
+                int e = 1;
+                while (e <= this.hedef2sayi)
                 {
-                    if (this.hedef2kontrol[num25] == 2)
+                    if (this.hedef2kontrol[e] == 2)
                     {
-                        this.hedef2kontrol[num25] = 1;
-                        GameObject.Find("hedef2cicek" + num25.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+                        this.hedef2kontrol[e] = 1;
+                        GameObject.Find("hedef2cicek" + e.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
                         if (!this.hedef1yerinegotur)
                         {
-                            this.hedeftcs[this.hedef2kontrol1[num25]]++;
+                            this.hedeftcs[this.hedef2kontrol1[e]]++;
                         }
-                        if (this.hedef2kontrol1[num25] == 1)
+                        if (this.hedef2kontrol1[e] == 1)
                         {
-                            flag0 = true;
+                            h2efek1 = true;
                         }
-                        if (this.hedef2kontrol1[num25] == 2)
+                        if (this.hedef2kontrol1[e] == 2)
                         {
-                            flag1 = true;
+                            h2efek2 = true;
                         }
-                        if (this.hedef2kontrol1[num25] == 3)
+                        if (this.hedef2kontrol1[e] == 3)
                         {
-                            flag2 = true;
+                            h2efek3 = true;
                         }
-                        if (this.hedef2kontrol1[num25] == 4)
+                        if (this.hedef2kontrol1[e] == 4)
                         {
-                            flag3 = true;
+                            h2efek4 = true;
                         }
                     }
-                    ++num25;
+                    ++e;
                 }
-                this.efekpuantablosunda(flag0, flag1, flag2, flag3);
+                this.efekpuantablosunda(h2efek1, h2efek2, h2efek3, h2efek4);
                 this.sayac = 0;
                 this.drmh2 = 6;
                 break;
@@ -1304,14 +1304,14 @@ public class level35kodgame:MonoBehaviour
     private void kalanboceksayisiniyazdir()
     {
         this.boceksayisi = 0;
-        int num = 1;
-        while (num <= this.hs)
+        int a = 1;
+        while (a <= this.hs)
         {
-            if (this.hucrebocek[num] == 1)
+            if (this.hucrebocek[a] == 1)
             {
                 ++this.boceksayisi;
             }
-            ++num;
+            ++a;
         }
         GameObject.Find("htext1").GetComponent<TextMesh>().text = this.boceksayisi.ToString();
     }
@@ -1323,40 +1323,40 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
     {
-        bool num = false;
-        int num1 = 0;
-        int num2 = 1;
-        while (num2 < 17)
+        bool bul = false;
+        int bktopsayisi = 0;
+        int a = 1;
+        while (a < 17)
         {
-            this.bocektopnereden[num2] = 0;
-            this.bocektopnereye[num2] = 0;
-            ++num2;
+            this.bocektopnereden[a] = 0;
+            this.bocektopnereye[a] = 0;
+            ++a;
         }
-        int num3 = 1;
-        while (num3 <= this.tamamlananciceksayisi)
+        int b = 1;
+        while (b <= this.tamamlananciceksayisi)
         {
-            int num4 = 1;
-            while (num4 < 9)
+            int c = 1;
+            while (c < 9)
             {
-                this.jokercevresi2a[num4] = 0;
-                ++num4;
+                this.jokercevresi2a[c] = 0;
+                ++c;
             }
-            this.jokercevresinibul1(this.jokercevresitamamlanancicek[num3]);
-            int num5 = 1;
-            while (num5 < 9)
+            this.jokercevresinibul1(this.jokercevresitamamlanancicek[b]);
+            int d = 1;
+            while (d < 9)
             {
-                if (this.hucrebocek[this.jokercevresi2a[num5]] == 1)
+                if (this.hucrebocek[this.jokercevresi2a[d]] == 1)
                 {
-                    ++num1;
-                    this.bocektopnereden[num1] = this.jokercevresitamamlanancicek[num3];
-                    this.bocektopnereye[num1] = this.jokercevresi2a[num5];
-                    num = true;
+                    ++bktopsayisi;
+                    this.bocektopnereden[bktopsayisi] = this.jokercevresitamamlanancicek[b];
+                    this.bocektopnereye[bktopsayisi] = this.jokercevresi2a[d];
+                    bul = true;
                 }
-                ++num5;
+                ++d;
             }
-            num3++;
+            b++;
         }
-        return num;
+        return bul;
     }
 
     /// <summary>
@@ -1365,11 +1365,11 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void bocekseviyeRengi()
     {
-        int num = 1;
-        while (num <= 12)
+        int a = 1;
+        while (a <= 12)
         {
-            GameObject.Find("bocek" + num.ToString()).GetComponent<Renderer>().material = this.matbocek[this.bocekseviye];
-            ++num;
+            GameObject.Find("bocek" + a.ToString()).GetComponent<Renderer>().material = this.matbocek[this.bocekseviye];
+            ++a;
         }
     }
 
@@ -1393,31 +1393,31 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void bocekbaskabirhucreyegitayar()
     {
-        int num = 0;
-        int num1 = 1;
-        while (num1 <= this.hs)
+        int bocekadedi = 0;
+        int a = 1;
+        while (a <= this.hs)
         {
-            if (this.hucrebocek[num1] == 1)
+            if (this.hucrebocek[a] == 1)
             {
-                ++num;
+                ++bocekadedi;
             }
-            ++num1;
+            ++a;
         }
-        int num2 = Random.Range(1, num + 1);
-        num = 0;
-        int num3 = 1;
-        while (num3 <= this.hs)
+        int bocekrastgelesecim = Random.Range(1, bocekadedi + 1);
+        bocekadedi = 0;
+        int b = 1;
+        while (b <= this.hs)
         {
-            if (this.hucrebocek[num3] == 1)
+            if (this.hucrebocek[b] == 1)
             {
-                ++num;
-                if (num == num2)
+                ++bocekadedi;
+                if (bocekadedi == bocekrastgelesecim)
                 {
-                    this.bocekhucre1 = num3;
+                    this.bocekhucre1 = b;
                     break;
                 }
             }
-            ++num3;
+            ++b;
         }
         this.bocegincevresinibul(this.bocekhucre1);
         if (this.hucrebocek[this.bocekhucre2] == 0)
@@ -1452,14 +1452,14 @@ public class level35kodgame:MonoBehaviour
         this.jokercevresinisifirla();
         this.jokercevresinibul(s1);
         this.jokerchs = 0;
-        int num = 1;
-        while (num < 9)
+        int a = 1;
+        while (a < 9)
         {
-            if (this.jokercevresi[num] > 0)
+            if (this.jokercevresi[a] > 0)
             {
                 ++this.jokerchs;
             }
-            ++num;
+            ++a;
         }
         this.bocekhucre2 = this.jokercevresi[Random.Range(1, this.jokerchs + 1)];
     }
@@ -1495,25 +1495,25 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool tamamlanancicekhedef2icindemi()
     {
-        bool num = false;
+        bool sonuc = false;
         if (this.hucrekod[this.hc2] > 30 & this.hucrekod[this.hc2] < 50)
         {
-            int num1 = 1;
-            while (num1 <= this.hedef2sayi)
+            int a = 1;
+            while (a <= this.hedef2sayi)
             {
-                if (this.hc2 == this.hedef2[num1] & this.hedef2kontrol[num1] == 0)
+                if (this.hc2 == this.hedef2[a] & this.hedef2kontrol[a] == 0)
                 {
-                    int num2 = this.hucrekod[this.hc2] % 10;
-                    if (num2 == this.hedef2kontrol1[num1])
+                    int renk = this.hucrekod[this.hc2] % 10;
+                    if (renk == this.hedef2kontrol1[a])
                     {
-                        this.hedef2kontrol[num1] = 2;
-                        num = true;
+                        this.hedef2kontrol[a] = 2;
+                        sonuc = true;
                     }
                 }
-                ++num1;
+                ++a;
             }
         }
-        return num;
+        return sonuc;
     }
 
     /// <summary>
@@ -1617,21 +1617,21 @@ public class level35kodgame:MonoBehaviour
         GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
 
-        string @string = PlayerPrefs.GetString("dilsecimi");
-        if (@string != null)
+        string diller = PlayerPrefs.GetString("dilsecimi");
+        if (diller != null)
         {
-            Dictionary<string, int> dictionary;
-            int num6;
+            Dictionary<string, int> dilsirasi;
+            int simdikidil;
 
-            (dictionary = new Dictionary<string, int>(5))["ingilizce"] = 0;
-            dictionary["isponyalca"] = 1;
-            dictionary["almanca"] = 2;
-            dictionary["cince"] = 3;
-            dictionary["rusca"] = 4;
+            (dilsirasi = new Dictionary<string, int>(5))["ingilizce"] = 0;
+            dilsirasi["isponyalca"] = 1;
+            dilsirasi["almanca"] = 2;
+            dilsirasi["cince"] = 3;
+            dilsirasi["rusca"] = 4;
 
-            if (dictionary.TryGetValue(@string, out num6))
+            if (dilsirasi.TryGetValue(diller, out simdikidil))
             {
-                switch (num6)
+                switch (simdikidil)
                 {
                     case 0:
                         GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";
@@ -1692,26 +1692,26 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void cansayisinihesapla()
     {
-        int num = PlayerPrefs.GetInt("maxcansayisi");
-        int num1 = PlayerPrefs.GetInt("cansure");
-        if (PlayerPrefs.GetInt("cansayisi") < num)
+        int maxcan = PlayerPrefs.GetInt("maxcansayisi");
+        int donuszamani = PlayerPrefs.GetInt("cansure");
+        if (PlayerPrefs.GetInt("cansayisi") < maxcan)
         {
             // Both sides go through DateTime.ToString and Parse in the current culture. This drops
             // sub-second precision and matches the format canzaman is stored in.
-            double num2 = ( System.DateTime.Parse(System.DateTime.Now.ToString()) - System.DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-            double a = num2 % num1;
-            num2 -= a;
-            num2 /= num1;
-            if (num2 >= 1)
+            double farkzaman = ( System.DateTime.Parse(System.DateTime.Now.ToString()) - System.DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
+            double a = farkzaman % donuszamani;
+            farkzaman -= a;
+            farkzaman /= donuszamani;
+            if (farkzaman >= 1)
             {
                 PlayerPrefs.SetString("canzaman", System.DateTime.Now.AddSeconds((int)(-a)).ToString());
-                num2 += PlayerPrefs.GetInt("cansayisi");
+                farkzaman += PlayerPrefs.GetInt("cansayisi");
                 // Lives are capped at the maximum.
-                if (num2 > num)
+                if (farkzaman > maxcan)
                 {
-                    num2 = num;
+                    farkzaman = maxcan;
                 }
-                PlayerPrefs.SetInt("cansayisi", (int)num2);
+                PlayerPrefs.SetInt("cansayisi", (int)farkzaman);
             }
         }
     }
@@ -1744,22 +1744,22 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool bolum1kontrolet()
     {
-        bool flag = false;
+        bool sonuc = false;
         if ((this.hucrebocek[28] == 0 && this.hucrebocek[26] == 0 && this.hucrebocek[25] == 0 ? this.hucrebocek[23] == 0 : false))
         {
-            flag = true;
+            sonuc = true;
         }
-        return flag;
+        return sonuc;
     }
 
     private bool bolum2kontrolet()
     {
-        bool flag = false;
+        bool sonuc = false;
         if ((this.hucrebocek[17] == 0 && this.hucrebocek[19] == 0 && this.hucrebocek[20] == 0 ? this.hucrebocek[22] == 0 : false))
         {
-            flag = true;
+            sonuc = true;
         }
-        return flag;
+        return sonuc;
     }
 
     /// <summary>
@@ -1768,17 +1768,17 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool hedeftamamlandimikontrolet()
     {
-        bool flag = false;
+        bool hedeftamam = false;
         if ((this.hedefcs[1] <= this.hedeftcs[1] ? this.hedefcs[2] <= this.hedeftcs[2] : false))
         {
-            flag = true;
+            hedeftamam = true;
         }
-        if (flag)
+        if (hedeftamam)
         {
             --this.hamlesayisi;
             GameObject.Find("hamletext").GetComponent<TextMesh>().text = this.hamlesayisi.ToString();
         }
-        return flag;
+        return hedeftamam;
     }
 
     /// <summary>
@@ -1909,18 +1909,18 @@ public class level35kodgame:MonoBehaviour
             case 3:
                 this.jokerchs = 0;
                 bool ıtrue = false;
-                int num1 = 1;
-                while (num1 < 9)
+                int a = 1;
+                while (a < 9)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num1]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[a]] == 1)
                     {
                         ıtrue = true;
                     }
-                    if (this.jokercevresi[num1] > 0)
+                    if (this.jokercevresi[a] > 0)
                     {
                         ++this.jokerchs;
                     }
-                    ++num1;
+                    ++a;
                 }
                 if (ıtrue)
                 {
@@ -1930,103 +1930,103 @@ public class level35kodgame:MonoBehaviour
                 this.drmbocek = 20;
                 break;
             case 4:
-                int num2 = 0;
-                int num3 = 1;
-                while (num3 <= this.jokerchs)
+                int bktopsayisi = 0;
+                int b = 1;
+                while (b <= this.jokerchs)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num3]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[b]] == 1)
                     {
-                        ++num2;
-                        GameObject.Find("bocektop" + num2.ToString()).transform.position = this.dizihucrenokta[this.hc2];
+                        ++bktopsayisi;
+                        GameObject.Find("bocektop" + bktopsayisi.ToString()).transform.position = this.dizihucrenokta[this.hc2];
                     }
-                    ++num3;
+                    ++b;
                 }
                 this.hizbocek = 0f;
                 this.drmbocek = 40;
                 break;
             case 40:
                 this.hizbocek += Time.deltaTime;
-                num2 = 0;
-                int num4 = 0;
-                int num5 = 1;
-                int num6 = 1;
-                while (num6 <= this.jokerchs)
+                bktopsayisi = 0;
+                int bktopalti = 0;
+                int bktopsayisifarkiyoktur = 1;
+                int c = 1;
+                while (c <= this.jokerchs)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num6]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[c]] == 1)
                     {
-                        ++num2;
-                        GameObject.Find("bocektop" + num2.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[num6]], this.hizbocek);
-                        if (num4 == 0)
+                        ++bktopsayisi;
+                        GameObject.Find("bocektop" + bktopsayisi.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[c]], this.hizbocek);
+                        if (bktopalti == 0)
                         {
-                            num4 = this.jokercevresi[num6];
-                            num5 = num2;
+                            bktopalti = this.jokercevresi[c];
+                            bktopsayisifarkiyoktur = bktopsayisi;
                         }
                     }
-                    ++num6;
+                    ++c;
                 }
-                // Balls share one t. The test uses the first ball that has a target; num5 and num4
+                // Balls share one t. The test uses the first ball that has a target; bktopsayisifarkiyoktur and bktopalti
                 // start at 1 and 0 and are set in the loop when a bug is found.
-                if (!(GameObject.Find("bocektop" + num5.ToString()).transform.position == this.dizihucrenokta[num4]))
+                if (!(GameObject.Find("bocektop" + bktopsayisifarkiyoktur.ToString()).transform.position == this.dizihucrenokta[bktopalti]))
                     break;
                 this.drmbocek = 41;
                 break;
             case 41:
-                int num7 = 1;
-                while (num7 <= this.jokerchs)
+                int d = 1;
+                while (d <= this.jokerchs)
                 {
-                    GameObject.Find("bocektop" + num7.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
-                    ++num7;
+                    GameObject.Find("bocektop" + d.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+                    ++d;
                 }
                 this.hizbocek = 1f;
                 this.drmbocek = 5;
                 break;
             case 5:
                 this.hizbocek -= Time.deltaTime * 1.5f;
-                int num8 = 1;
-                while (num8 < 9)
+                int e = 1;
+                while (e < 9)
                 {
-                    if (this.hucrebocekisimleri[this.jokercevresi[num8]] > 0)
+                    if (this.hucrebocekisimleri[this.jokercevresi[e]] > 0)
                     {
-                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num8]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
+                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[e]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
                     }
-                    ++num8;
+                    ++e;
                 }
                 if (this.hizbocek > 0)
                     break;
                 this.drmbocek = 6;
                 break;
             case 6:
-                int num9 = 1;
-                while (num9 < 9)
+                int f = 1;
+                while (f < 9)
                 {
-                    if (this.hucrebocekisimleri[this.jokercevresi[num9]] > 0)
+                    if (this.hucrebocekisimleri[this.jokercevresi[f]] > 0)
                     {
-                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num9]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num9]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
+                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[f]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+                        GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[f]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
                     }
-                    ++num9;
+                    ++f;
                 }
-                int num10 = 1;
-                while (num10 < 9)
+                int g = 1;
+                while (g < 9)
                 {
-                    if (this.hucrebocek[this.jokercevresi[num10]] == 1)
+                    if (this.hucrebocek[this.jokercevresi[g]] == 1)
                     {
-                        this.hucrebocek[this.jokercevresi[num10]] = 0;
+                        this.hucrebocek[this.jokercevresi[g]] = 0;
                     }
-                    ++num10;
+                    ++g;
                 }
                 this.drmbocek = 8;
                 break;
             case 8:
                 this.bocekvar = false;
-                int num11 = 1;
-                while (num11 <= this.hs)
+                int h = 1;
+                while (h <= this.hs)
                 {
-                    if (this.hucrebocek[num11] == 1)
+                    if (this.hucrebocek[h] == 1)
                     {
                         this.bocekvar = true;
                     }
-                    ++num11;
+                    ++h;
                 }
                 this.drmbocek = 20;
                 break;
@@ -2038,11 +2038,11 @@ public class level35kodgame:MonoBehaviour
 
     private void jokercevresinisifirla()
     {
-        int num = 1;
-        while (num < 9)
+        int a = 1;
+        while (a < 9)
         {
-            this.jokercevresi[num] = 0;
-            ++num;
+            this.jokercevresi[a] = 0;
+            ++a;
         }
     }
 
@@ -2875,12 +2875,12 @@ public class level35kodgame:MonoBehaviour
 
     private bool tamamlanancicekvarmi()
     {
-        bool flag = false;
+        bool tamamlanancicek = false;
         if (this.hucrekod[this.hc2] > 30 & this.hucrekod[this.hc2] < 50)
         {
-            flag = true;
+            tamamlanancicek = true;
         }
-        return flag;
+        return tamamlanancicek;
     }
 
     /// <summary>
@@ -2919,16 +2919,16 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private int hamleyikontrolet()
     {
-        int num = 0;
+        int hamlevarmi = 0;
         if ((this.hucrekod[this.hc1] == 100 ? this.hucrekod[this.hc2] == 100 : false))
         {
-            num = 2;
+            hamlevarmi = 2;
         }
         else if ((this.hucrekod[this.hc1] == 100 ? false : this.hucrekod[this.hc2] != 100))
         {
             if (this.hucrekod[this.hc1] == this.hucrekod[this.hc2])
             {
-                num = 1;
+                hamlevarmi = 1;
             }
         }
         else
@@ -2939,13 +2939,13 @@ public class level35kodgame:MonoBehaviour
             if (this.hucrekod[this.hc2] == 100)
             {
                 this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
-                int num1 = this.hucrecicekisimleri[this.hc1];
+                int geciciisim = this.hucrecicekisimleri[this.hc1];
                 this.hucrecicekisimleri[this.hc1] = this.hucrecicekisimleri[this.hc2];
-                this.hucrecicekisimleri[this.hc2] = num1;
+                this.hucrecicekisimleri[this.hc2] = geciciisim;
             }
-            num = 1;
+            hamlevarmi = 1;
         }
-        return num;
+        return hamlevarmi;
     }
 
     /// <summary>
@@ -2954,26 +2954,26 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool tamamlananciceklerhedef2icindemi()
     {
-        bool flag = false;
-        int num = 1;
-        while (num < 9)
+        bool buiclerhedef2 = false;
+        int a = 1;
+        while (a < 9)
         {
-            int num1 = 1;
-            while (num1 <= this.hedef2sayi)
+            int b = 1;
+            while (b <= this.hedef2sayi)
             {
-                if ((this.jokercevresitamamlanancicek[num] != this.hedef2[num1] ? false : this.hucrekod[this.jokercevresitamamlanancicek[num]] % 10 == this.hedef2kontrol1[num1]))
+                if ((this.jokercevresitamamlanancicek[a] != this.hedef2[b] ? false : this.hucrekod[this.jokercevresitamamlanancicek[a]] % 10 == this.hedef2kontrol1[b]))
                 {
-                    if (this.hedef2kontrol[num1] == 0)
+                    if (this.hedef2kontrol[b] == 0)
                     {
-                        this.hedef2kontrol[num1] = 2;
-                        flag = true;
+                        this.hedef2kontrol[b] = 2;
+                        buiclerhedef2 = true;
                     }
                 }
-                ++num1;
+                ++b;
             }
-            ++num;
+            ++a;
         }
-        return flag;
+        return buiclerhedef2;
     }
 
     /// <summary>
@@ -2984,8 +2984,8 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool jokerincevresindetamamlanancicekvarmi()
     {
-        bool flag = false;
-        int num = 1;
+        bool buradabirvarmi = false;
+        int sayi = 1;
         int y = 1;
         while (y < 9)
         {
@@ -2996,21 +2996,21 @@ public class level35kodgame:MonoBehaviour
         {
             if (!(this.hucrekod[this.jokercevresi[x]] > 30 && this.hucrekod[this.jokercevresi[x]] < 50))
                 continue;
-            flag = true;
-            this.jokercevresitamamlanancicek[num] = this.jokercevresi[x];
-            this.tamamlananciceksayisi = num;
-            num++;
+            buradabirvarmi = true;
+            this.jokercevresitamamlanancicek[sayi] = this.jokercevresi[x];
+            this.tamamlananciceksayisi = sayi;
+            sayi++;
         }
-        if (flag)
+        if (buradabirvarmi)
         {
-            int num2 = 1;
-            while (num2 <= this.tamamlananciceksayisi)
+            int a = 1;
+            while (a <= this.tamamlananciceksayisi)
             {
-                this.dizijokertcy[num2] = this.dizitcy[this.hucrekod[this.jokercevresitamamlanancicek[num2]] % 10];
-                ++num2;
+                this.dizijokertcy[a] = this.dizitcy[this.hucrekod[this.jokercevresitamamlanancicek[a]] % 10];
+                ++a;
             }
         }
-        return flag;
+        return buradabirvarmi;
     }
 
     /// <summary>
@@ -3019,14 +3019,14 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void jokercevresinihucrekodsifirla()
     {
-        int num = 1;
-        while (num <= this.jokerchs)
+        int a = 1;
+        while (a <= this.jokerchs)
         {
-            if (this.hucrekod[this.jokercevresi[num]] > 30 && this.hucrekod[this.jokercevresi[num]] < 50)
+            if (this.hucrekod[this.jokercevresi[a]] > 30 && this.hucrekod[this.jokercevresi[a]] < 50)
             {
-                this.hucrekod[this.jokercevresi[num]] = 0;
+                this.hucrekod[this.jokercevresi[a]] = 0;
             }
-            ++num;
+            ++a;
         }
     }
 
@@ -3036,45 +3036,45 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void jokercevresindekitamamlanancicekleriyaz()
     {
-        bool flag0 = false;
-        bool flag1 = false;
-        bool flag2 = false;
-        bool flag3 = false;
-        int num = 1;
-        while (num <= this.jokerchs)
+        bool golclerefek = false;
+        bool mayaclarefek = false;
+        bool sofrrefek = false;
+        bool arigarirefek = false;
+        int a = 1;
+        while (a <= this.jokerchs)
         {
-            if (this.hucrekod[this.jokercevresi[num]] > 30 && this.hucrekod[this.jokercevresi[num]] < 50)
+            if (this.hucrekod[this.jokercevresi[a]] > 30 && this.hucrekod[this.jokercevresi[a]] < 50)
             {
                 if (this.hedefyeriaynimi)
                 {
-                    flag0 = true;
+                    golclerefek = true;
                     this.hedeftcs[1]++;
                 }
                 else
                 {
-                    this.hedeftcs[this.hucrekod[this.jokercevresi[num]] % 10]++;
-                    if (this.hucrekod[this.jokercevresi[num]] % 10 == 1)
+                    this.hedeftcs[this.hucrekod[this.jokercevresi[a]] % 10]++;
+                    if (this.hucrekod[this.jokercevresi[a]] % 10 == 1)
                     {
-                        flag0 = true;
+                        golclerefek = true;
                     }
-                    if (this.hucrekod[this.jokercevresi[num]] % 10 == 2)
+                    if (this.hucrekod[this.jokercevresi[a]] % 10 == 2)
                     {
-                        flag1 = true;
+                        mayaclarefek = true;
                     }
-                    if (this.hucrekod[this.jokercevresi[num]] % 10 == 3)
+                    if (this.hucrekod[this.jokercevresi[a]] % 10 == 3)
                     {
-                        flag2 = true;
+                        sofrrefek = true;
                     }
-                    if (this.hucrekod[this.jokercevresi[num]] % 10 == 4)
+                    if (this.hucrekod[this.jokercevresi[a]] % 10 == 4)
                     {
-                        flag3 = true;
+                        arigarirefek = true;
                     }
                 }
-                this.hucrekod[this.jokercevresi[num]] = 0;
+                this.hucrekod[this.jokercevresi[a]] = 0;
             }
-            ++num;
+            ++a;
         }
-        this.efekpuantablosunda(flag0, flag1, flag2, flag3);
+        this.efekpuantablosunda(golclerefek, mayaclarefek, sofrrefek, arigarirefek);
     }
 
     /// <summary>
@@ -3109,40 +3109,40 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool jokercevresindejokervarmi()
     {
-        bool flag = false;
-        int num = 0;
+        bool buradabirvarmi = false;
+        int sayi = 0;
         int x = 1;
         while (x <= 15)
         {
             if (this.jokercevjoker[x] > 0)
             {
-                ++num;
-                this.jokercevjoker[num] = this.jokercevjoker[x];
+                ++sayi;
+                this.jokercevjoker[sayi] = this.jokercevjoker[x];
             }
             ++x;
         }
-        num = 0;
-        int num1 = 1;
-        while (num1 < 15)
+        sayi = 0;
+        int a = 1;
+        while (a < 15)
         {
-            if (this.jokercevjoker[num1] > 0)
+            if (this.jokercevjoker[a] > 0)
             {
-                ++num;
+                ++sayi;
             }
-            ++num1;
+            ++a;
         }
-        int num2 = 1;
-        while (num2 < 9)
+        int b = 1;
+        while (b < 9)
         {
-            if (this.hucrekod[this.jokercevresi[num2]] == 100)
+            if (this.hucrekod[this.jokercevresi[b]] == 100)
             {
-                ++num;
-                this.jokercevjoker[num] = this.jokercevresi[num2];
-                flag = true;
+                ++sayi;
+                this.jokercevjoker[sayi] = this.jokercevresi[b];
+                buradabirvarmi = true;
             }
-            ++num2;
+            ++b;
         }
-        return flag;
+        return buradabirvarmi;
     }
 
     /// <summary>
@@ -3154,19 +3154,19 @@ public class level35kodgame:MonoBehaviour
     {
         this.hiz += Time.deltaTime * 7f;
         this.buyukluk -= Time.deltaTime * 7f;
-        int num = 1;
-        while (num <= this.tamamlananciceksayisi)
+        int a = 1;
+        while (a <= this.tamamlananciceksayisi)
         {
-            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
+            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
             if (!this.hedefyeriaynimi)
             {
-                GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.position = Vector3.Lerp(GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.position, this.dizijokertcy[num], this.hiz);
+                GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.position = Vector3.Lerp(GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.position, this.dizijokertcy[a], this.hiz);
             }
             else
             {
-                GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.position = Vector3.Lerp(GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.position, this.dizitcy[1], this.hiz);
+                GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.position = Vector3.Lerp(GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.position, this.dizitcy[1], this.hiz);
             }
-            ++num;
+            ++a;
         }
         if (!this.hedefyeriaynimi)
         {
@@ -3188,39 +3188,39 @@ public class level35kodgame:MonoBehaviour
     {
         this.buyukluk = this.cicekbuyuklugu;
         this.hiz = 0f;
-        int num = 1;
-        while (num <= this.tamamlananciceksayisi)
+        int a = 1;
+        while (a <= this.tamamlananciceksayisi)
         {
             // Each flower is pushed to a different depth (-1, -2, ...) so flowers growing over
             // each other do not flicker.
-            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.Translate(0f, 0f, -num);
-            ++num;
+            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.Translate(0f, 0f, -a);
+            ++a;
         }
     }
 
     private void jokercevresindekicicekleriyerinegoturbuyut()
     {
         this.buyukluk += Time.deltaTime * 11f;
-        int num = 1;
-        while (num <= this.tamamlananciceksayisi)
+        int a = 1;
+        while (a <= this.tamamlananciceksayisi)
         {
-            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
-            ++num;
+            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
+            ++a;
         }
     }
 
     private void jokercevresindekicicekleriyerinegoturkucut()
     {
         this.buyukluk -= Time.deltaTime * 9f;
-        int num = 1;
-        while (num <= this.tamamlananciceksayisi)
+        int a = 1;
+        while (a <= this.tamamlananciceksayisi)
         {
-            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
+            GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
             if (this.buyukluk <= 0f)
             {
-                GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[num]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+                GameObject.Find("c" + this.hucrecicekisimleri[this.jokercevresitamamlanancicek[a]]).transform.position = new Vector3(1000f, 1000f, 1000f);
             }
-            ++num;
+            ++a;
         }
     }
 
@@ -3231,19 +3231,19 @@ public class level35kodgame:MonoBehaviour
     private void jokerincevresineefekgonder(int s1)
     {
         this.hiz += Time.deltaTime;
-        int num = 1;
-        while (num <= this.jokerchs)
+        int a = 1;
+        while (a <= this.jokerchs)
         {
-            GameObject.Find("jokerefek" + num.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[s1], this.dizihucrenokta[this.jokercevresi[num]], this.hiz);
-            ++num;
+            GameObject.Find("jokerefek" + a.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[s1], this.dizihucrenokta[this.jokercevresi[a]], this.hiz);
+            ++a;
         }
         if (GameObject.Find("jokerefek1").transform.position == this.dizihucrenokta[this.jokercevresi[1]])
         {
-            int num1 = 1;
-            while (num1 <= this.jokerchs)
+            int b = 1;
+            while (b <= this.jokerchs)
             {
-                GameObject.Find("jokerefek" + num1.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
-                ++num1;
+                GameObject.Find("jokerefek" + b.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+                ++b;
             }
             ++this.drm;
         }
@@ -3260,26 +3260,26 @@ public class level35kodgame:MonoBehaviour
         this.jokercevresinisifirla();
         this.jokercevresinibul(s1);
         this.jokerchs = 0;
-        int num = 1;
-        while (num < 9)
+        int a = 1;
+        while (a < 9)
         {
-            if (this.jokercevresi[num] > 0)
+            if (this.jokercevresi[a] > 0)
             {
                 ++this.jokerchs;
             }
-            ++num;
+            ++a;
         }
-        int num1 = 1;
-        while (num1 <= this.jokerchs)
+        int b = 1;
+        while (b <= this.jokerchs)
         {
-            GameObject.Find("jokerefek" + num1.ToString()).transform.position = this.dizihucrenokta[s1];
-            ++num1;
+            GameObject.Find("jokerefek" + b.ToString()).transform.position = this.dizihucrenokta[s1];
+            ++b;
         }
-        int num2 = this.jokerchs + 1;
-        while (num2 <= 8)
+        int c = this.jokerchs + 1;
+        while (c <= 8)
         {
-            GameObject.Find("jokerefek" + num2.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
-            ++num2;
+            GameObject.Find("jokerefek" + c.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+            ++c;
         }
         if (s2)
         {
@@ -3300,19 +3300,19 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void ikijokerbirlesticevredekiyapraksayisiniartir()
     {
-        int num = 1;
-        while (num <= this.jokerchs)
+        int a = 1;
+        while (a <= this.jokerchs)
         {
-            if ((this.jokercevresi[num] <= 0 ? false : this.hucrekod[this.jokercevresi[num]] < 50))
+            if ((this.jokercevresi[a] <= 0 ? false : this.hucrekod[this.jokercevresi[a]] < 50))
             {
-                if (this.hucrekod[this.jokercevresi[num]] > 0)
+                if (this.hucrekod[this.jokercevresi[a]] > 0)
                 {
-                    this.ikijokerbirlesticevredekiyapraksayisiniartir1(this.jokercevresi[num]);
-                    ++num;
+                    this.ikijokerbirlesticevredekiyapraksayisiniartir1(this.jokercevresi[a]);
+                    ++a;
                     continue;
                 }
             }
-            ++num;
+            ++a;
         }
     }
 
@@ -3342,28 +3342,28 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void boshucreyeyenicicekata()
     {
-        int num1 = 0;
-        int num2 = 0;
-        int num3 = 0;
+        int sayi = 0;
+        int basilangic = 0;
+        int bitis = 0;
         if (this.bolum == 0)
         {
-            num2 = 1;
-            num3 = this.hs;
+            basilangic = 1;
+            bitis = this.hs;
         }
         else if (this.bolum == 1)
         {
-            num2 = 23;
-            num3 = this.hs;
+            basilangic = 23;
+            bitis = this.hs;
         }
         else if (this.bolum == 2)
         {
-            num2 = 17;
-            num3 = 22;
+            basilangic = 17;
+            bitis = 22;
         }
         else if (this.bolum == 3)
         {
-            num2 = 1;
-            num3 = 16;
+            basilangic = 1;
+            bitis = 16;
         }
         int x = 0;
         while (x <= this.hs)
@@ -3371,35 +3371,35 @@ public class level35kodgame:MonoBehaviour
             this.boshucrelerisec[x] = 0;
             ++x;
         }
-        int num6 = num2;
-        while (num6 <= num3)
+        int a = basilangic;
+        while (a <= bitis)
         {
             if (!this.bocekvar)
             {
-                if (this.hucrekod[num6] == 0)
+                if (this.hucrekod[a] == 0)
                 {
-                    ++num1;
-                    this.boshucrelerisec[num1] = num6;
+                    ++sayi;
+                    this.boshucrelerisec[sayi] = a;
                 }
             }
-            else if ((this.hucrekod[num6] == 0 ? this.hucrebocek[num6] == 0 : false))
+            else if ((this.hucrekod[a] == 0 ? this.hucrebocek[a] == 0 : false))
             {
-                ++num1;
-                this.boshucrelerisec[num1] = num6;
+                ++sayi;
+                this.boshucrelerisec[sayi] = a;
             }
-            ++num6;
+            ++a;
         }
         // No flower is spawned when one or no free cell remains. At least one cell therefore stays
         // empty for sliding.
-        if (num1 <= 1)
+        if (sayi <= 1)
         {
             return;
         }
         // The value is first a random slot among the free cells collected, 1..count. It is then
         // replaced by the cell number stored in that slot.
-        num1 = Random.Range(1, num1 + 1);
-        num1 = this.boshucrelerisec[num1];
-        this.hucrekod[num1] = Random.Range(1, this.renksayisi + 1);
+        sayi = Random.Range(1, sayi + 1);
+        sayi = this.boshucrelerisec[sayi];
+        this.hucrekod[sayi] = Random.Range(1, this.renksayisi + 1);
         // Half of the spawns, on average, advance jokersirasi. Every fourth advance turns the new
         // flower into a joker (code 100), so roughly one spawn in eight is a joker.
         switch (Random.Range(1, 3))
@@ -3410,44 +3410,44 @@ public class level35kodgame:MonoBehaviour
                 ++this.jokersirasi;
                 if ((this.jokersirasi % 4 == 0))
                 {
-                    this.hucrekod[num1] = 100;
+                    this.hucrekod[sayi] = 100;
                 }
                 break;
         }
-        if (this.hucrekod[num1] != 100)
+        if (this.hucrekod[sayi] != 100)
         {
-            GameObject.Find("c" + this.hucrecicekisimleri[num1]).GetComponent<Renderer>().material = this.mat[this.hucrekod[num1]];
+            GameObject.Find("c" + this.hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = this.mat[this.hucrekod[sayi]];
         }
         else
         {
-            GameObject.Find("c" + this.hucrecicekisimleri[num1]).GetComponent<Renderer>().material = this.mat[0];
+            GameObject.Find("c" + this.hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = this.mat[0];
         }
-        GameObject.Find("c" + this.hucrecicekisimleri[num1]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+        GameObject.Find("c" + this.hucrecicekisimleri[sayi]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
         // These start colours are set with components up to 255. Unity's Color clamps to 0..1 when
         // used, so 255 acts as full intensity.
-        switch (this.hucrekod[num1])
+        switch (this.hucrekod[sayi])
         {
             case 1:
-                GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+                GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
                 break;
             case 2:
-                GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+                GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
                 break;
             case 3:
-                GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+                GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
                 break;
             case 4:
-                GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+                GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
                 break;
             case 5:
-                GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+                GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
                 break;
             case 6:
-                GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+                GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
                 break;
         }
-        GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).GetComponent<MeshRenderer>().enabled = true;
-        GameObject.Find("c" + this.hucrecicekisimleri[num1].ToString()).transform.position = this.dizihucrenokta[num1];
+        GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).transform.position = this.dizihucrenokta[sayi];
     }
 
     /// <summary>
@@ -3456,11 +3456,11 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void haraketlicicekbilgileriniboshucreyetasi()
     {
-        int num = this.hucrecicekisimleri[this.hc2];
+        int geciciisim = this.hucrecicekisimleri[this.hc2];
         this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
         this.hucrecicekisimleri[this.hc2] = this.hucrecicekisimleri[this.hc1];
         this.hucrekod[this.hc1] = 0;
-        this.hucrecicekisimleri[this.hc1] = num;
+        this.hucrecicekisimleri[this.hc1] = geciciisim;
     }
 
     private void cicegih1denh2hareketettir()
@@ -3489,8 +3489,8 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void cicekparticlerenkbelirle(int s1)
     {
-        int num = this.hucrekod[s1] % 10;
-        switch (num)
+        int renk = this.hucrekod[s1] % 10;
+        switch (renk)
         {
             case 1:
                 GameObject.Find("c" + this.hucrecicekisimleri[s1]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
@@ -3526,21 +3526,21 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private void hareketlicicekneredennereye()
     {
-        int num = 1;
-        while (num <= this.hs)
+        int a = 1;
+        while (a <= this.hs)
         {
             // hucrecicekisimleri maps a cell to the number of the "c" object currently drawn
             // there. The lookup therefore matches names, not cell numbers, because objects travel
             // between cells as moves swap them.
-            if ((this.hareketlicicek ?? "") == ("c" + this.hucrecicekisimleri[num].ToString()))
+            if ((this.hareketlicicek ?? "") == ("c" + this.hucrecicekisimleri[a].ToString()))
             {
-                this.hc1 = num;
+                this.hc1 = a;
             }
-            num = num + 1;
+            a = a + 1;
         }
 
-        int num2 = this.hc1;
-        switch (num2)
+        int kaynakhucre = this.hc1;
+        switch (kaynakhucre)
         {
             case 1:
                 switch (this.myonu)
@@ -4370,7 +4370,7 @@ public class level35kodgame:MonoBehaviour
     /// </summary>
     private bool cansayisinibirAzalt()
     {
-        bool flag = true;
+        bool basarili = true;
         this.can = PlayerPrefs.GetInt("cansayisi");
         this.can--;
         if (this.can >= 0)
@@ -4388,9 +4388,9 @@ public class level35kodgame:MonoBehaviour
         }
         else
         {
-            flag = false;
+            basarili = false;
         }
-        return flag;
+        return basarili;
     }
 
     /// <summary>
@@ -4480,16 +4480,16 @@ public class level35kodgame:MonoBehaviour
         this.hedef2kontrol1[8] = 2;
         if (this.hangihedef == 2)
         {
-            int num = 1;
-            while (num <= this.hedef2sayi)
+            int a = 1;
+            while (a <= this.hedef2sayi)
             {
-                GameObject.Find("hedef2cicek" + num.ToString()).transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-                GameObject.Find("hedef2zemincicek" + num.ToString()).transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-                GameObject.Find("hedef2cicek" + num.ToString()).transform.position = this.dizihucrenokta[this.hedef2[num]];
-                GameObject.Find("hedef2zemincicek" + num.ToString()).transform.position = this.dizihucrenokta[this.hedef2[num]];
-                GameObject.Find("hedef2cicek" + num.ToString()).transform.Translate(0f, 0f, -1f);
-                GameObject.Find("hedef2zemincicek" + num.ToString()).transform.Translate(0f, 0f, 0.5f);
-                ++num;
+                GameObject.Find("hedef2cicek" + a.ToString()).transform.localScale = new Vector3(0.6f, 0.6f, 1f);
+                GameObject.Find("hedef2zemincicek" + a.ToString()).transform.localScale = new Vector3(0.6f, 0.6f, 1f);
+                GameObject.Find("hedef2cicek" + a.ToString()).transform.position = this.dizihucrenokta[this.hedef2[a]];
+                GameObject.Find("hedef2zemincicek" + a.ToString()).transform.position = this.dizihucrenokta[this.hedef2[a]];
+                GameObject.Find("hedef2cicek" + a.ToString()).transform.Translate(0f, 0f, -1f);
+                GameObject.Find("hedef2zemincicek" + a.ToString()).transform.Translate(0f, 0f, 0.5f);
+                ++a;
             }
         }
         this.jokersirasi = 0;
@@ -4529,14 +4529,14 @@ public class level35kodgame:MonoBehaviour
             this.hucrebocek[25] = 1;
             this.hucrebocek[30] = 1;
             this.hucrebocek[37] = 1;
-            int num1 = 0;
+            int numaralandirma = 0;
             for (int i = 1; i <= this.hs; ++i)
             {
                 if (this.hucrebocek[i] == 1)
                 {
                     this.hucrekod[i] = 0;
-                    ++num1;
-                    this.hucrebocekisimleri[i] = num1;
+                    ++numaralandirma;
+                    this.hucrebocekisimleri[i] = numaralandirma;
                 }
             }
         }
@@ -4583,13 +4583,13 @@ public class level35kodgame:MonoBehaviour
         {
             GameObject.Find("bocek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         }
-        int num2 = 1;
+        int hangibocek = 1;
         for (int i = 1; i <= this.hs; ++i)
         {
             if (this.hucrebocek[i] == 1)
             {
-                GameObject.Find("bocek" + num2.ToString()).transform.position = this.dizihucrenokta[i];
-                ++num2;
+                GameObject.Find("bocek" + hangibocek.ToString()).transform.position = this.dizihucrenokta[i];
+                ++hangibocek;
             }
         }
         // Start points for second-goal markers, 10 units toward the camera so they draw above the
