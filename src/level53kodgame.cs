@@ -691,8 +691,8 @@ public class level53kodgame : MonoBehaviour
 			break;
 		case 202:
 		{
-			string text = "a";
-			string text2 = "b";
+			string dakika = "a";
+			string saniye = "b";
 			// Round-tripping Now through ToString drops sub-second precision, so the difference is
 			// in whole seconds, matching the stored "canzaman" string. fark1 ends as the seconds
 			// left until the next life.
@@ -712,25 +712,25 @@ public class level53kodgame : MonoBehaviour
 				// shown as "12:34". Under 60 s, the minutes show "00".
 				if (fark1 >= 600.0)
 				{
-					text = ((fark1 - fark1 % 60.0) / 60.0).ToString();
+					dakika = ((fark1 - fark1 % 60.0) / 60.0).ToString();
 				}
 				else if (fark1 >= 60.0)
 				{
-					text = "0" + ((fark1 - fark1 % 60.0) / 60.0).ToString();
+					dakika = "0" + ((fark1 - fark1 % 60.0) / 60.0).ToString();
 				}
 				else
 				{
-					text = "00";
+					dakika = "00";
 				}
 				if (fark1 % 60.0 < 10.0)
 				{
-					text2 = "0" + (fark1 % 60.0).ToString();
+					saniye = "0" + (fark1 % 60.0).ToString();
 				}
 				else
 				{
-					text2 = (fark1 % 60.0).ToString();
+					saniye = (fark1 % 60.0).ToString();
 				}
-				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = text + ":" + text2;
+				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika + ":" + saniye;
 			}
 			break;
 		}
@@ -1036,11 +1036,11 @@ public class level53kodgame : MonoBehaviour
 			// also "match" each other, which is harmless.
 			for (int n = 1; n < 15; n++)
 			{
-				for (int num = n + 1; num < 15; num++)
+				for (int j = n + 1; j < 15; j++)
 				{
-					if (jokercevjoker[n] == jokercevjoker[num])
+					if (jokercevjoker[n] == jokercevjoker[j])
 					{
-						jokercevjoker[num] = 0;
+						jokercevjoker[j] = 0;
 					}
 				}
 			}
@@ -1051,16 +1051,16 @@ public class level53kodgame : MonoBehaviour
 		{
 			// Compares the bug count before and after the move. An unchanged count raises
 			// bocekseviye. At level 5, a bug moves onto a neighbouring flower.
-			int num2 = boceksayisi;
+			int oncekiboceksayisi = boceksayisi;
 			boceksayisi = 0;
-			for (int num3 = 1; num3 <= hs; num3++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[num3] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					boceksayisi++;
 				}
 			}
-			if (num2 == boceksayisi)
+			if (oncekiboceksayisi == boceksayisi)
 			{
 				bocekseviye++;
 				bocekseviyeRengi();
@@ -1128,15 +1128,15 @@ public class level53kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag = false;
-			for (int num18 = 1; num18 < 9; num18++)
+			bool bocekvarmi = false;
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[num18]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				drmbocek1 = 2;
 			}
@@ -1152,11 +1152,11 @@ public class level53kodgame : MonoBehaviour
 			break;
 		case 3:
 			hizbocek -= Time.deltaTime * 1.5f;
-			for (int num16 = 1; num16 < 9; num16++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[num16]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[num16]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
 				}
 			}
 			if (hizbocek <= 0f)
@@ -1165,28 +1165,28 @@ public class level53kodgame : MonoBehaviour
 			}
 			break;
 		case 4:
-			for (int num22 = 1; num22 < 9; num22++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[num22]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[num22]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			drmbocek1 = 5;
 			break;
 		case 5:
-			for (int num2i = 1; num2i < 9; num2i++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[num2i]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					hucrebocek[jokercevresi[num2i]] = 0;
-					hucrebocekisimleri[jokercevresi[num2i]] = 0;
+					hucrebocek[jokercevresi[i]] = 0;
+					hucrebocekisimleri[jokercevresi[i]] = 0;
 				}
 			}
 			bocekvar = false;
-			for (int num23 = 1; num23 <= hs; num23++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[num23] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					bocekvar = true;
 				}
@@ -1201,14 +1201,14 @@ public class level53kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			int num14 = 0;
-			for (int num21 = 1; num21 < 17; num21++)
+			int topsayisi = 0;
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereden[num21] > 0)
+				if (bocektopnereden[i] > 0)
 				{
-					num14++;
-					GameObject.Find("bocektopgonder" + num14.ToString()).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-					GameObject.Find("bocektopgonder" + num14.ToString()).transform.position = dizihucrenokta[bocektopnereden[num21]];
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi.ToString()).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+					GameObject.Find("bocektopgonder" + topsayisi.ToString()).transform.position = dizihucrenokta[bocektopnereden[i]];
 				}
 			}
 			hizbocek2 = 0f;
@@ -1217,14 +1217,14 @@ public class level53kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num14 = 0;
+			int topsayisi = 0;
 			hizbocek2 += Time.deltaTime;
-			for (int num3d = 1; num3d < 17; num3d++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereden[num3d] > 0)
+				if (bocektopnereden[i] > 0)
 				{
-					num14++;
-					GameObject.Find("bocektopgonder" + num14.ToString()).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[num3d]], dizihucrenokta[bocektopnereye[num3d]], hizbocek2);
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi.ToString()).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[i]], dizihucrenokta[bocektopnereye[i]], hizbocek2);
 				}
 			}
 			if (GameObject.Find("bocektopgonder1").transform.position == dizihucrenokta[bocektopnereye[1]])
@@ -1234,20 +1234,20 @@ public class level53kodgame : MonoBehaviour
 			break;
 		}
 		case 3:
-			for (int num16 = 1; num16 < 17; num16++)
+			for (int i = 1; i < 17; i++)
 			{
-				GameObject.Find("bocektopgonder" + num16.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+				GameObject.Find("bocektopgonder" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 			}
 			hizbocek2 = 1f;
 			drmbocek2++;
 			break;
 		case 4:
 			hizbocek2 -= Time.deltaTime * 1.5f;
-			for (int num16 = 1; num16 < 17; num16++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereye[num16] > 0)
+				if (bocektopnereye[i] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[num16]]).transform.localScale = new Vector3(hizbocek2, hizbocek2, hizbocek2);
+					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i]]).transform.localScale = new Vector3(hizbocek2, hizbocek2, hizbocek2);
 				}
 			}
 			if (hizbocek2 <= 0f)
@@ -1256,24 +1256,24 @@ public class level53kodgame : MonoBehaviour
 			}
 			break;
 		case 5:
-			for (int num16 = 1; num16 < 17; num16++)
+			for (int i = 1; i < 17; i++)
 			{
 				// The name check skips cells whose bug was already removed, when two pairs point
 				// at the same bug.
-				if (bocektopnereye[num16] > 0 && hucrebocekisimleri[bocektopnereye[num16]] != 0)
+				if (bocektopnereye[i] > 0 && hucrebocekisimleri[bocektopnereye[i]] != 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[num16]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					hucrebocek[bocektopnereye[num16]] = 0;
-					hucrebocekisimleri[bocektopnereye[num16]] = 0;
+					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					hucrebocek[bocektopnereye[i]] = 0;
+					hucrebocekisimleri[bocektopnereye[i]] = 0;
 				}
 			}
 			drmbocek2 = 6;
 			break;
 		case 6:
 			bocekvar = false;
-			for (int num33 = 1; num33 <= hs; num33++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[num33] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					bocekvar = true;
 				}
@@ -1288,14 +1288,14 @@ public class level53kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			for (int num17 = 1; num17 <= hedef2sayi; num17++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num17] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("c" + hucrecicekisimleri[hedef2[num17]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("c" + hucrecicekisimleri[hedef2[num17]]).GetComponent<MeshRenderer>().enabled = false;
-					GameObject.Find("hedef2cicek" + num17.ToString()).transform.Translate(0f, 0f, 10f);
-					GameObject.Find("hedef2zemincicek" + num17.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.Translate(0f, 0f, 10f);
+					GameObject.Find("hedef2zemincicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			h2buyukluk = 1f;
@@ -1306,11 +1306,11 @@ public class level53kodgame : MonoBehaviour
 		case 2:
 		{
 			h2buyukluk += Time.deltaTime * 9f;
-			for (int num1h = 1; num1h <= hedef2sayi; num1h++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num1h] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num1h.ToString()).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 				}
 			}
 			if (h2buyukluk > 5f)
@@ -1324,13 +1324,13 @@ public class level53kodgame : MonoBehaviour
 		{
 			h2hiz += Time.deltaTime * 5f;
 			h2buyukluk -= Time.deltaTime * 4f;
-			for (int num1j = 1; num1j <= hedef2sayi; num1j++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num1j] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num1j.ToString()).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
-					GameObject.Find("hedef2cicek" + num1j.ToString()).transform.position = Vector3.Lerp(gecicibaslangicnokta[num1j], dizitcy[hedef2kontrol1[num1j]], h2hiz);
-					if (GameObject.Find("hedef2cicek" + num1j.ToString()).transform.position == dizitcy[hedef2kontrol1[num1j]])
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.position = Vector3.Lerp(gecicibaslangicnokta[i], dizitcy[hedef2kontrol1[i]], h2hiz);
+					if (GameObject.Find("hedef2cicek" + i.ToString()).transform.position == dizitcy[hedef2kontrol1[i]])
 					{
 						drmh2 = 4;
 					}
@@ -1341,11 +1341,11 @@ public class level53kodgame : MonoBehaviour
 		case 4:
 		{
 			h2buyukluk -= Time.deltaTime * 10f;
-			for (int num1k = 1; num1k <= hedef2sayi; num1k++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num1k] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num1k.ToString()).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 				}
 			}
 			if (h2buyukluk < 0f)
@@ -1357,44 +1357,44 @@ public class level53kodgame : MonoBehaviour
 		}
 		case 5:
 		{
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = false;
-			bool flag5 = false;
-			for (int num1l = 1; num1l <= hedef2sayi; num1l++)
+			bool efek = false;
+			bool efek2 = false;
+			bool efek3 = false;
+			bool efek4 = false;
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num1l] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					hedef2kontrol[num1l] = 1;
-					GameObject.Find("hedef2cicek" + num1l.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+					hedef2kontrol[i] = 1;
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 					// When the flower itself flies to the table, it is counted in
 					// tamamlanancicekyerinegit. In this mode the marker does the counting, so it
 					// happens here.
 					if (!hedef1yerinegotur)
 					{
-						hedeftcs[hedef2kontrol1[num1l]]++;
+						hedeftcs[hedef2kontrol1[i]]++;
 					}
-					if (hedef2kontrol1[num1l] == 1)
+					if (hedef2kontrol1[i] == 1)
 					{
-						flag2 = true;
+						efek = true;
 					}
-					if (hedef2kontrol1[num1l] == 2)
+					if (hedef2kontrol1[i] == 2)
 					{
-						flag3 = true;
+						efek2 = true;
 					}
-					if (hedef2kontrol1[num1l] == 3)
+					if (hedef2kontrol1[i] == 3)
 					{
-						flag4 = true;
+						efek3 = true;
 					}
-					if (hedef2kontrol1[num1l] == 4)
+					if (hedef2kontrol1[i] == 4)
 					{
-						flag5 = true;
+						efek4 = true;
 					}
 				}
 			}
 			// Only particle slots 1..3 exist, so the fourth flag has no effect in
 			// efekpuantablosunda.
-			efekpuantablosunda(flag2, flag3, flag4, flag5);
+			efekpuantablosunda(efek, efek2, efek3, efek4);
 			sayac = 0;
 			drmh2 = 6;
 			break;
@@ -1430,7 +1430,7 @@ public class level53kodgame : MonoBehaviour
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int topsayisi = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			bocektopnereden[i] = 0;
@@ -1447,9 +1447,9 @@ public class level53kodgame : MonoBehaviour
 			{
 				if (hucrebocek[jokercevresi2a[l]] == 1)
 				{
-					num++;
-					bocektopnereden[num] = jokercevresitamamlanancicek[j];
-					bocektopnereye[num] = jokercevresi2a[l];
+					topsayisi++;
+					bocektopnereden[topsayisi] = jokercevresitamamlanancicek[j];
+					bocektopnereye[topsayisi] = jokercevresi2a[l];
 					result = true;
 				}
 			}
@@ -1485,23 +1485,23 @@ public class level53kodgame : MonoBehaviour
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
+		int bocekadedi = 0;
 		for (int i = 1; i <= hs; i++)
 		{
 			if (hucrebocek[i] == 1)
 			{
-				num++;
+				bocekadedi++;
 			}
 		}
-		// Random.Range with ints excludes the upper bound, so this picks 1..num.
-		int num2 = UnityEngine.Random.Range(1, num + 1);
-		num = 0;
+		// Random.Range with ints excludes the upper bound, so this picks 1..bocekadedi.
+		int secilen = UnityEngine.Random.Range(1, bocekadedi + 1);
+		bocekadedi = 0;
 		for (int j = 1; j <= hs; j++)
 		{
 			if (hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				bocekadedi++;
+				if (bocekadedi == secilen)
 				{
 					bocekhucre1 = j;
 					break;
@@ -1688,8 +1688,8 @@ public class level53kodgame : MonoBehaviour
 		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
 		// Unknown or missing language names keep the default label set just above.
-		string text = PlayerPrefs.GetString("dilsecimi");
-		if (text != null)
+		string dil = PlayerPrefs.GetString("dilsecimi");
+		if (dil != null)
 		{
 			if (fs == null)
 			{
@@ -1701,7 +1701,7 @@ public class level53kodgame : MonoBehaviour
 				dictionary.Add("rusca", 4);
 				fs = dictionary;
 			}
-			if (fs.TryGetValue(text, out int value))
+			if (fs.TryGetValue(dil, out int value))
 			{
 				switch (value)
 				{
@@ -1766,25 +1766,25 @@ public class level53kodgame : MonoBehaviour
 	/// </summary>
 	private void cansayisinihesapla()
 	{
-		int i = PlayerPrefs.GetInt("maxcansayisi");
-		int num = PlayerPrefs.GetInt("cansure");
-		double num2 = 0.0;
-		if (PlayerPrefs.GetInt("cansayisi") < i)
+		int maxcan = PlayerPrefs.GetInt("maxcansayisi");
+		int cansure = PlayerPrefs.GetInt("cansure");
+		double artan = 0.0;
+		if (PlayerPrefs.GetInt("cansayisi") < maxcan)
 		{
-			double num3 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-			num2 = num3 % (double)num;
-			num3 -= num2;
-			num3 /= (double)num;
-			if (num3 >= 1.0)
+			double gecen = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
+			artan = gecen % (double)cansure;
+			gecen -= artan;
+			gecen /= (double)cansure;
+			if (gecen >= 1.0)
 			{
 				// Cast to int so the rewound time has whole seconds, like the stored string.
-				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)num2).ToString());
-				num3 += (double)PlayerPrefs.GetInt("cansayisi");
-				if (num3 > (double)i)
+				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)artan).ToString());
+				gecen += (double)PlayerPrefs.GetInt("cansayisi");
+				if (gecen > (double)maxcan)
 				{
-					num3 = i;
+					gecen = maxcan;
 				}
-				PlayerPrefs.SetInt("cansayisi", (int)num3);
+				PlayerPrefs.SetInt("cansayisi", (int)gecen);
 			}
 		}
 	}
@@ -1985,19 +1985,19 @@ public class level53kodgame : MonoBehaviour
 		case 3:
 		{
 			jokerchs = 0;
-			bool flag = false;
+			bool bocekvarmi = false;
 			for (int j = 1; j < 9; j++)
 			{
 				if (hucrebocek[jokercevresi[j]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 				if (jokercevresi[j] > 0)
 				{
 					jokerchs++;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				drmbocek = 4;
 			}
@@ -2009,13 +2009,13 @@ public class level53kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num3 = 0;
-			for (int num12 = 1; num12 <= jokerchs; num12++)
+			int topsayisi = 0;
+			for (int i = 1; i <= jokerchs; i++)
 			{
-				if (hucrebocek[jokercevresi[num12]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					num3++;
-					GameObject.Find("bocektop" + num3.ToString()).transform.position = dizihucrenokta[hc2];
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi.ToString()).transform.position = dizihucrenokta[hc2];
 				}
 			}
 			hizbocek = 0f;
@@ -2025,24 +2025,24 @@ public class level53kodgame : MonoBehaviour
 		case 40:
 		{
 			hizbocek += Time.deltaTime;
-			int num5 = 0;
-			int num6 = 0;
-			int num9 = 1;
-			for (int num18 = 1; num18 <= jokerchs; num18++)
+			int topsayisi = 0;
+			int ilkhucre = 0;
+			int ilktop = 1;
+			for (int i = 1; i <= jokerchs; i++)
 			{
-				if (hucrebocek[jokercevresi[num18]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					num5++;
-					GameObject.Find("bocektop" + num5.ToString()).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[num18]], hizbocek);
-					if (num6 == 0)
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi.ToString()).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[i]], hizbocek);
+					if (ilkhucre == 0)
 					{
-						num6 = jokercevresi[num18];
-						num9 = num5;
+						ilkhucre = jokercevresi[i];
+						ilktop = topsayisi;
 					}
 				}
 			}
 			// Only the first bug's ball is tested, since every ball uses the same hizbocek.
-			if (GameObject.Find("bocektop" + num9).transform.position == dizihucrenokta[num6])
+			if (GameObject.Find("bocektop" + ilktop).transform.position == dizihucrenokta[ilkhucre])
 			{
 				drmbocek = 41;
 			}
@@ -2058,11 +2058,11 @@ public class level53kodgame : MonoBehaviour
 			break;
 		case 5:
 			hizbocek -= Time.deltaTime * 1.5f;
-			for (int num7 = 1; num7 < 9; num7++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocekisimleri[jokercevresi[num7]] > 0)
+				if (hucrebocekisimleri[jokercevresi[i]] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[num7]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
 				}
 			}
 			if (hizbocek <= 0f)
@@ -2071,19 +2071,19 @@ public class level53kodgame : MonoBehaviour
 			}
 			break;
 		case 6:
-			for (int num11 = 1; num11 < 9; num11++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocekisimleri[jokercevresi[num11]] > 0)
+				if (hucrebocekisimleri[jokercevresi[i]] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[num11]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[num11]]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, cicekbuyuklugu);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, cicekbuyuklugu);
 				}
 			}
-			for (int num13 = 1; num13 < 9; num13++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[num13]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					hucrebocek[jokercevresi[num13]] = 0;
+					hucrebocek[jokercevresi[i]] = 0;
 				}
 			}
 			drmbocek = 8;
@@ -2091,9 +2091,9 @@ public class level53kodgame : MonoBehaviour
 		case 8:
 			bocekvar = false;
 			// The bound is <= hs, so cell 42 is scanned here too, like the other recounts.
-			for (int num17 = 1; num17 <= hs; num17++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[num17] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					bocekvar = true;
 				}
@@ -2880,9 +2880,9 @@ public class level53kodgame : MonoBehaviour
 			if (hucrekod[hc2] == 100)
 			{
 				hucrekod[hc2] = hucrekod[hc1];
-				int num = hucrecicekisimleri[hc1];
+				int gecici = hucrecicekisimleri[hc1];
 				hucrecicekisimleri[hc1] = hucrecicekisimleri[hc2];
-				hucrecicekisimleri[hc2] = num;
+				hucrecicekisimleri[hc2] = gecici;
 			}
 			result = 1;
 		}
@@ -2922,7 +2922,7 @@ public class level53kodgame : MonoBehaviour
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
 		bool result = false;
-		int num = 1;
+		int sira = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			jokercevresitamamlanancicek[i] = 0;
@@ -2932,9 +2932,9 @@ public class level53kodgame : MonoBehaviour
 			if (hucrekod[jokercevresi[j]] > 30 && hucrekod[jokercevresi[j]] < 50)
 			{
 				result = true;
-				jokercevresitamamlanancicek[num] = jokercevresi[j];
-				tamamlananciceksayisi = num;
-				num++;
+				jokercevresitamamlanancicek[sira] = jokercevresi[j];
+				tamamlananciceksayisi = sira;
+				sira++;
 			}
 		}
 		if (result)
@@ -3035,29 +3035,29 @@ public class level53kodgame : MonoBehaviour
 	private bool jokercevresindejokervarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (jokercevjoker[i] > 0)
 			{
-				num++;
-				jokercevjoker[num] = jokercevjoker[i];
+				sayi++;
+				jokercevjoker[sayi] = jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (hucrekod[jokercevresi[k]] == 100)
 			{
-				num++;
-				jokercevjoker[num] = jokercevresi[k];
+				sayi++;
+				jokercevjoker[sayi] = jokercevresi[k];
 				result = true;
 			}
 		}
@@ -3230,56 +3230,56 @@ public class level53kodgame : MonoBehaviour
 	/// </summary>
 	private void boshucreyeyenicicekata()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int sayi = 0;
+		int baslangic = 0;
+		int bitis = 0;
 		if (bolum == 0)
 		{
-			num2 = 1;
-			num3 = hs;
+			baslangic = 1;
+			bitis = hs;
 		}
 		else if (bolum == 1)
 		{
-			num2 = 23;
-			num3 = hs;
+			baslangic = 23;
+			bitis = hs;
 		}
 		else if (bolum == 2)
 		{
-			num2 = 17;
-			num3 = 22;
+			baslangic = 17;
+			bitis = 22;
 		}
 		else if (bolum == 3)
 		{
-			num2 = 1;
-			num3 = 16;
+			baslangic = 1;
+			bitis = 16;
 		}
 		for (int i = 0; i <= hs; i++)
 		{
 			boshucrelerisec[i] = 0;
 		}
-		for (int j = num2; j <= num3; j++)
+		for (int j = baslangic; j <= bitis; j++)
 		{
 			if (!bocekvar)
 			{
 				if (hucrekod[j] == 0)
 				{
-					num++;
-					boshucrelerisec[num] = j;
+					sayi++;
+					boshucrelerisec[sayi] = j;
 				}
 			}
 			else if (hucrekod[j] == 0 && hucrebocek[j] == 0)
 			{
-				num++;
-				boshucrelerisec[num] = j;
+				sayi++;
+				boshucrelerisec[sayi] = j;
 			}
 		}
-		if (num <= 1)
+		if (sayi <= 1)
 		{
 			return;
 		}
-		num = UnityEngine.Random.Range(1, num + 1);
-		num = boshucrelerisec[num];
-		hucrekod[num] = UnityEngine.Random.Range(1, renksayisi + 1);
+		sayi = UnityEngine.Random.Range(1, sayi + 1);
+		sayi = boshucrelerisec[sayi];
+		hucrekod[sayi] = UnityEngine.Random.Range(1, renksayisi + 1);
 		// On a coin flip, the joker counter advances, and every fourth such flip replaces the
 		// colour with a joker.
 		switch (UnityEngine.Random.Range(1, 3))
@@ -3290,43 +3290,43 @@ public class level53kodgame : MonoBehaviour
 			jokersirasi++;
 			if (jokersirasi % 4 == 0)
 			{
-				hucrekod[num] = 100;
+				hucrekod[sayi] = 100;
 			}
 			break;
 		}
-		if (hucrekod[num] == 100)
+		if (hucrekod[sayi] == 100)
 		{
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[0];
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = mat[0];
 		}
 		else
 		{
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[hucrekod[num]];
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = mat[hucrekod[sayi]];
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
-		switch (hucrekod[num])
+		GameObject.Find("c" + hucrecicekisimleri[sayi]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
+		switch (hucrekod[sayi])
 		{
 		case 1:
-			GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 			break;
 		case 2:
-			GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 			break;
 		case 3:
-			GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 			break;
 		case 4:
-			GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 			break;
 		case 5:
-			GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 			break;
 		case 6:
-			GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 			break;
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num].ToString()).GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>().enabled = true;
 		// The cell's own object is reused, since it was parked when the cell emptied.
-		GameObject.Find("c" + hucrecicekisimleri[num].ToString()).transform.position = dizihucrenokta[num];
+		GameObject.Find("c" + hucrecicekisimleri[sayi].ToString()).transform.position = dizihucrenokta[sayi];
 	}
 
 	/// <summary>
@@ -3335,11 +3335,11 @@ public class level53kodgame : MonoBehaviour
 	/// </summary>
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = hucrecicekisimleri[hc2];
+		int gecici = hucrecicekisimleri[hc2];
 		hucrekod[hc2] = hucrekod[hc1];
 		hucrecicekisimleri[hc2] = hucrecicekisimleri[hc1];
 		hucrekod[hc1] = 0;
-		hucrecicekisimleri[hc1] = num;
+		hucrecicekisimleri[hc1] = gecici;
 	}
 
 	/// <summary>
@@ -4297,14 +4297,14 @@ public class level53kodgame : MonoBehaviour
 			hucrebocek[25] = 1;
 			hucrebocek[30] = 1;
 			hucrebocek[37] = 1;
-			int num = 0;
+			int bocekno = 0;
 			for (int n = 1; n <= hs; n++)
 			{
 				if (hucrebocek[n] == 1)
 				{
 					hucrekod[n] = 0;
-					num++;
-					hucrebocekisimleri[n] = num;
+					bocekno++;
+					hucrebocekisimleri[n] = bocekno;
 				}
 			}
 		}
@@ -4336,50 +4336,50 @@ public class level53kodgame : MonoBehaviour
 		hucrekod[42] = 100;
 		hucrekod[35] = 100;
 		hucrekod[41] = 100;
-		for (int num2 = 1; num2 <= hs; num2++)
+		for (int i = 1; i <= hs; i++)
 		{
-			if (hucrekod[num2] == 100)
+			if (hucrekod[i] == 100)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[0];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[0];
 			}
-			else if (hucrekod[num2] > 20)
+			else if (hucrekod[i] > 20)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[hucrekod[num2] % 10 + 12];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[hucrekod[i] % 10 + 12];
 			}
-			else if (hucrekod[num2] > 10)
+			else if (hucrekod[i] > 10)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[hucrekod[num2] % 10 + 6];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[hucrekod[i] % 10 + 6];
 			}
 			else
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[hucrekod[num2]];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[hucrekod[i]];
 			}
 			// Fresh codes are 1..renksayisi or 100, so every cell is shown.
-			if (hucrekod[num2] > 0 && hucrekod[num2] != 9)
+			if (hucrekod[i] > 0 && hucrekod[i] != 9)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<MeshRenderer>().enabled = true;
-				GameObject.Find("c" + num2.ToString()).transform.position = dizihucrenokta[num2];
+				GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("c" + i.ToString()).transform.position = dizihucrenokta[i];
 			}
 		}
-		for (int num3 = 1; num3 <= 12; num3++)
+		for (int i = 1; i <= 12; i++)
 		{
-			GameObject.Find("bocek" + num3.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+			GameObject.Find("bocek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		}
-		int num4 = 1;
-		for (int num2 = 1; num2 <= hs; num2++)
+		int hangibocek = 1;
+		for (int i = 1; i <= hs; i++)
 		{
-			if (hucrebocek[num2] == 1)
+			if (hucrebocek[i] == 1)
 			{
-				GameObject.Find("bocek" + num4.ToString()).transform.position = dizihucrenokta[num2];
-				num4++;
+				GameObject.Find("bocek" + hangibocek.ToString()).transform.position = dizihucrenokta[i];
+				hangibocek++;
 			}
 		}
 		// Marker flight start points, pulled 10 units towards the camera so the markers draw above
 		// the board.
-		for (int num5 = 1; num5 <= hedef2sayi; num5++)
+		for (int i = 1; i <= hedef2sayi; i++)
 		{
-			gecicibaslangicnokta[num5] = dizihucrenokta[hedef2[num5]];
-			gecicibaslangicnokta[num5].z -= 10f;
+			gecicibaslangicnokta[i] = dizihucrenokta[hedef2[i]];
+			gecicibaslangicnokta[i].z -= 10f;
 		}
 		efekleri1000gotur();
 	}

@@ -732,8 +732,8 @@ public class level55kodgame : MonoBehaviour
 			this.drm = 202;
 			break;
 		case 202:
-			string text = "a";
-			string text2 = "b";
+			string dakika = "a";
+			string saniye = "b";
 			// Round-tripping Now through ToString and Parse drops fractions of a second and uses
 			// the same culture format as the stored "canzaman" string. fark1 becomes the seconds
 			// left until the next life. Example: sure 600 and 450 s elapsed gives 150.
@@ -753,25 +753,25 @@ public class level55kodgame : MonoBehaviour
 				// seconds 30, giving "02:30". Values of 600 s or more get no leading zero.
 				if (this.fark1 >= 600.0)
 				{
-					text = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+					dakika = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 				}
 				else if (this.fark1 >= 60.0)
 				{
-					text = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+					dakika = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 				}
 				else
 				{
-					text = "00";
+					dakika = "00";
 				}
 				if (this.fark1 % 60.0 < 10.0)
 				{
-					text2 = "0" + (this.fark1 % 60.0).ToString();
+					saniye = "0" + (this.fark1 % 60.0).ToString();
 				}
 				else
 				{
-					text2 = (this.fark1 % 60.0).ToString();
+					saniye = (this.fark1 % 60.0).ToString();
 				}
-				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = text + ":" + text2;
+				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika + ":" + saniye;
 			}
 			break;
 		case 300:
@@ -1083,13 +1083,13 @@ public class level55kodgame : MonoBehaviour
 			}
 			// Removes repeated cells so a wildcard next to two exploders explodes once. Zero
 			// entries also compare equal here, which is harmless.
-			for (int num = 1; num < 15; num++)
+			for (int i = 1; i < 15; i++)
 			{
-				for (int num2 = num + 1; num2 < 15; num2++)
+				for (int j = i + 1; j < 15; j++)
 				{
-					if (this.jokercevjoker[num] == this.jokercevjoker[num2])
+					if (this.jokercevjoker[i] == this.jokercevjoker[j])
 					{
-						this.jokercevjoker[num2] = 0;
+						this.jokercevjoker[j] = 0;
 					}
 				}
 			}
@@ -1100,16 +1100,16 @@ public class level55kodgame : MonoBehaviour
 		{
 			// Compares the bug count before and after the turn. If no bug was removed, the bug
 			// level rises and its colour changes.
-			int num3 = this.boceksayisi;
+			int oncekiboceksayisi = this.boceksayisi;
 			this.boceksayisi = 0;
-			for (int num4 = 1; num4 <= this.hs; num4++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[num4] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.boceksayisi++;
 				}
 			}
-			if (num3 == this.boceksayisi)
+			if (oncekiboceksayisi == this.boceksayisi)
 			{
 				this.bocekseviye++;
 				this.bocekseviyeRengi();
@@ -1179,17 +1179,17 @@ public class level55kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag = false;
-			for (int num5 = 1; num5 < 9; num5++)
+			bool bocekvarmi = false;
+			for (int i = 1; i < 9; i++)
 			{
 				// Relies on jokercevresi holding the neighbourhood of the wildcard that just
 				// exploded. Empty slots read index 0, which never has a bug.
-				if (this.hucrebocek[this.jokercevresi[num5]] == 1)
+				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				this.drmbocek1 = 2;
 			}
@@ -1205,11 +1205,11 @@ public class level55kodgame : MonoBehaviour
 			break;
 		case 3:
 			this.hizbocek -= Time.deltaTime * 1.5f;
-			for (int num6 = 1; num6 < 9; num6++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (this.hucrebocek[this.jokercevresi[num6]] == 1)
+				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num6]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
+					GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[i]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
 				}
 			}
 			if (this.hizbocek <= 0f)
@@ -1218,28 +1218,28 @@ public class level55kodgame : MonoBehaviour
 			}
 			break;
 		case 4:
-			for (int num7 = 1; num7 < 9; num7++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (this.hucrebocek[this.jokercevresi[num7]] == 1)
+				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num7]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			this.drmbocek1 = 5;
 			break;
 		case 5:
-			for (int num8 = 1; num8 < 9; num8++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (this.hucrebocek[this.jokercevresi[num8]] == 1)
+				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					this.hucrebocek[this.jokercevresi[num8]] = 0;
-					this.hucrebocekisimleri[this.jokercevresi[num8]] = 0;
+					this.hucrebocek[this.jokercevresi[i]] = 0;
+					this.hucrebocekisimleri[this.jokercevresi[i]] = 0;
 				}
 			}
 			this.bocekvar = false;
-			for (int num9 = 1; num9 <= this.hs; num9++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[num9] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.bocekvar = true;
 				}
@@ -1253,16 +1253,16 @@ public class level55kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			int num10 = 0;
-			for (int num11 = 1; num11 < 17; num11++)
+			int topsayisi = 0;
+			for (int i = 1; i < 17; i++)
 			{
-				if (this.bocektopnereden[num11] > 0)
+				if (this.bocektopnereden[i] > 0)
 				{
-					num10++;
+					topsayisi++;
 					// Ball objects are numbered by how many shots have been placed so far, not by
 					// slot. Slots are filled in order, so the two numberings match.
-					GameObject.Find("bocektopgonder" + num10.ToString()).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-					GameObject.Find("bocektopgonder" + num10.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[num11]];
+					GameObject.Find("bocektopgonder" + topsayisi.ToString()).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+					GameObject.Find("bocektopgonder" + topsayisi.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[i]];
 				}
 			}
 			this.hizbocek2 = 0f;
@@ -1271,14 +1271,14 @@ public class level55kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num10 = 0;
+			int topsayisi = 0;
 			this.hizbocek2 += Time.deltaTime;
-			for (int num12 = 1; num12 < 17; num12++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (this.bocektopnereden[num12] > 0)
+				if (this.bocektopnereden[i] > 0)
 				{
-					num10++;
-					GameObject.Find("bocektopgonder" + num10.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[num12]], this.dizihucrenokta[this.bocektopnereye[num12]], this.hizbocek2);
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[i]], this.dizihucrenokta[this.bocektopnereye[i]], this.hizbocek2);
 				}
 			}
 			// All balls move with the same t, so checking ball 1 is enough. Slot 1 is always
@@ -1290,21 +1290,21 @@ public class level55kodgame : MonoBehaviour
 			break;
 		}
 		case 3:
-			for (int num13 = 1; num13 < 17; num13++)
+			for (int i = 1; i < 17; i++)
 			{
 				// Parks all 16 ball objects, including unused ones.
-				GameObject.Find("bocektopgonder" + num13.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+				GameObject.Find("bocektopgonder" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 			}
 			this.hizbocek2 = 1f;
 			this.drmbocek2++;
 			break;
 		case 4:
 			this.hizbocek2 -= Time.deltaTime * 1.5f;
-			for (int num14 = 1; num14 < 17; num14++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (this.bocektopnereye[num14] > 0)
+				if (this.bocektopnereye[i] > 0)
 				{
-					GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[num14]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
+					GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[i]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
 				}
 			}
 			if (this.hizbocek2 <= 0f)
@@ -1313,24 +1313,24 @@ public class level55kodgame : MonoBehaviour
 			}
 			break;
 		case 5:
-			for (int num15 = 1; num15 < 17; num15++)
+			for (int i = 1; i < 17; i++)
 			{
 				// A bug hit by two balls is cleared only once, because its object number is zeroed
 				// after the first hit.
-				if (this.bocektopnereye[num15] > 0 && this.hucrebocekisimleri[this.bocektopnereye[num15]] != 0)
+				if (this.bocektopnereye[i] > 0 && this.hucrebocekisimleri[this.bocektopnereye[i]] != 0)
 				{
-					GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[num15]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					this.hucrebocek[this.bocektopnereye[num15]] = 0;
-					this.hucrebocekisimleri[this.bocektopnereye[num15]] = 0;
+					GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					this.hucrebocek[this.bocektopnereye[i]] = 0;
+					this.hucrebocekisimleri[this.bocektopnereye[i]] = 0;
 				}
 			}
 			this.drmbocek2 = 6;
 			break;
 		case 6:
 			this.bocekvar = false;
-			for (int num16 = 1; num16 <= this.hs; num16++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[num16] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.bocekvar = true;
 				}
@@ -1343,16 +1343,16 @@ public class level55kodgame : MonoBehaviour
 		switch (this.drmh2)
 		{
 		case 1:
-			for (int num17 = 1; num17 <= this.hedef2sayi; num17++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[num17] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[num17]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[num17]]).GetComponent<MeshRenderer>().enabled = false;
+					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
 					// Pushes the pad 10 units along z. The flight then starts from
 					// gecicibaslangicnokta, which sits 10 units nearer the camera.
-					GameObject.Find("hedef2cicek" + num17.ToString()).transform.Translate(0f, 0f, 10f);
-					GameObject.Find("hedef2zemincicek" + num17.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.Translate(0f, 0f, 10f);
+					GameObject.Find("hedef2zemincicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			this.h2buyukluk = 1f;
@@ -1361,11 +1361,11 @@ public class level55kodgame : MonoBehaviour
 			break;
 		case 2:
 			this.h2buyukluk += Time.deltaTime * 9f;
-			for (int num18 = 1; num18 <= this.hedef2sayi; num18++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[num18] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num18.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 				}
 			}
 			if (this.h2buyukluk > 5f)
@@ -1377,15 +1377,15 @@ public class level55kodgame : MonoBehaviour
 		case 3:
 			this.h2hiz += Time.deltaTime * 5f;
 			this.h2buyukluk -= Time.deltaTime * 4f;
-			for (int num19 = 1; num19 <= this.hedef2sayi; num19++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[num19] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num19.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
-					GameObject.Find("hedef2cicek" + num19.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[num19], this.dizitcy[this.hedef2kontrol1[num19]], this.h2hiz);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[i], this.dizitcy[this.hedef2kontrol1[i]], this.h2hiz);
 					// Any one pad arriving ends the flight for all of them. All pads share h2hiz,
 					// so they arrive in the same frame.
-					if (GameObject.Find("hedef2cicek" + num19.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[num19]])
+					if (GameObject.Find("hedef2cicek" + i.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[i]])
 					{
 						this.drmh2 = 4;
 					}
@@ -1394,11 +1394,11 @@ public class level55kodgame : MonoBehaviour
 			break;
 		case 4:
 			this.h2buyukluk -= Time.deltaTime * 10f;
-			for (int num20 = 1; num20 <= this.hedef2sayi; num20++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[num20] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num20.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 				}
 			}
 			if (this.h2buyukluk < 0f)
@@ -1413,31 +1413,31 @@ public class level55kodgame : MonoBehaviour
 			bool efek2 = false;
 			bool efek3 = false;
 			bool efek4 = false;
-			for (int num21 = 1; num21 <= this.hedef2sayi; num21++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[num21] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					this.hedef2kontrol[num21] = 1;
-					GameObject.Find("hedef2cicek" + num21.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+					this.hedef2kontrol[i] = 1;
+					GameObject.Find("hedef2cicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 					if (!this.hedef1yerinegotur)
 					{
 						// When completed flowers already score on the table, the pad adds nothing.
 						// This avoids counting the same completion twice.
-						this.hedeftcs[this.hedef2kontrol1[num21]]++;
+						this.hedeftcs[this.hedef2kontrol1[i]]++;
 					}
-					if (this.hedef2kontrol1[num21] == 1)
+					if (this.hedef2kontrol1[i] == 1)
 					{
 						efek = true;
 					}
-					if (this.hedef2kontrol1[num21] == 2)
+					if (this.hedef2kontrol1[i] == 2)
 					{
 						efek2 = true;
 					}
-					if (this.hedef2kontrol1[num21] == 3)
+					if (this.hedef2kontrol1[i] == 3)
 					{
 						efek3 = true;
 					}
-					if (this.hedef2kontrol1[num21] == 4)
+					if (this.hedef2kontrol1[i] == 4)
 					{
 						efek4 = true;
 					}
@@ -1482,7 +1482,7 @@ public class level55kodgame : MonoBehaviour
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int topsayisi = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			this.bocektopnereden[i] = 0;
@@ -1503,9 +1503,9 @@ public class level55kodgame : MonoBehaviour
 			{
 				if (this.hucrebocek[this.jokercevresi2a[l]] == 1)
 				{
-					num++;
-					this.bocektopnereden[num] = this.jokercevresitamamlanancicek[j];
-					this.bocektopnereye[num] = this.jokercevresi2a[l];
+					topsayisi++;
+					this.bocektopnereden[topsayisi] = this.jokercevresitamamlanancicek[j];
+					this.bocektopnereye[topsayisi] = this.jokercevresi2a[l];
 					result = true;
 				}
 			}
@@ -1542,24 +1542,24 @@ public class level55kodgame : MonoBehaviour
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
+		int bocekadedi = 0;
 		for (int i = 1; i <= this.hs; i++)
 		{
 			if (this.hucrebocek[i] == 1)
 			{
-				num++;
+				bocekadedi++;
 			}
 		}
-		// Random.Range with int bounds excludes the upper bound, so this returns 1..num. With no
+		// Random.Range with int bounds excludes the upper bound, so this returns 1..bocekadedi. With no
 		// bugs it returns 1 and no bug is found.
-		int num2 = UnityEngine.Random.Range(1, num + 1);
-		num = 0;
+		int secilen = UnityEngine.Random.Range(1, bocekadedi + 1);
+		bocekadedi = 0;
 		for (int j = 1; j <= this.hs; j++)
 		{
 			if (this.hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				bocekadedi++;
+				if (bocekadedi == secilen)
 				{
 					this.bocekhucre1 = j;
 					break;
@@ -2064,19 +2064,19 @@ public class level55kodgame : MonoBehaviour
 		case 3:
 		{
 			this.jokerchs = 0;
-			bool flag = false;
+			bool bocekvarmi = false;
 			for (int i = 1; i < 9; i++)
 			{
 				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 				if (this.jokercevresi[i] > 0)
 				{
 					this.jokerchs++;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				this.drmbocek = 4;
 			}
@@ -2088,13 +2088,13 @@ public class level55kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num = 0;
+			int topsayisi = 0;
 			for (int j = 1; j <= this.jokerchs; j++)
 			{
 				if (this.hucrebocek[this.jokercevresi[j]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num.ToString()).transform.position = this.dizihucrenokta[this.hc2];
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi.ToString()).transform.position = this.dizihucrenokta[this.hc2];
 				}
 			}
 			this.hizbocek = 0f;
@@ -2104,25 +2104,25 @@ public class level55kodgame : MonoBehaviour
 		case 40:
 		{
 			this.hizbocek += Time.deltaTime;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 1;
+			int topsayisi = 0;
+			int ilkhucre = 0;
+			int ilktop = 1;
 			for (int k = 1; k <= this.jokerchs; k++)
 			{
 				if (this.hucrebocek[this.jokercevresi[k]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[k]], this.hizbocek);
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[k]], this.hizbocek);
 					// The first bug found decides arrival. All balls share hizbocek, so they
 					// arrive together.
-					if (num2 == 0)
+					if (ilkhucre == 0)
 					{
-						num2 = this.jokercevresi[k];
-						num3 = num;
+						ilkhucre = this.jokercevresi[k];
+						ilktop = topsayisi;
 					}
 				}
 			}
-			if (GameObject.Find("bocektop" + num3.ToString()).transform.position == this.dizihucrenokta[num2])
+			if (GameObject.Find("bocektop" + ilktop.ToString()).transform.position == this.dizihucrenokta[ilkhucre])
 			{
 				this.drmbocek = 41;
 			}
@@ -2159,11 +2159,11 @@ public class level55kodgame : MonoBehaviour
 					GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[n]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
 				}
 			}
-			for (int num4 = 1; num4 < 9; num4++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (this.hucrebocek[this.jokercevresi[num4]] == 1)
+				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					this.hucrebocek[this.jokercevresi[num4]] = 0;
+					this.hucrebocek[this.jokercevresi[i]] = 0;
 				}
 			}
 			this.drmbocek = 8;
@@ -2171,9 +2171,9 @@ public class level55kodgame : MonoBehaviour
 		case 8:
 			this.bocekvar = false;
 			// Scans cells 1..40, so a bug left on cell 40 alone keeps bocekvar set here too.
-			for (int num5 = 1; num5 <= this.hs; num5++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[num5] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.bocekvar = true;
 				}
@@ -2836,9 +2836,9 @@ public class level55kodgame : MonoBehaviour
 			if (this.hucrekod[this.hc2] == 100)
 			{
 				this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
-				int num = this.hucrecicekisimleri[this.hc1];
+				int gecici = this.hucrecicekisimleri[this.hc1];
 				this.hucrecicekisimleri[this.hc1] = this.hucrecicekisimleri[this.hc2];
-				this.hucrecicekisimleri[this.hc2] = num;
+				this.hucrecicekisimleri[this.hc2] = gecici;
 			}
 			result = 1;
 		}
@@ -2877,7 +2877,7 @@ public class level55kodgame : MonoBehaviour
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
 		bool result = false;
-		int num = 1;
+		int sira = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			this.jokercevresitamamlanancicek[i] = 0;
@@ -2887,9 +2887,9 @@ public class level55kodgame : MonoBehaviour
 			if (this.hucrekod[this.jokercevresi[j]] > 30 && this.hucrekod[this.jokercevresi[j]] < 50)
 			{
 				result = true;
-				this.jokercevresitamamlanancicek[num] = this.jokercevresi[j];
-				this.tamamlananciceksayisi = num;
-				num++;
+				this.jokercevresitamamlanancicek[sira] = this.jokercevresi[j];
+				this.tamamlananciceksayisi = sira;
+				sira++;
 			}
 		}
 		if (result)
@@ -2988,29 +2988,29 @@ public class level55kodgame : MonoBehaviour
 	private bool jokercevresindejokervarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (this.jokercevjoker[i] > 0)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevjoker[i];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (this.jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (this.hucrekod[this.jokercevresi[k]] == 100)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevresi[k];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevresi[k];
 				result = true;
 			}
 		}
@@ -3182,56 +3182,56 @@ public class level55kodgame : MonoBehaviour
 	/// </summary>
 	private void boshucreyeyenicicekata()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int sayi = 0;
+		int baslangic = 0;
+		int bitis = 0;
 		if (this.bolum == 0)
 		{
-			num2 = 1;
-			num3 = this.hs;
+			baslangic = 1;
+			bitis = this.hs;
 		}
 		else if (this.bolum == 1)
 		{
-			num2 = 23;
-			num3 = this.hs;
+			baslangic = 23;
+			bitis = this.hs;
 		}
 		else if (this.bolum == 2)
 		{
-			num2 = 17;
-			num3 = 22;
+			baslangic = 17;
+			bitis = 22;
 		}
 		else if (this.bolum == 3)
 		{
-			num2 = 1;
-			num3 = 16;
+			baslangic = 1;
+			bitis = 16;
 		}
 		for (int i = 0; i <= this.hs; i++)
 		{
 			this.boshucrelerisec[i] = 0;
 		}
-		for (int j = num2; j <= num3; j++)
+		for (int j = baslangic; j <= bitis; j++)
 		{
 			if (!this.bocekvar)
 			{
 				if (this.hucrekod[j] == 0)
 				{
-					num++;
-					this.boshucrelerisec[num] = j;
+					sayi++;
+					this.boshucrelerisec[sayi] = j;
 				}
 			}
 			else if (this.hucrekod[j] == 0 && this.hucrebocek[j] == 0)
 			{
-				num++;
-				this.boshucrelerisec[num] = j;
+				sayi++;
+				this.boshucrelerisec[sayi] = j;
 			}
 		}
 		// At least two candidate cells are needed for a spawn.
-		if (num > 1)
+		if (sayi > 1)
 		{
-			num = UnityEngine.Random.Range(1, num + 1);
-			num = this.boshucrelerisec[num];
+			sayi = UnityEngine.Random.Range(1, sayi + 1);
+			sayi = this.boshucrelerisec[sayi];
 			// Random.Range excludes the upper bound, so this returns a colour in 1..renksayisi.
-			this.hucrekod[num] = UnityEngine.Random.Range(1, this.renksayisi + 1);
+			this.hucrekod[sayi] = UnityEngine.Random.Range(1, this.renksayisi + 1);
 			// Half the time a counter advances, and every fourth advance turns this spawn into a
 			// wildcard. That averages about one wildcard in eight spawns.
 			switch (UnityEngine.Random.Range(1, 3))
@@ -3240,55 +3240,55 @@ public class level55kodgame : MonoBehaviour
 				this.jokersirasi++;
 				if (this.jokersirasi % 4 == 0)
 				{
-					this.hucrekod[num] = 100;
+					this.hucrekod[sayi] = 100;
 				}
 				break;
 			}
-			if (this.hucrekod[num] == 100)
+			if (this.hucrekod[sayi] == 100)
 			{
-				GameObject.Find("c" + this.hucrecicekisimleri[num]).GetComponent<Renderer>().material = this.mat[0];
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = this.mat[0];
 			}
 			else
 			{
-				GameObject.Find("c" + this.hucrecicekisimleri[num]).GetComponent<Renderer>().material = this.mat[this.hucrekod[num]];
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = this.mat[this.hucrekod[sayi]];
 			}
 			// Resets the scale, since a recycled object may still carry the scale from a shrink
 			// animation.
-			GameObject.Find("c" + this.hucrecicekisimleri[num]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
-			switch (this.hucrekod[num])
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+			switch (this.hucrekod[sayi])
 			{
 			case 1:
-				GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 				break;
 			case 2:
-				GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 				break;
 			case 3:
-				GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 				break;
 			case 4:
-				GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 				break;
 			case 5:
-				GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 				break;
 			case 6:
-				GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 				break;
 			}
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>().enabled = true;
 			// The object is shown by moving it to the cell centre, matching how it was hidden.
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).transform.position = this.dizihucrenokta[num];
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).transform.position = this.dizihucrenokta[sayi];
 		}
 	}
 
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = this.hucrecicekisimleri[this.hc2];
+		int gecici = this.hucrecicekisimleri[this.hc2];
 		this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
 		this.hucrecicekisimleri[this.hc2] = this.hucrecicekisimleri[this.hc1];
 		this.hucrekod[this.hc1] = 0;
-		this.hucrecicekisimleri[this.hc1] = num;
+		this.hucrecicekisimleri[this.hc1] = gecici;
 	}
 
 	/// <summary>
@@ -4215,63 +4215,63 @@ public class level55kodgame : MonoBehaviour
 			this.hucrebocek[30] = 1;
 			this.hucrebocek[31] = 1;
 			this.hucrebocek[32] = 1;
-			int num = 0;
+			int bocekno = 0;
 			for (int n = 1; n <= this.hs; n++)
 			{
 				if (this.hucrebocek[n] == 1)
 				{
 					this.hucrekod[n] = 0;
-					num++;
-					this.hucrebocekisimleri[n] = num;
+					bocekno++;
+					this.hucrebocekisimleri[n] = bocekno;
 				}
 			}
 		}
-		for (int num2 = 1; num2 <= this.hs; num2++)
+		for (int i = 1; i <= this.hs; i++)
 		{
-			if (this.hucrekod[num2] == 100)
+			if (this.hucrekod[i] == 100)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[0];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[0];
 			}
-			else if (this.hucrekod[num2] > 20)
+			else if (this.hucrekod[i] > 20)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2] % 10 + 12];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 12];
 			}
-			else if (this.hucrekod[num2] > 10)
+			else if (this.hucrekod[i] > 10)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2] % 10 + 6];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 6];
 			}
 			else
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2]];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[i]];
 			}
 			// Only cells with a code other than 0 and 9 are shown and placed.
-			if (this.hucrekod[num2] > 0 && this.hucrekod[num2] != 9)
+			if (this.hucrekod[i] > 0 && this.hucrekod[i] != 9)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<MeshRenderer>().enabled = true;
-				GameObject.Find("c" + num2.ToString()).transform.position = this.dizihucrenokta[num2];
+				GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("c" + i.ToString()).transform.position = this.dizihucrenokta[i];
 			}
 		}
-		for (int num3 = 1; num3 <= 12; num3++)
+		for (int i = 1; i <= 12; i++)
 		{
-			GameObject.Find("bocek" + num3.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+			GameObject.Find("bocek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		}
-		int num4 = 1;
-		for (int num5 = 1; num5 <= this.hs; num5++)
+		int hangibocek = 1;
+		for (int i = 1; i <= this.hs; i++)
 		{
-			if (this.hucrebocek[num5] == 1)
+			if (this.hucrebocek[i] == 1)
 			{
 				// Bug objects are placed in the same cell order used for hucrebocekisimleri, so
 				// object number and cell stay consistent.
-				GameObject.Find("bocek" + num4.ToString()).transform.position = this.dizihucrenokta[num5];
-				num4++;
+				GameObject.Find("bocek" + hangibocek.ToString()).transform.position = this.dizihucrenokta[i];
+				hangibocek++;
 			}
 		}
-		for (int num6 = 1; num6 <= this.hedef2sayi; num6++)
+		for (int i = 1; i <= this.hedef2sayi; i++)
 		{
-			this.gecicibaslangicnokta[num6] = this.dizihucrenokta[this.hedef2[num6]];
+			this.gecicibaslangicnokta[i] = this.dizihucrenokta[this.hedef2[i]];
 			// Pad flight start points sit 10 units toward the camera, matching the z push applied
 			// in drmh2 state 1.
-			this.gecicibaslangicnokta[num6].z -= 10f;
+			this.gecicibaslangicnokta[i].z -= 10f;
 		}
 		this.efekleri1000gotur();
 	}
