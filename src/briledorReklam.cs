@@ -61,4 +61,12 @@ public class briledorReklam : MonoBehaviour
                 .Build();
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

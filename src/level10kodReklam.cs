@@ -54,4 +54,11 @@ public class level10kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -57,4 +57,11 @@ public class level11kodReklam : MonoBehaviour {
 
 	}
 
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
+
 }

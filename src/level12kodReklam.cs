@@ -48,4 +48,10 @@ public class level12kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy ();
+			bannerView = null;
+		}
+	}
 }

@@ -69,4 +69,12 @@ public class level13kodReklam : MonoBehaviour
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -55,4 +55,10 @@ public class level14kodReklam : MonoBehaviour {
 		
 		
 	}
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -58,4 +58,12 @@ public class level15kodReklam : MonoBehaviour
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

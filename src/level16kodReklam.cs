@@ -56,4 +56,11 @@ public class level16kodReklam : MonoBehaviour {
 		// Load the banner with the request.
 		this.bannerView.LoadAd(request);
 	}
+
+	void OnDestroy(){
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -70,4 +70,13 @@ public class level17kodReklam : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
     }
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -64,6 +64,14 @@ public class level18kodReklam : MonoBehaviour
 		bannerView.LoadAd(request);
 		
 	}
+	void OnDestroy()
+	{
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 	
 	

@@ -72,6 +72,15 @@ public class level19kodReklam : MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
 
 
 

@@ -67,6 +67,15 @@ public class level1kodReklam : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
     }
+
+    void OnDestroy()
+    {
+        if (bannerView!=null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }
 
 #endregion

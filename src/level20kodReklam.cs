@@ -60,4 +60,12 @@ public class level20kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 	bannerView.LoadAd(request);
 	}
+	void OnDestroy ()
+	{
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -116,6 +116,13 @@ public class level21kodReklam : MonoBehaviour {
 		
 		
 	}
+
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 	
 }

@@ -63,4 +63,11 @@ public class level22kodReklam : MonoBehaviour {
 		this.bannerView.LoadAd(request);
 		
 	}
+	void OnDestroy () {
+		if(this.bannerView!=null)
+		{
+			this.bannerView.Destroy ();
+			this.bannerView=null;
+		}
+	}
 }

@@ -69,4 +69,11 @@ public class level23kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	}
+
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy ();
+			bannerView = null;
+		}
+	}
 }

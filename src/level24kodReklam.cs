@@ -79,4 +79,13 @@ public class level24kodReklam : MonoBehaviour
 		}
 
 
-	}} 
+	}
+
+	void OnDestroy()
+	{
+		if(bannerView != null){
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
+}

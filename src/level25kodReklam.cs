@@ -59,6 +59,12 @@ public class level25kodReklam : MonoBehaviour {
 		bannerView.LoadAd(request);
 
 	}
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 
 
 }

@@ -102,5 +102,14 @@ public class level26kodReklam : MonoBehaviour
 		bannerView.LoadAd(request);
 		
 	}
+
+	void OnDestroy ()
+	{
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 }

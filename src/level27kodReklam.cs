@@ -64,4 +64,10 @@ public class level27kodReklam : MonoBehaviour {
 		bannerView.LoadAd (request);
 	}
 	#endregion
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy ();
+			bannerView = null;
+		}
+	}
 }

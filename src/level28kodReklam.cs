@@ -72,4 +72,12 @@ public class level28kodReklam : MonoBehaviour
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -69,4 +69,10 @@ public class level29kodReklam : MonoBehaviour {
 		// Load the banner with the request.
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

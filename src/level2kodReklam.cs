@@ -65,4 +65,11 @@ public class level2kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	}
+
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -67,4 +67,13 @@ public class level30kodReklam : MonoBehaviour
         // Load the banner with the request.
         this.bannerView.LoadAd(request);
     }
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -84,6 +84,13 @@ public class level31kodReklam : MonoBehaviour {
 		bannerView.LoadAd (request);
 		
 	}
+
+	void OnDestroy () {
+		if(bannerView != null){
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 	
 	
 	

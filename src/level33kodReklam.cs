@@ -67,4 +67,12 @@ public class level33kodReklam : MonoBehaviour
 		bannerView.LoadAd (request);
 	}
 
+	void OnDestroy ()
+	{
+		if (bannerView != null) {
+			bannerView.Destroy ();
+			bannerView = null;
+		}
+	}
+
 }

@@ -81,4 +81,13 @@ public class level34kodReklam : MonoBehaviour {
         bannerView.LoadAd(request);
     }
 
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
 }

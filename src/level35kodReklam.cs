@@ -66,4 +66,13 @@ public class level35kodReklam : MonoBehaviour
 		// Load the banner with the request.
 		bannerView.LoadAd(request);
 	}
+
+	void OnDestroy ()
+	{
+		if(bannerView != null)
+		{
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 }

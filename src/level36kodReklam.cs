@@ -99,4 +99,11 @@ public class level36kodReklam : MonoBehaviour {
 		// Load the banner with the request.
 		this.bannerView.LoadAd(request);
 	}
+
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 	}

@@ -57,4 +57,12 @@ public class level37kodReklam : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         this.bannerView.LoadAd(request);       
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

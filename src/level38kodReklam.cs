@@ -55,4 +55,11 @@ public class level38kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

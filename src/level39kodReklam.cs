@@ -67,5 +67,14 @@ public class level39kodReklam : MonoBehaviour
         bannerView.LoadAd(request);
     }
 
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
  
 }

@@ -58,5 +58,12 @@ public class level3kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		bannerView.LoadAd(request);
 	}
+
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 	
 }

@@ -85,6 +85,13 @@ public class level40kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		this.bannerView.LoadAd(request);
 	}
+
+	void OnDestroy () {
+		if (this.bannerView != null) {
+			this.bannerView.Destroy();
+			this.bannerView = null;
+		}
+	}
 	
 	
 	

@@ -63,4 +63,11 @@ public class level41kodReklam : MonoBehaviour {
 		
 		
 		bannerView.LoadAd(request);}
+
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy ();
+			bannerView=null;
+		}
+	}
 }

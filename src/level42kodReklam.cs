@@ -62,5 +62,13 @@ public class level42kodReklam : MonoBehaviour
                   .Build();
         this.bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if(bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 
 }

@@ -71,4 +71,11 @@ public class level43kodReklam : MonoBehaviour {
 		bannerView.LoadAd(request); // reklamı yükle
 
 	}
+
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy ();
+			bannerView = null;
+		}
+	}
 }

@@ -81,4 +81,10 @@ public class level44kodReklam : MonoBehaviour {
 		bannerView.LoadAd (request);  
 		
 	} 
+	void OnDestroy () {
+		if(bannerView != null){
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 }

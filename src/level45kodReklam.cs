@@ -62,4 +62,12 @@ public class level45kodReklam : MonoBehaviour
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

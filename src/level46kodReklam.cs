@@ -56,4 +56,11 @@ public class level46kodReklam : MonoBehaviour {
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+    void OnDestroy () {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -68,4 +68,11 @@ public class level48kodReklam : MonoBehaviour {
 
 
     }
+
+    void OnDestroy() {
+        if (bannerView != null) {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -60,5 +60,12 @@ public class level4kodReklam : MonoBehaviour {
     bannerView.LoadAd(request);
     }
 
+    void OnDestroy(){
+      if(bannerView != null){
+        bannerView.Destroy();
+        bannerView = null;
+      }
+    }
+
 
 }

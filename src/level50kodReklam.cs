@@ -72,4 +72,13 @@ public class level50kodReklam : MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
 }

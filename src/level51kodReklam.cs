@@ -56,5 +56,13 @@ public class level51kodReklam : MonoBehaviour {
         AdRequest request = new AdRequest.Builder().Build();
         this.bannerView.LoadAd(request);
     }
+    void OnDestroy ()
+    {
+        if (this.bannerView != null)
+        {
+            this.bannerView.Destroy();
+            this.bannerView = null;
+        }
+    }
 
 }

@@ -150,6 +150,13 @@ public class level52kodReklam : MonoBehaviour {
 
             this.bannerView.LoadAd(request);
         }
+
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 	
 	

@@ -56,4 +56,11 @@ public class level53kodReklam : MonoBehaviour {
         .Build();
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if (bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

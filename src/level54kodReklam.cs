@@ -68,5 +68,13 @@ public class level54kodReklam : MonoBehaviour {
 
 
 	}
+	void OnDestroy ()
+	{
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 
 }

@@ -78,4 +78,13 @@ public class level55kodReklam : MonoBehaviour
         // Load the banner with the request.
         this.bannerView.LoadAd(request);
     }
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

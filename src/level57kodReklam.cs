@@ -58,4 +58,13 @@ public class level57kodReklam : MonoBehaviour {
         bannerView.LoadAd(request);
 
     }
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -64,4 +64,11 @@ public class level58kodReklam : MonoBehaviour {
 		bannerView.LoadAd(request);
 	}
 
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy ();
+			bannerView = null;
+		}
+	}
+
 }

@@ -64,4 +64,12 @@ public class level59kodReklam : MonoBehaviour
         bannerView.LoadAd(request);
 
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

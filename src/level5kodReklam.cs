@@ -49,4 +49,10 @@ public class level5kodReklam : MonoBehaviour
 	        AdRequest request = new AdRequest.Builder().Build();
 	        bannerView.LoadAd(request);
 		}
+	void OnDestroy() {
+		if (bannerView!=null) {
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -64,4 +64,12 @@ public class level60kodReklam : MonoBehaviour
             .Build();
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

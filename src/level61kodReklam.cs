@@ -62,4 +62,11 @@ public class level61kodReklam : MonoBehaviour {
 		bannerView.LoadAd(request);
 	}
 
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
+
 }

@@ -77,6 +77,14 @@ public class level62kodReklam : MonoBehaviour
 
         bannerView.LoadAd(request);
     }
+    void OnDestroy()
+    {
+        if(bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 
 
 }

@@ -83,6 +83,13 @@ public class level64kodReklam : MonoBehaviour {
 		
        
     }
+
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 	
 }

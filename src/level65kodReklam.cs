@@ -53,4 +53,10 @@ public class level65kodReklam : MonoBehaviour {
 		// Load the banner with the request.
 		bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if (bannerView!=null) {
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

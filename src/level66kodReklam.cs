@@ -97,4 +97,13 @@ public class level66kodReklam : MonoBehaviour
 				
 		
 	}
+
+	void OnDestroy ()
+	{
+		if(bannerView != null)
+		{
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 }

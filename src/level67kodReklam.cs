@@ -80,4 +80,11 @@ public class level67kodReklam : MonoBehaviour
         bannerView.LoadAd(request);
     }
 
+    void OnDestroy () {
+        if(bannerView != null){
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
 }

@@ -65,4 +65,10 @@ public class level68kodReklam : MonoBehaviour {
 		bannerView.LoadAd (request);
 		
 	}
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

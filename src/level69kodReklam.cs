@@ -53,4 +53,11 @@ public class level69kodReklam : MonoBehaviour {
 							GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder ().Build ();
 							this.bannerView.LoadAd (request);
 					}
+
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 }

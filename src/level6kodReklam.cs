@@ -65,5 +65,13 @@ public class level6kodReklam : MonoBehaviour {
 					
 		}
 
+		void OnDestroy () {
+			if(this.bannerView!=null)
+			{
+				this.bannerView.Destroy();
+				this.bannerView=null;
+			}
+		}
+
 		
 }

@@ -65,4 +65,13 @@ public class level70kodReklam : MonoBehaviour
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

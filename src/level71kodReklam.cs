@@ -83,5 +83,12 @@ public class level71kodReklam : MonoBehaviour {
 		// Load the banner with the request.
 		bannerView.LoadAd(request);
 	}
+
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 }

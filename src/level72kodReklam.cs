@@ -59,4 +59,10 @@ public class level72kodReklam : MonoBehaviour {
 	    AdRequest request = new AdRequest.Builder().Build();
 	    bannerView.LoadAd(request);
     }
+	void OnDestroy () {
+		if(bannerView!=null){
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

@@ -52,4 +52,10 @@ public class level73kodReklam : MonoBehaviour {
 		AdRequest request = new AdRequest.Builder().Build();
 		this.bannerView.LoadAd(request);
 	}
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
 }

@@ -98,6 +98,15 @@ public class level74kodReklam:MonoBehaviour
 		
 		
 	}
+
+	void OnDestroy ()
+	{
+		if(bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 	
 	
 	

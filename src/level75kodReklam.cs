@@ -67,4 +67,13 @@ public class level75kodReklam : MonoBehaviour {
         // Load the banner with the request.
         bannerView.LoadAd(request);
     }
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

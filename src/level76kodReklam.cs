@@ -70,4 +70,13 @@ public class level76kodReklam : MonoBehaviour
         bannerView.LoadAd( request );  
         
     }
+
+    void OnDestroy ()
+    {
+        if(bannerView!=null)
+        {
+            bannerView.Destroy();
+            bannerView=null;
+        }
+    }
 }

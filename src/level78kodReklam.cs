@@ -64,4 +64,13 @@ public class level78kodReklam : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         this.bannerView.LoadAd(request);
     }
+
+    private void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

@@ -94,5 +94,12 @@ public class level79kodReklam : MonoBehaviour {
 		this.bannerView.LoadAd(request);
 	}
 
+	void OnDestroy () {
+		if (bannerView != null) {
+			bannerView.Destroy();
+			bannerView = null;
+		}
+	}
+
 
 }

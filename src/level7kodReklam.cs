@@ -73,5 +73,15 @@ string adUnitId = "YOUR_AD_UNIT_ID";
     }
 
 
+void OnDestroy ()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
+
 
 }

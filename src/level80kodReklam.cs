@@ -68,4 +68,13 @@ public class level80kodReklam : MonoBehaviour {
         bannerView.LoadAd(request);
     }
 
+    void OnDestroy ()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
+
 }

@@ -67,4 +67,13 @@ public class level8kodReklam : MonoBehaviour {
 		
         bannerView.LoadAd(request);
     }
+
+	void OnDestroy()
+	{
+		if (bannerView!=null)
+		{
+			bannerView.Destroy();
+			bannerView=null;
+		}
+	}
 }

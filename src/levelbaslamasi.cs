@@ -105,4 +105,13 @@ public class levelbaslamasi : MonoBehaviour {
             }
 		}
 	}
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }

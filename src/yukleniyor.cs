@@ -79,4 +79,13 @@ public class yukleniyor : MonoBehaviour {
 
 		}
 	}
+
+    void OnDestroy()
+    {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+            bannerView = null;
+        }
+    }
 }
