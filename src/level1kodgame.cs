@@ -641,8 +641,8 @@ public class level1kodgame : MonoBehaviour
 			break;
 		case 202:
 		{
-			string text = "a";
-			string text2 = "b";
+			string dakika = "a";
+			string saniye = "b";
 			// Parsing ToString() output drops fractional seconds, so fark1 is a whole number of
 			// seconds and the mm:ss text has no decimals.
 			fark1 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
@@ -660,25 +660,25 @@ public class level1kodgame : MonoBehaviour
 			// and "05", shown as "02:05"; fark1 = 45 gives "00:45".
 			if (fark1 >= 600.0)
 			{
-				text = ((fark1 - fark1 % 60.0) / 60.0).ToString();
+				dakika = ((fark1 - fark1 % 60.0) / 60.0).ToString();
 			}
 			else if (fark1 >= 60.0)
 			{
-				text = "0" + ((fark1 - fark1 % 60.0) / 60.0);
+				dakika = "0" + ((fark1 - fark1 % 60.0) / 60.0);
 			}
 			else
 			{
-				text = "00";
+				dakika = "00";
 			}
 			if (fark1 % 60.0 < 10.0)
 			{
-				text2 = "0" + fark1 % 60.0;
+				saniye = "0" + fark1 % 60.0;
 			}
 			else
 			{
-				text2 = string.Empty + fark1 % 60.0;
+				saniye = string.Empty + fark1 % 60.0;
 			}
-			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = text + ":" + text2;
+			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika + ":" + saniye;
 			break;
 		}
 		case 300:
@@ -967,11 +967,11 @@ public class level1kodgame : MonoBehaviour
 			{
 				if (hucrekod[jokercevresi[j]] == 100)
 				{
-					for (int i2 = 1; i2 < 15; i2++)
+					for (int i = 1; i < 15; i++)
 					{
-						if (jokercevjoker[i2] == 0)
+						if (jokercevjoker[i] == 0)
 						{
-							jokercevjoker[i2] = jokercevresi[j];
+							jokercevjoker[i] = jokercevresi[j];
 							break;
 						}
 					}
@@ -979,13 +979,13 @@ public class level1kodgame : MonoBehaviour
 			}
 			// Removes repeated cells so a joker reached by two blasts goes off once. A 0 left
 			// behind is ignored by state 321.
-			for (int i3 = 1; i3 < 15; i3++)
+			for (int k = 1; k < 15; k++)
 			{
-				for (int i4 = i3 + 1; i4 < 15; i4++)
+				for (int l = k + 1; l < 15; l++)
 				{
-					if (jokercevjoker[i3] == jokercevjoker[i4])
+					if (jokercevjoker[k] == jokercevjoker[l])
 					{
-						jokercevjoker[i4] = 0;
+						jokercevjoker[l] = 0;
 					}
 				}
 			}
@@ -995,16 +995,16 @@ public class level1kodgame : MonoBehaviour
 		{
 			// Bugs act only on moves that removed no bug. bocekseviye climbs by 1 on each such
 			// move, and at 5 a bug moves and eats a flower.
-			int num = boceksayisi;
+			int oncekiboceksayisi = boceksayisi;
 			boceksayisi = 0;
-			for (int i5 = 1; i5 <= hs; i5++)
+			for (int k = 1; k <= hs; k++)
 			{
-				if (hucrebocek[i5] == 1)
+				if (hucrebocek[k] == 1)
 				{
 					boceksayisi++;
 				}
 			}
-			if (num == boceksayisi)
+			if (oncekiboceksayisi == boceksayisi)
 			{
 				bocekseviye++;
 				bocekseviyeRengi();
@@ -1069,15 +1069,15 @@ public class level1kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag2 = false;
-			for (int i11 = 1; i11 < 9; i11++)
+			bool bocekbulundu = false;
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[i11]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					flag2 = true;
+					bocekbulundu = true;
 				}
 			}
-			if (flag2)
+			if (bocekbulundu)
 			{
 				drmbocek1 = 2;
 			}
@@ -1094,11 +1094,11 @@ public class level1kodgame : MonoBehaviour
 		case 3:
 			// Shrinks from 1 to 0 at 1.5 per second, about 0.67 s.
 			hizbocek -= Time.deltaTime * 1.5f;
-			for (int i9 = 1; i9 < 9; i9++)
+			for (int l = 1; l < 9; l++)
 			{
-				if (hucrebocek[jokercevresi[i9]] == 1)
+				if (hucrebocek[jokercevresi[l]] == 1)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i9]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[l]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
 				}
 			}
 			if (hizbocek <= 0f)
@@ -1107,28 +1107,28 @@ public class level1kodgame : MonoBehaviour
 			}
 			break;
 		case 4:
-			for (int i7 = 1; i7 < 9; i7++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[i7]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i7]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			drmbocek1 = 5;
 			break;
 		case 5:
-			for (int i8 = 1; i8 < 9; i8++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[i8]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					hucrebocek[jokercevresi[i8]] = 0;
-					hucrebocekisimleri[jokercevresi[i8]] = 0;
+					hucrebocek[jokercevresi[i]] = 0;
+					hucrebocekisimleri[jokercevresi[i]] = 0;
 				}
 			}
 			bocekvar = false;
-			for (int i10 = 1; i10 <= hs; i10++)
+			for (int j = 1; j <= hs; j++)
 			{
-				if (hucrebocek[i10] == 1)
+				if (hucrebocek[j] == 1)
 				{
 					bocekvar = true;
 				}
@@ -1143,14 +1143,14 @@ public class level1kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			int num5 = 0;
-			for (int i28 = 1; i28 < 17; i28++)
+			int topsayisi = 0;
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereden[i28] > 0)
+				if (bocektopnereden[i] > 0)
 				{
-					num5++;
-					GameObject.Find("bocektopgonder" + num5).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-					GameObject.Find("bocektopgonder" + num5).transform.position = dizihucrenokta[bocektopnereden[i28]];
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+					GameObject.Find("bocektopgonder" + topsayisi).transform.position = dizihucrenokta[bocektopnereden[i]];
 				}
 			}
 			hizbocek2 = 0f;
@@ -1159,14 +1159,14 @@ public class level1kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num5 = 0;
+			int topsayisi = 0;
 			hizbocek2 += Time.deltaTime;
-			for (int i28 = 1; i28 < 17; i28++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereden[i28] > 0)
+				if (bocektopnereden[i] > 0)
 				{
-					num5++;
-					GameObject.Find("bocektopgonder" + num5).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[i28]], dizihucrenokta[bocektopnereye[i28]], hizbocek2);
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[i]], dizihucrenokta[bocektopnereye[i]], hizbocek2);
 				}
 			}
 			if (GameObject.Find("bocektopgonder1").transform.position == dizihucrenokta[bocektopnereye[1]])
@@ -1176,21 +1176,21 @@ public class level1kodgame : MonoBehaviour
 			break;
 		}
 		case 3:
-			for (int i23 = 1; i23 < 17; i23++)
+			for (int i = 1; i < 17; i++)
 			{
 				// Parks all 16 ball objects, used or not.
-				GameObject.Find("bocektopgonder" + i23).transform.position = new Vector3(1000f, 1000f, 1000f);
+				GameObject.Find("bocektopgonder" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 			}
 			hizbocek2 = 1f;
 			drmbocek2++;
 			break;
 		case 4:
 			hizbocek2 -= Time.deltaTime * 1.5f;
-			for (int i27 = 1; i27 < 17; i27++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereye[i27] > 0)
+				if (bocektopnereye[i] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i27]]).transform.localScale = new Vector3(hizbocek2, hizbocek2, hizbocek2);
+					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i]]).transform.localScale = new Vector3(hizbocek2, hizbocek2, hizbocek2);
 				}
 			}
 			if (hizbocek2 <= 0f)
@@ -1199,22 +1199,22 @@ public class level1kodgame : MonoBehaviour
 			}
 			break;
 		case 5:
-			for (int i16 = 1; i16 < 17; i16++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereye[i16] > 0 && hucrebocekisimleri[bocektopnereye[i16]] != 0)
+				if (bocektopnereye[i] > 0 && hucrebocekisimleri[bocektopnereye[i]] != 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i16]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					hucrebocek[bocektopnereye[i16]] = 0;
-					hucrebocekisimleri[bocektopnereye[i16]] = 0;
+					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					hucrebocek[bocektopnereye[i]] = 0;
+					hucrebocekisimleri[bocektopnereye[i]] = 0;
 				}
 			}
 			drmbocek2 = 6;
 			break;
 		case 6:
 			bocekvar = false;
-			for (int i29 = 1; i29 <= hs; i29++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[i29] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					bocekvar = true;
 				}
@@ -1228,15 +1228,15 @@ public class level1kodgame : MonoBehaviour
 		switch (drmh2)
 		{
 		case 1:
-			for (int i26 = 1; i26 <= hedef2sayi; i26++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[i26] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("c" + hucrecicekisimleri[hedef2[i26]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("c" + hucrecicekisimleri[hedef2[i26]]).GetComponent<MeshRenderer>().enabled = false;
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
 					// Pushes the goal marker 10 units back on z.
-					GameObject.Find("hedef2cicek" + i26).transform.Translate(0f, 0f, 10f);
-					GameObject.Find("hedef2zemincicek" + i26).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("hedef2cicek" + i).transform.Translate(0f, 0f, 10f);
+					GameObject.Find("hedef2zemincicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			h2buyukluk = 1f;
@@ -1245,11 +1245,11 @@ public class level1kodgame : MonoBehaviour
 			break;
 		case 2:
 			h2buyukluk += Time.deltaTime * 9f;
-			for (int i18 = 1; i18 <= hedef2sayi; i18++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[i18] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + i18).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 				}
 			}
 			if (h2buyukluk > 5f)
@@ -1261,15 +1261,15 @@ public class level1kodgame : MonoBehaviour
 		case 3:
 			h2hiz += Time.deltaTime * 5f;
 			h2buyukluk -= Time.deltaTime * 4f;
-			for (int i26 = 1; i26 <= hedef2sayi; i26++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[i26] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + i26).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 					// Flies from gecicibaslangicnokta[i], and reaches the slot when h2hiz reaches
 					// 1, about 0.2 s at 5 per second.
-					GameObject.Find("hedef2cicek" + i26).transform.position = Vector3.Lerp(gecicibaslangicnokta[i26], dizitcy[hedef2kontrol1[i26]], h2hiz);
-					if (GameObject.Find("hedef2cicek" + i26).transform.position == dizitcy[hedef2kontrol1[i26]])
+					GameObject.Find("hedef2cicek" + i).transform.position = Vector3.Lerp(gecicibaslangicnokta[i], dizitcy[hedef2kontrol1[i]], h2hiz);
+					if (GameObject.Find("hedef2cicek" + i).transform.position == dizitcy[hedef2kontrol1[i]])
 					{
 						drmh2 = 4;
 					}
@@ -1278,11 +1278,11 @@ public class level1kodgame : MonoBehaviour
 			break;
 		case 4:
 			h2buyukluk -= Time.deltaTime * 10f;
-			for (int i24 = 1; i24 <= hedef2sayi; i24++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[i24] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + i24).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 				}
 			}
 			if (h2buyukluk < 0f)
@@ -1293,41 +1293,41 @@ public class level1kodgame : MonoBehaviour
 			break;
 		case 5:
 		{
-			bool flag = false;
-			bool flag3 = false;
-			bool flag4 = false;
-			bool flag5 = false;
-			for (int i21 = 1; i21 <= hedef2sayi; i21++)
+			bool efek1 = false;
+			bool efek2 = false;
+			bool efek3 = false;
+			bool efek4 = false;
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[i21] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					hedef2kontrol[i21] = 1;
-					GameObject.Find("hedef2cicek" + i21).transform.position = new Vector3(1000f, 1000f, 1000f);
+					hedef2kontrol[i] = 1;
+					GameObject.Find("hedef2cicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 					if (!hedef1yerinegotur)
 					{
 						// Counts goal flowers only when ordinary completed flowers are not already
 						// sent to the table, so the same flower is not counted twice.
-						hedeftcs[hedef2kontrol1[i21]]++;
+						hedeftcs[hedef2kontrol1[i]]++;
 					}
-					if (hedef2kontrol1[i21] == 1)
+					if (hedef2kontrol1[i] == 1)
 					{
-						flag = true;
+						efek1 = true;
 					}
-					if (hedef2kontrol1[i21] == 2)
+					if (hedef2kontrol1[i] == 2)
 					{
-						flag3 = true;
+						efek2 = true;
 					}
-					if (hedef2kontrol1[i21] == 3)
+					if (hedef2kontrol1[i] == 3)
 					{
-						flag4 = true;
+						efek3 = true;
 					}
-					if (hedef2kontrol1[i21] == 4)
+					if (hedef2kontrol1[i] == 4)
 					{
-						flag5 = true;
+						efek4 = true;
 					}
 				}
 			}
-			efekpuantablosunda(flag, flag3, flag4, flag5);
+			efekpuantablosunda(efek1, efek2, efek3, efek4);
 			sayac = 0;
 			drmh2 = 6;
 			break;
@@ -1363,7 +1363,7 @@ public class level1kodgame : MonoBehaviour
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int topsayisi = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			bocektopnereden[i] = 0;
@@ -1380,9 +1380,9 @@ public class level1kodgame : MonoBehaviour
 			{
 				if (hucrebocek[jokercevresi2a[l]] == 1)
 				{
-					num++;
-					bocektopnereden[num] = jokercevresitamamlanancicek[j];
-					bocektopnereye[num] = jokercevresi2a[l];
+					topsayisi++;
+					bocektopnereden[topsayisi] = jokercevresitamamlanancicek[j];
+					bocektopnereye[topsayisi] = jokercevresi2a[l];
 					result = true;
 				}
 			}
@@ -1413,28 +1413,28 @@ public class level1kodgame : MonoBehaviour
 
 	/// <summary>
 	/// Picks a random bug with equal chance. Random.Range with ints excludes the upper bound, so
-	/// num + 1 covers 1..num. If the chosen neighbour already has a bug, drm is left unchanged and
+	/// bocekadedi + 1 covers 1..bocekadedi. If the chosen neighbour already has a bug, drm is left unchanged and
 	/// the pick is retried next frame.
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
-		int num2;
+		int bocekadedi = 0;
+		int secilen;
 		for (int i = 1; i <= hs; i++)
 		{
 			if (hucrebocek[i] == 1)
 			{
-				num++;
+				bocekadedi++;
 			}
 		}
-		num2 = Random.Range(1, num + 1);
-		num = 0;
+		secilen = Random.Range(1, bocekadedi + 1);
+		bocekadedi = 0;
 		for (int j = 1; j <= hs; j++)
 		{
 			if (hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				bocekadedi++;
+				if (bocekadedi == secilen)
 				{
 					bocekhucre1 = j;
 					break;
@@ -1618,22 +1618,22 @@ public class level1kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
-		string text = PlayerPrefs.GetString("dilsecimi");
+		string dil = PlayerPrefs.GetString("dilsecimi");
 		int value;
-		if (text != null)
+		if (dil != null)
 		{
 			// The language lookup table is built once and kept in a static field for later calls.
 			if (bx == null)
 			{
-				Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
-				dictionary.Add("ingilizce", 0);
-				dictionary.Add("isponyalca", 1);
-				dictionary.Add("almanca", 2);
-				dictionary.Add("cince", 3);
-				dictionary.Add("rusca", 4);
-				bx = dictionary;
+				Dictionary<string, int> sozluk = new Dictionary<string, int>(5);
+				sozluk.Add("ingilizce", 0);
+				sozluk.Add("isponyalca", 1);
+				sozluk.Add("almanca", 2);
+				sozluk.Add("cince", 3);
+				sozluk.Add("rusca", 4);
+				bx = sozluk;
 			}
-			if (bx.TryGetValue(text, out value))
+			if (bx.TryGetValue(dil, out value))
 			{
 				switch (value)
 				{
@@ -1657,9 +1657,9 @@ public class level1kodgame : MonoBehaviour
 		}
 		GameObject.Find("Tekraroyna").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find("can1").GetComponent<MeshRenderer>().enabled = true;
-		TextMesh component = GameObject.Find("cantext1").GetComponent<TextMesh>();
+		TextMesh cantext = GameObject.Find("cantext1").GetComponent<TextMesh>();
 		value = PlayerPrefs.GetInt("cansayisi");
-		component.text = value.ToString();
+		cantext.text = value.ToString();
 		GameObject.Find("cantext1").GetComponent<MeshRenderer>().enabled = true;
 		// The bonus-move offer is shown once per level start. reklam15saniye is cleared below, so
 		// a second run-out only shows retry.
@@ -1701,26 +1701,26 @@ public class level1kodgame : MonoBehaviour
 	/// </summary>
 	private void cansayisinihesapla()
 	{
-		int num = PlayerPrefs.GetInt("maxcansayisi");
-		int num5 = PlayerPrefs.GetInt("cansure");
-		double num2 = 0.0;
-		double num3;
-		if (PlayerPrefs.GetInt("cansayisi") < num)
+		int maxcan = PlayerPrefs.GetInt("maxcansayisi");
+		int cansuresi = PlayerPrefs.GetInt("cansure");
+		double gecensure = 0.0;
+		double yenicansayisi;
+		if (PlayerPrefs.GetInt("cansayisi") < maxcan)
 		{
-			num2 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-			double num4 = num2 % (double)num5;
-			num2 -= num4;
-			num2 /= (double)num5;
-			if (num2 >= 1.0)
+			gecensure = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
+			double artan = gecensure % (double)cansuresi;
+			gecensure -= artan;
+			gecensure /= (double)cansuresi;
+			if (gecensure >= 1.0)
 			{
-				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((int)(-num4)).ToString());
-				num2 += (double)PlayerPrefs.GetInt("cansayisi");
-				if (num2 > (double)num)
+				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((int)(-artan)).ToString());
+				gecensure += (double)PlayerPrefs.GetInt("cansayisi");
+				if (gecensure > (double)maxcan)
 				{
-					num2 = num;
+					gecensure = maxcan;
 				}
-				num3 = num2;
-				PlayerPrefs.SetInt("cansayisi", (int)num3);
+				yenicansayisi = gecensure;
+				PlayerPrefs.SetInt("cansayisi", (int)yenicansayisi);
 			}
 		}
 	}
@@ -1922,19 +1922,19 @@ public class level1kodgame : MonoBehaviour
 		case 3:
 		{
 			jokerchs = 0;
-			bool flag = false;
+			bool bocekbulundu = false;
 			for (int i = 1; i < 9; i++)
 			{
 				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekbulundu = true;
 				}
 				if (jokercevresi[i] > 0)
 				{
 					jokerchs++;
 				}
 			}
-			if (flag)
+			if (bocekbulundu)
 			{
 				drmbocek = 4;
 			}
@@ -1946,15 +1946,15 @@ public class level1kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num = 0;
-			for (int i3 = 1; i3 <= jokerchs; i3++)
+			int topsayisi = 0;
+			for (int i = 1; i <= jokerchs; i++)
 			{
-				if (hucrebocek[jokercevresi[i3]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					num++;
+					topsayisi++;
 					// One ball per neighbouring bug, numbered bocektop1.., all starting at the
 					// completed flower.
-					GameObject.Find("bocektop" + num).transform.position = dizihucrenokta[hc2];
+					GameObject.Find("bocektop" + topsayisi).transform.position = dizihucrenokta[hc2];
 				}
 			}
 			hizbocek = 0f;
@@ -1964,25 +1964,25 @@ public class level1kodgame : MonoBehaviour
 		case 40:
 		{
 			hizbocek += Time.deltaTime;
-			int num2 = 0;
-			int num3 = 0;
-			int index = 1;
-			for (int i4 = 1; i4 <= jokerchs; i4++)
+			int topsayisi = 0;
+			int ilkhucre = 0;
+			int ilktop = 1;
+			for (int i = 1; i <= jokerchs; i++)
 			{
-				if (hucrebocek[jokercevresi[i4]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					num2++;
-					GameObject.Find("bocektop" + num2).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[i4]], hizbocek);
-					if (num3 == 0)
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[i]], hizbocek);
+					if (ilkhucre == 0)
 					{
-						num3 = jokercevresi[i4];
-						index = num2;
+						ilkhucre = jokercevresi[i];
+						ilktop = topsayisi;
 					}
 				}
 			}
 			// The flight ends when the first ball reaches its bug cell; all balls share t, so they
 			// arrive together.
-			if (GameObject.Find("bocektop" + index).transform.position == dizihucrenokta[num3])
+			if (GameObject.Find("bocektop" + ilktop).transform.position == dizihucrenokta[ilkhucre])
 			{
 				drmbocek = 41;
 			}
@@ -1990,9 +1990,9 @@ public class level1kodgame : MonoBehaviour
 		}
 		case 41:
 		{
-			for (int i2 = 1; i2 <= jokerchs; i2++)
+			for (int i = 1; i <= jokerchs; i++)
 			{
-				GameObject.Find("bocektop" + i2).transform.position = new Vector3(1000f, 1000f, 1000f);
+				GameObject.Find("bocektop" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 			}
 			hizbocek = 1f;
 			drmbocek = 5;
@@ -2000,11 +2000,11 @@ public class level1kodgame : MonoBehaviour
 		}
 		case 5:
 			hizbocek -= Time.deltaTime * 1.5f;
-			for (int i5 = 1; i5 < 9; i5++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocekisimleri[jokercevresi[i5]] > 0)
+				if (hucrebocekisimleri[jokercevresi[i]] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i5]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
 				}
 			}
 			if (hizbocek <= 0f)
@@ -2013,28 +2013,28 @@ public class level1kodgame : MonoBehaviour
 			}
 			break;
 		case 6:
-			for (int i6 = 1; i6 < 9; i6++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocekisimleri[jokercevresi[i6]] > 0)
+				if (hucrebocekisimleri[jokercevresi[i]] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i6]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i6]]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, cicekbuyuklugu);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, cicekbuyuklugu);
 				}
 			}
-			for (int i7 = 1; i7 < 9; i7++)
+			for (int j = 1; j < 9; j++)
 			{
-				if (hucrebocek[jokercevresi[i7]] == 1)
+				if (hucrebocek[jokercevresi[j]] == 1)
 				{
-					hucrebocek[jokercevresi[i7]] = 0;
+					hucrebocek[jokercevresi[j]] = 0;
 				}
 			}
 			drmbocek = 8;
 			break;
 		case 8:
 			bocekvar = false;
-			for (int i2 = 1; i2 <= hs; i2++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[i2] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					bocekvar = true;
 				}
@@ -2113,9 +2113,9 @@ public class level1kodgame : MonoBehaviour
 			if (hucrekod[hc2] == 100)
 			{
 				hucrekod[hc2] = hucrekod[hc1];
-				int num = hucrecicekisimleri[hc1];
+				int gecici = hucrecicekisimleri[hc1];
 				hucrecicekisimleri[hc1] = hucrecicekisimleri[hc2];
-				hucrecicekisimleri[hc2] = num;
+				hucrecicekisimleri[hc2] = gecici;
 			}
 			result = 1;
 		}
@@ -2154,7 +2154,7 @@ public class level1kodgame : MonoBehaviour
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
 		bool result = false;
-		int num = 1;
+		int sira = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			jokercevresitamamlanancicek[i] = 0;
@@ -2164,9 +2164,9 @@ public class level1kodgame : MonoBehaviour
 			if (hucrekod[jokercevresi[j]] > 30 && hucrekod[jokercevresi[j]] < 50)
 			{
 				result = true;
-				jokercevresitamamlanancicek[num] = jokercevresi[j];
-				tamamlananciceksayisi = num;
-				num++;
+				jokercevresitamamlanancicek[sira] = jokercevresi[j];
+				tamamlananciceksayisi = sira;
+				sira++;
 			}
 		}
 		if (result)
@@ -2256,29 +2256,29 @@ public class level1kodgame : MonoBehaviour
 	private bool jokercevresindejokervarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (jokercevjoker[i] > 0)
 			{
-				num++;
-				jokercevjoker[num] = jokercevjoker[i];
+				sayi++;
+				jokercevjoker[sayi] = jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (hucrekod[jokercevresi[k]] == 100)
 			{
-				num++;
-				jokercevjoker[num] = jokercevresi[k];
+				sayi++;
+				jokercevjoker[sayi] = jokercevresi[k];
 				result = true;
 			}
 		}
@@ -2451,82 +2451,82 @@ public class level1kodgame : MonoBehaviour
 	/// </summary>
 	private void boshucreyeyenicicekata()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int hucre = 0;
+		int kullanilmayan = 0;
+		int baslangic = 0;
+		int bitis = 0;
 		if (bolum == 0)
 		{
-			num3 = 1;
-			num4 = hs;
+			baslangic = 1;
+			bitis = hs;
 		}
 		else if (bolum == 1)
 		{
-			num3 = 23;
-			num4 = hs;
+			baslangic = 23;
+			bitis = hs;
 		}
 		else if (bolum == 2)
 		{
-			num3 = 17;
-			num4 = 22;
+			baslangic = 17;
+			bitis = 22;
 		}
 		else if (bolum == 3)
 		{
-			num3 = 1;
-			num4 = 16;
+			baslangic = 1;
+			bitis = 16;
 		}
 		for (int i = 0; i <= hs; i++)
 		{
 			boshucrelerisec[i] = 0;
 		}
-		for (int j = num3; j <= num4; j++)
+		for (int j = baslangic; j <= bitis; j++)
 		{
 			if (!bocekvar)
 			{
 				if (hucrekod[j] == 0)
 				{
-					num++;
-					boshucrelerisec[num] = j;
+					hucre++;
+					boshucrelerisec[hucre] = j;
 				}
 			}
 			else if (hucrekod[j] == 0 && hucrebocek[j] == 0)
 			{
-				num++;
-				boshucrelerisec[num] = j;
+				hucre++;
+				boshucrelerisec[hucre] = j;
 			}
 		}
-		if (num <= 1)
+		if (hucre <= 1)
 		{
 			return;
 		}
-		num = Random.Range(1, num + 1);
-		num = boshucrelerisec[num];
-		hucrekod[num] = Random.Range(1, renksayisi + 1);
-		GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[hucrekod[num]];
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
-		switch (hucrekod[num])
+		hucre = Random.Range(1, hucre + 1);
+		hucre = boshucrelerisec[hucre];
+		hucrekod[hucre] = Random.Range(1, renksayisi + 1);
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<Renderer>().material = mat[hucrekod[hucre]];
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
+		switch (hucrekod[hucre])
 		{
 		case 1:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 			break;
 		case 2:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 			break;
 		case 3:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 			break;
 		case 4:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 			break;
 		case 5:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 			break;
 		case 6:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 			break;
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<MeshRenderer>().enabled = true;
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.position = dizihucrenokta[num];
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).transform.position = dizihucrenokta[hucre];
 	}
 
 	/// <summary>
@@ -2535,11 +2535,11 @@ public class level1kodgame : MonoBehaviour
 	/// </summary>
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = hucrecicekisimleri[hc2];
+		int gecici = hucrecicekisimleri[hc2];
 		hucrekod[hc2] = hucrekod[hc1];
 		hucrecicekisimleri[hc2] = hucrecicekisimleri[hc1];
 		hucrekod[hc1] = 0;
-		hucrecicekisimleri[hc1] = num;
+		hucrecicekisimleri[hc1] = gecici;
 	}
 
 	private void cicegih1denh2hareketettir()
@@ -3037,14 +3037,14 @@ public class level1kodgame : MonoBehaviour
 			hucrebocek[29] = 1;
 			hucrebocek[33] = 1;
 			hucrebocek[40] = 1;
-			int num = 0;
+			int bocekno = 0;
 			for (int m = 1; m <= hs; m++)
 			{
 				if (hucrebocek[m] == 1)
 				{
 					hucrekod[m] = 0;
-					num++;
-					hucrebocekisimleri[m] = num;
+					bocekno++;
+					hucrebocekisimleri[m] = bocekno;
 				}
 			}
 		}
@@ -3076,13 +3076,13 @@ public class level1kodgame : MonoBehaviour
 		for (int n = 1; n <= 12; n++)
 		{
 		}
-		int num2 = 1;
+		int bocekadi = 1;
 		for (int n = 1; n <= hs; n++)
 		{
 			if (hucrebocek[n] == 1)
 			{
-				GameObject.Find("bocek" + num2).transform.position = dizihucrenokta[n];
-				num2++;
+				GameObject.Find("bocek" + bocekadi).transform.position = dizihucrenokta[n];
+				bocekadi++;
 			}
 		}
 		efekleri1000gotur();

@@ -677,8 +677,8 @@ public class level33kodgame : MonoBehaviour
 			break;
 		case 202:
 		{
-			string text = "a";
-			string text2 = "b";
+			string dakika = "a";
+			string saniye = "b";
 			// Seconds left until the next life equals the stored refill period minus the time
 			// since canzaman. Round-tripping Now through ToString drops the sub-second part, so
 			// both DateTime values come from the same text format.
@@ -697,25 +697,25 @@ public class level33kodgame : MonoBehaviour
 			// the minutes get no leading zero.
 			if (fark1 >= 600.0)
 			{
-				text = ((fark1 - fark1 % 60.0) / 60.0).ToString();
+				dakika = ((fark1 - fark1 % 60.0) / 60.0).ToString();
 			}
 			else if (fark1 >= 60.0)
 			{
-				text = "0" + ((fark1 - fark1 % 60.0) / 60.0).ToString();
+				dakika = "0" + ((fark1 - fark1 % 60.0) / 60.0).ToString();
 			}
 			else
 			{
-				text = "00";
+				dakika = "00";
 			}
 			if (fark1 % 60.0 < 10.0)
 			{
-				text2 = "0" + (fark1 % 60.0);
+				saniye = "0" + (fark1 % 60.0);
 			}
 			else
 			{
-				text2 = (fark1 % 60.0).ToString();
+				saniye = (fark1 % 60.0).ToString();
 			}
-			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = string.Concat(text, ":", text2);
+			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = string.Concat(dakika, ":", saniye);
 			break;
 		}
 		case 300:
@@ -864,10 +864,10 @@ public class level33kodgame : MonoBehaviour
 			tamamlananciceksayisi = 0;
 			hc1 = 0;
 			hc2 = 0;
-			for (int num = 1; num < 9; num++)
+			for (int i = 1; i < 9; i++)
 			{
-				jokercevresitamamlanancicek[num] = 0;
-				jokercevresi[num] = 0;
+				jokercevresitamamlanancicek[i] = 0;
+				jokercevresi[i] = 0;
 			}
 			drm = 321;
 			break;
@@ -1024,13 +1024,13 @@ public class level33kodgame : MonoBehaviour
 			}
 			// Removes duplicate cells so a wild is not burst twice. Equal zeros are overwritten
 			// with zero, so empty slots are unaffected.
-			for (int num2 = 1; num2 < 15; num2++)
+			for (int i = 1; i < 15; i++)
 			{
-				for (int num3 = num2 + 1; num3 < 15; num3++)
+				for (int j = i + 1; j < 15; j++)
 				{
-					if (jokercevjoker[num2] == jokercevjoker[num3])
+					if (jokercevjoker[i] == jokercevjoker[j])
 					{
-						jokercevjoker[num3] = 0;
+						jokercevjoker[j] = 0;
 					}
 				}
 			}
@@ -1042,7 +1042,7 @@ public class level33kodgame : MonoBehaviour
 			// If the bug count did not drop on this turn, the bugs level up (their colour
 			// changes). At level 5 a bug moves onto a neighbour and eats the flower there, and
 			// phase 408 resets the level to 1.
-			int num = boceksayisi;
+			int oncekiboceksayisi = boceksayisi;
 			boceksayisi = 0;
 			for (int m = 1; m <= hs; m++)
 			{
@@ -1051,7 +1051,7 @@ public class level33kodgame : MonoBehaviour
 					boceksayisi++;
 				}
 			}
-			if (num == boceksayisi)
+			if (oncekiboceksayisi == boceksayisi)
 			{
 				bocekseviye++;
 				bocekseviyeRengi();
@@ -1119,16 +1119,16 @@ public class level33kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag4 = false;
+			bool bocekbulundu = false;
 			for (int o = 1; o < 9; o++)
 			{
 				// Empty neighbour slots read hucrebocek[0], which must stay 0.
 				if (hucrebocek[jokercevresi[o]] == 1)
 				{
-					flag4 = true;
+					bocekbulundu = true;
 				}
 			}
-			if (flag4)
+			if (bocekbulundu)
 			{
 				drmbocek1 = 2;
 			}
@@ -1193,14 +1193,14 @@ public class level33kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			int num4 = 0;
+			int topsayisi = 0;
 			for (int k = 1; k < 17; k++)
 			{
 				if (bocektopnereden[k] > 0)
 				{
-					num4++;
-					GameObject.Find("bocektopgonder" + num4).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-					GameObject.Find("bocektopgonder" + num4).transform.position = dizihucrenokta[bocektopnereden[k]];
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+					GameObject.Find("bocektopgonder" + topsayisi).transform.position = dizihucrenokta[bocektopnereden[k]];
 				}
 			}
 			hizbocek2 = 0f;
@@ -1209,14 +1209,14 @@ public class level33kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num4 = 0;
+			int topsayisi = 0;
 			hizbocek2 += Time.deltaTime;
 			for (int k = 1; k < 17; k++)
 			{
 				if (bocektopnereden[k] > 0)
 				{
-					num4++;
-					GameObject.Find("bocektopgonder" + num4).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[k]], dizihucrenokta[bocektopnereye[k]], hizbocek2);
+					topsayisi++;
+					GameObject.Find("bocektopgonder" + topsayisi).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[k]], dizihucrenokta[bocektopnereye[k]], hizbocek2);
 				}
 			}
 			// All projectiles share one lerp time, so the first one arriving means they all have.
@@ -1343,10 +1343,10 @@ public class level33kodgame : MonoBehaviour
 			break;
 		case 5:
 		{
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = false;
+			bool efek1 = false;
+			bool efek2 = false;
+			bool efek3 = false;
+			bool efek4 = false;
 			for (int i = 1; i <= hedef2sayi; i++)
 			{
 				if (hedef2kontrol[i] == 2)
@@ -1361,23 +1361,23 @@ public class level33kodgame : MonoBehaviour
 					}
 					if (hedef2kontrol1[i] == 1)
 					{
-						flag = true;
+						efek1 = true;
 					}
 					if (hedef2kontrol1[i] == 2)
 					{
-						flag2 = true;
+						efek2 = true;
 					}
 					if (hedef2kontrol1[i] == 3)
 					{
-						flag3 = true;
+						efek3 = true;
 					}
 					if (hedef2kontrol1[i] == 4)
 					{
-						flag4 = true;
+						efek4 = true;
 					}
 				}
 			}
-			efekpuantablosunda(flag, flag2, flag3, flag4);
+			efekpuantablosunda(efek1, efek2, efek3, efek4);
 			sayac = 0;
 			drmh2 = 6;
 			break;
@@ -1409,7 +1409,7 @@ public class level33kodgame : MonoBehaviour
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int topsayisi = 0;
 		// Rebuilds the projectile lists. Up to 16 pairs fit (slots 1..16), and a bug next to two
 		// finished flowers gets two entries.
 		for (int i = 1; i < 17; i++)
@@ -1428,9 +1428,9 @@ public class level33kodgame : MonoBehaviour
 			{
 				if (hucrebocek[jokercevresi2a[j]] == 1)
 				{
-					num++;
-					bocektopnereden[num] = jokercevresitamamlanancicek[i];
-					bocektopnereye[num] = jokercevresi2a[j];
+					topsayisi++;
+					bocektopnereden[topsayisi] = jokercevresitamamlanancicek[i];
+					bocektopnereye[topsayisi] = jokercevresi2a[j];
 					result = true;
 				}
 			}
@@ -1463,22 +1463,22 @@ public class level33kodgame : MonoBehaviour
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
+		int bocekadedi = 0;
 		for (int i = 1; i <= hs; i++)
 		{
 			if (hucrebocek[i] == 1)
 			{
-				num++;
+				bocekadedi++;
 			}
 		}
-		int num2 = Random.Range(1, num + 1);
-		num = 0;
+		int secilen = Random.Range(1, bocekadedi + 1);
+		bocekadedi = 0;
 		for (int i = 1; i <= hs; i++)
 		{
 			if (hucrebocek[i] == 1)
 			{
-				num++;
-				if (num == num2)
+				bocekadedi++;
+				if (bocekadedi == secilen)
 				{
 					bocekhucre1 = i;
 					break;
@@ -1650,17 +1650,17 @@ public class level33kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
-		string a = PlayerPrefs.GetString("dilsecimi");
-		if (a != null)
+		string dil = PlayerPrefs.GetString("dilsecimi");
+		if (dil != null)
 		{
-			Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
-			dictionary.Add("ingilizce", 0);
-			dictionary.Add("isponyalca", 1);
-			dictionary.Add("almanca", 2);
-			dictionary.Add("cince", 3);
-			dictionary.Add("rusca", 4);
-			Dictionary<string, int> dictionary2 = dictionary;
-			if (dictionary2.TryGetValue(a, out var value))
+			Dictionary<string, int> sozluk = new Dictionary<string, int>(5);
+			sozluk.Add("ingilizce", 0);
+			sozluk.Add("isponyalca", 1);
+			sozluk.Add("almanca", 2);
+			sozluk.Add("cince", 3);
+			sozluk.Add("rusca", 4);
+			Dictionary<string, int> dilsirasi = sozluk;
+			if (dilsirasi.TryGetValue(dil, out var value))
 			{
 				switch (value)
 				{
@@ -1719,23 +1719,23 @@ public class level33kodgame : MonoBehaviour
 		// Refills lives from elapsed time. Example: cansure 600 and 1500 s elapsed gives remainder
 		// 300 and 2 whole periods, so 2 lives are added (capped at maxcansayisi). canzaman is
 		// moved back 300 s, so the partial period carries over.
-		int @int = PlayerPrefs.GetInt("maxcansayisi");
-		int @int2 = PlayerPrefs.GetInt("cansure");
-		if (PlayerPrefs.GetInt("cansayisi") < @int)
+		int maxcan = PlayerPrefs.GetInt("maxcansayisi");
+		int cansuresi = PlayerPrefs.GetInt("cansure");
+		if (PlayerPrefs.GetInt("cansayisi") < maxcan)
 		{
-			double num = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-			double num2 = num % (double)@int2;
-			num -= num2;
-			num /= (double)@int2;
-			if (num >= 1.0)
+			double gecensure = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
+			double artan = gecensure % (double)cansuresi;
+			gecensure -= artan;
+			gecensure /= (double)cansuresi;
+			if (gecensure >= 1.0)
 			{
-				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)num2).ToString());
-				num += (double)PlayerPrefs.GetInt("cansayisi");
-				if (num > (double)@int)
+				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)artan).ToString());
+				gecensure += (double)PlayerPrefs.GetInt("cansayisi");
+				if (gecensure > (double)maxcan)
 				{
-					num = @int;
+					gecensure = maxcan;
 				}
-				PlayerPrefs.SetInt("cansayisi", (int)num);
+				PlayerPrefs.SetInt("cansayisi", (int)gecensure);
 			}
 		}
 	}
@@ -1868,30 +1868,30 @@ public class level33kodgame : MonoBehaviour
 		case 6:
 		{
 			hedeftcs[tckodu]++;
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = false;
+			bool efek1 = false;
+			bool efek2 = false;
+			bool efek3 = false;
+			bool efek4 = false;
 			GameObject.Find("c" + hucrecicekisimleri[hc2]).transform.position = new Vector3(1000f, 1000f, 1000f);
 			// Only flags 1 and 2 have particle effects in efekpuantablosunda. Flags 3 and 4 have
 			// no visible effect.
 			if (tckodu == 1)
 			{
-				flag = true;
+				efek1 = true;
 			}
 			else if (tckodu == 2)
 			{
-				flag2 = true;
+				efek2 = true;
 			}
 			if (tckodu == 3)
 			{
-				flag3 = true;
+				efek3 = true;
 			}
 			if (tckodu == 4)
 			{
-				flag4 = true;
+				efek4 = true;
 			}
-			efekpuantablosunda(flag, flag2, flag3, flag4);
+			efekpuantablosunda(efek1, efek2, efek3, efek4);
 			sayac = 0;
 			drm1++;
 			break;
@@ -1926,19 +1926,19 @@ public class level33kodgame : MonoBehaviour
 		case 3:
 		{
 			jokerchs = 0;
-			bool flag = false;
+			bool bocekbulundu = false;
 			for (int m = 1; m < 9; m++)
 			{
 				if (hucrebocek[jokercevresi[m]] == 1)
 				{
-					flag = true;
+					bocekbulundu = true;
 				}
 				if (jokercevresi[m] > 0)
 				{
 					jokerchs++;
 				}
 			}
-			if (flag)
+			if (bocekbulundu)
 			{
 				drmbocek = 4;
 			}
@@ -1950,13 +1950,13 @@ public class level33kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num = 0;
+			int topsayisi = 0;
 			for (int i = 1; i <= jokerchs; i++)
 			{
 				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num).transform.position = dizihucrenokta[hc2];
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi).transform.position = dizihucrenokta[hc2];
 				}
 			}
 			hizbocek = 0f;
@@ -1966,25 +1966,25 @@ public class level33kodgame : MonoBehaviour
 		case 40:
 		{
 			hizbocek += Time.deltaTime;
-			int j = 0;
-			int num2 = 0;
-			int num3 = 1;
+			int topsayisi = 0;
+			int ilkhucre = 0;
+			int ilktop = 1;
 			for (int i = 1; i <= jokerchs; i++)
 			{
 				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					j++;
-					GameObject.Find("bocektop" + j).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[i]], hizbocek);
+					topsayisi++;
+					GameObject.Find("bocektop" + topsayisi).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[i]], hizbocek);
 					// The first bug found is used to detect arrival. All projectiles share
 					// hizbocek, so they arrive together.
-					if (num2 == 0)
+					if (ilkhucre == 0)
 					{
-						num2 = jokercevresi[i];
-						num3 = j;
+						ilkhucre = jokercevresi[i];
+						ilktop = topsayisi;
 					}
 				}
 			}
-			if (GameObject.Find("bocektop" + num3).transform.position == dizihucrenokta[num2])
+			if (GameObject.Find("bocektop" + ilktop).transform.position == dizihucrenokta[ilkhucre])
 			{
 				drmbocek = 41;
 			}
@@ -2660,9 +2660,9 @@ public class level33kodgame : MonoBehaviour
 			if (hucrekod[hc2] == 100)
 			{
 				hucrekod[hc2] = hucrekod[hc1];
-				int num = hucrecicekisimleri[hc1];
+				int gecici = hucrecicekisimleri[hc1];
 				hucrecicekisimleri[hc1] = hucrecicekisimleri[hc2];
-				hucrecicekisimleri[hc2] = num;
+				hucrecicekisimleri[hc2] = gecici;
 			}
 			result = 1;
 		}
@@ -2693,7 +2693,7 @@ public class level33kodgame : MonoBehaviour
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
 		bool result = false;
-		int num = 1;
+		int sira = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			jokercevresitamamlanancicek[i] = 0;
@@ -2705,9 +2705,9 @@ public class level33kodgame : MonoBehaviour
 			if (hucrekod[jokercevresi[i]] > 30 && hucrekod[jokercevresi[i]] < 50)
 			{
 				result = true;
-				jokercevresitamamlanancicek[num] = jokercevresi[i];
-				tamamlananciceksayisi = num;
-				num++;
+				jokercevresitamamlanancicek[sira] = jokercevresi[i];
+				tamamlananciceksayisi = sira;
+				sira++;
 			}
 		}
 		if (result)
@@ -2794,31 +2794,31 @@ public class level33kodgame : MonoBehaviour
 	private bool jokercevresindejokervarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int sayi = 0;
 		// Packs the queue to the front and then adds newly reached wilds after it. The first loop
 		// may leave stale copies behind the packed part, and the dedupe in phase 350 clears them.
 		for (int i = 1; i <= 15; i++)
 		{
 			if (jokercevjoker[i] > 0)
 			{
-				num++;
-				jokercevjoker[num] = jokercevjoker[i];
+				sayi++;
+				jokercevjoker[sayi] = jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int i = 1; i < 15; i++)
 		{
 			if (jokercevjoker[i] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int i = 1; i < 9; i++)
 		{
 			if (hucrekod[jokercevresi[i]] == 100)
 			{
-				num++;
-				jokercevjoker[num] = jokercevresi[i];
+				sayi++;
+				jokercevjoker[sayi] = jokercevresi[i];
 				result = true;
 			}
 		}
@@ -2976,59 +2976,59 @@ public class level33kodgame : MonoBehaviour
 
 	private void boshucreyeyenicicekata()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int hucre = 0;
+		int baslangic = 0;
+		int bitis = 0;
 		// Restricts new flowers to the cells of the current board section: 1..40 for section 0,
 		// 23..40 for 1, 17..22 for 2, 1..16 for 3.
 		if (bolum == 0)
 		{
-			num2 = 1;
-			num3 = hs;
+			baslangic = 1;
+			bitis = hs;
 		}
 		else if (bolum == 1)
 		{
-			num2 = 23;
-			num3 = hs;
+			baslangic = 23;
+			bitis = hs;
 		}
 		else if (bolum == 2)
 		{
-			num2 = 17;
-			num3 = 22;
+			baslangic = 17;
+			bitis = 22;
 		}
 		else if (bolum == 3)
 		{
-			num2 = 1;
-			num3 = 16;
+			baslangic = 1;
+			bitis = 16;
 		}
 		for (int i = 0; i <= hs; i++)
 		{
 			boshucrelerisec[i] = 0;
 		}
-		for (int i = num2; i <= num3; i++)
+		for (int i = baslangic; i <= bitis; i++)
 		{
 			if (!bocekvar)
 			{
 				if (hucrekod[i] == 0)
 				{
-					num++;
-					boshucrelerisec[num] = i;
+					hucre++;
+					boshucrelerisec[hucre] = i;
 				}
 			}
 			else if (hucrekod[i] == 0 && hucrebocek[i] == 0)
 			{
-				num++;
-				boshucrelerisec[num] = i;
+				hucre++;
+				boshucrelerisec[hucre] = i;
 			}
 		}
 		// With one or no free cell, no flower is added, so the last free cell is never filled.
-		if (num <= 1)
+		if (hucre <= 1)
 		{
 			return;
 		}
-		num = Random.Range(1, num + 1);
-		num = boshucrelerisec[num];
-		hucrekod[num] = Random.Range(1, renksayisi + 1);
+		hucre = Random.Range(1, hucre + 1);
+		hucre = boshucrelerisec[hucre];
+		hucrekod[hucre] = Random.Range(1, renksayisi + 1);
 		// About half the spawns bump jokersirasi, and every fourth bump makes a wild. That
 		// averages one wild per eight spawns.
 		switch (Random.Range(1, 3))
@@ -3039,55 +3039,55 @@ public class level33kodgame : MonoBehaviour
 			jokersirasi++;
 			if (jokersirasi % 4 == 0)
 			{
-				hucrekod[num] = 100;
+				hucrekod[hucre] = 100;
 			}
 			break;
 		}
-		if (hucrekod[num] == 100)
+		if (hucrekod[hucre] == 100)
 		{
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[0];
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<Renderer>().material = mat[0];
 		}
 		else
 		{
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[hucrekod[num]];
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<Renderer>().material = mat[hucrekod[hucre]];
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
-		switch (hucrekod[num])
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
+		switch (hucrekod[hucre])
 		{
 		case 1:
 			// Color takes 0..1 components, so 255 saturates the same way 1 would. Alpha 0.6 is
 			// used as given.
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 			break;
 		case 2:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 			break;
 		case 3:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 			break;
 		case 4:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 			break;
 		case 5:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 			break;
 		case 6:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 			break;
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<MeshRenderer>().enabled = true;
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.position = dizihucrenokta[num];
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("c" + hucrecicekisimleri[hucre]).transform.position = dizihucrenokta[hucre];
 	}
 
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
 		// Plain move into an empty cell: code and object number move to the target, and the source
 		// keeps the empty cell's object number so it can be reused.
-		int num = hucrecicekisimleri[hc2];
+		int gecici = hucrecicekisimleri[hc2];
 		hucrekod[hc2] = hucrekod[hc1];
 		hucrecicekisimleri[hc2] = hucrecicekisimleri[hc1];
 		hucrekod[hc1] = 0;
-		hucrecicekisimleri[hc1] = num;
+		hucrecicekisimleri[hc1] = gecici;
 	}
 
 	private void cicegih1denh2hareketettir()
@@ -3987,14 +3987,14 @@ public class level33kodgame : MonoBehaviour
 			hucrebocek[25] = 1;
 			hucrebocek[30] = 1;
 			hucrebocek[37] = 1;
-			int num = 0;
+			int bocekno = 0;
 			for (int i = 1; i <= hs; i++)
 			{
 				if (hucrebocek[i] == 1)
 				{
 					hucrekod[i] = 0;
-					num++;
-					hucrebocekisimleri[i] = num;
+					bocekno++;
+					hucrebocekisimleri[i] = bocekno;
 				}
 			}
 		}
@@ -4028,13 +4028,13 @@ public class level33kodgame : MonoBehaviour
 		{
 			GameObject.Find("bocek" + i).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		}
-		int num2 = 1;
+		int bocekadi = 1;
 		for (int i = 1; i <= hs; i++)
 		{
 			if (hucrebocek[i] == 1)
 			{
-				GameObject.Find("bocek" + num2).transform.position = dizihucrenokta[i];
-				num2++;
+				GameObject.Find("bocek" + bocekadi).transform.position = dizihucrenokta[i];
+				bocekadi++;
 			}
 		}
 		for (int i = 1; i <= hedef2sayi; i++)
