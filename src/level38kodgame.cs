@@ -671,8 +671,8 @@ public class level38kodgame : MonoBehaviour
 		// seconds since canzaman.
 		case 202:
 		{
-			string text = "a";
-			string text2 = "b";
+			string dakika1 = "a";
+			string saniye1 = "b";
 			this.fark1 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
 			this.fark1 = (double)this.sure - this.fark1;
 			// Once the timer has run out, the earned lives are credited and the game tries again
@@ -688,25 +688,25 @@ public class level38kodgame : MonoBehaviour
 			// and 725 % 60 = 5, so "12:05". For 125 s it shows "02:05".
 			if (this.fark1 >= 600.0)
 			{
-				text = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+				dakika1 = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 			}
 			else if (this.fark1 >= 60.0)
 			{
-				text = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+				dakika1 = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 			}
 			else
 			{
-				text = "00";
+				dakika1 = "00";
 			}
 			if (this.fark1 % 60.0 < 10.0)
 			{
-				text2 = "0" + (this.fark1 % 60.0).ToString();
+				saniye1 = "0" + (this.fark1 % 60.0).ToString();
 			}
 			else
 			{
-				text2 = (this.fark1 % 60.0).ToString();
+				saniye1 = (this.fark1 % 60.0).ToString();
 			}
-			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = text + ":" + text2;
+			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika1 + ":" + saniye1;
 			break;
 		}
 		case 300:
@@ -997,12 +997,12 @@ public class level38kodgame : MonoBehaviour
 			}
 			for (int n = 1; n < 15; n++)
 			{
-				for (int num = n + 1; num < 15; num++)
+				for (int j = n + 1; j < 15; j++)
 				{
 					// The inner loop also clears pairs of empty (0) slots, which has no effect.
-					if (this.jokercevjoker[n] == this.jokercevjoker[num])
+					if (this.jokercevjoker[n] == this.jokercevjoker[j])
 					{
-						this.jokercevjoker[num] = 0;
+						this.jokercevjoker[j] = 0;
 					}
 				}
 			}
@@ -1013,16 +1013,16 @@ public class level38kodgame : MonoBehaviour
 			// If no bug was removed this turn, the bug level rises by one and its colour changes.
 			// At level 5 a bug jumps to a neighbouring cell and eats the flower there, and the
 			// level resets to 1 (state 408).
-			int num2 = this.boceksayisi;
+			int boceksayisi1 = this.boceksayisi;
 			this.boceksayisi = 0;
-			for (int num3 = 1; num3 <= this.hs; num3++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[num3] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.boceksayisi++;
 				}
 			}
-			if (num2 == this.boceksayisi)
+			if (boceksayisi1 == this.boceksayisi)
 			{
 				this.bocekseviye++;
 				this.bocekseviyeRengi();
@@ -1086,15 +1086,15 @@ public class level38kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag = false;
+			bool bocekvarmi = false;
 			for (int i = 1; i < 9; i++)
 			{
 				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				this.drmbocek1 = 2;
 			}
@@ -1158,14 +1158,14 @@ public class level38kodgame : MonoBehaviour
 		// after their flight, so the hit is seen first.
 		case 1:
 		{
-			int num = 0;
+			int bktopilkyer = 0;
 			for (int i = 1; i < 17; i++)
 			{
 				if (this.bocektopnereden[i] > 0)
 				{
-					num++;
-					GameObject.Find("bocektopgonder" + num.ToString()).transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
-					GameObject.Find("bocektopgonder" + num.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[i]];
+					bktopilkyer++;
+					GameObject.Find("bocektopgonder" + bktopilkyer.ToString()).transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
+					GameObject.Find("bocektopgonder" + bktopilkyer.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[i]];
 				}
 			}
 			this.hizbocek2 = 0f;
@@ -1174,14 +1174,14 @@ public class level38kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num = 0;
+			int bktopilkyer = 0;
 			this.hizbocek2 += Time.deltaTime;
 			for (int i = 1; i < 17; i++)
 			{
 				if (this.bocektopnereden[i] > 0)
 				{
-					num++;
-					GameObject.Find("bocektopgonder" + num.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[i]], this.dizihucrenokta[this.bocektopnereye[i]], this.hizbocek2);
+					bktopilkyer++;
+					GameObject.Find("bocektopgonder" + bktopilkyer.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[i]], this.dizihucrenokta[this.bocektopnereye[i]], this.hizbocek2);
 				}
 			}
 			// The flight ends when projectile 1 arrives. All projectiles share the same lerp
@@ -1379,8 +1379,8 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
-		bool result = false;
-		int num = 0;
+		bool bul = false;
+		int bktopsayisi = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			this.bocektopnereden[i] = 0;
@@ -1397,14 +1397,14 @@ public class level38kodgame : MonoBehaviour
 			{
 				if (this.hucrebocek[this.jokercevresi2a[l]] == 1)
 				{
-					num++;
-					this.bocektopnereden[num] = this.jokercevresitamamlanancicek[j];
-					this.bocektopnereye[num] = this.jokercevresi2a[l];
-					result = true;
+					bktopsayisi++;
+					this.bocektopnereden[bktopsayisi] = this.jokercevresitamamlanancicek[j];
+					this.bocektopnereye[bktopsayisi] = this.jokercevresi2a[l];
+					bul = true;
 				}
 			}
 		}
-		return result;
+		return bul;
 	}
 
 	private void bocekseviyeRengi()
@@ -1435,22 +1435,22 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
+		int boceklihucresayisi = 0;
 		for (int i = 1; i <= this.hs; i++)
 		{
 			if (this.hucrebocek[i] == 1)
 			{
-				num++;
+				boceklihucresayisi++;
 			}
 		}
-		int num2 = UnityEngine.Random.Range(1, num + 1);
-		num = 0;
+		int bocekrastgelesecim = UnityEngine.Random.Range(1, boceklihucresayisi + 1);
+		boceklihucresayisi = 0;
 		for (int j = 1; j <= this.hs; j++)
 		{
 			if (this.hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				boceklihucresayisi++;
+				if (boceklihucresayisi == bocekrastgelesecim)
 				{
 					this.bocekhucre1 = j;
 					break;
@@ -1532,7 +1532,7 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool tamamlanancicekhedef2icindemi()
 	{
-		bool result = false;
+		bool sonuc = false;
 		if (this.hucrekod[this.hc2] > 30 && this.hucrekod[this.hc2] < 50)
 		{
 			for (int i = 1; i <= this.hedef2sayi; i++)
@@ -1540,11 +1540,11 @@ public class level38kodgame : MonoBehaviour
 				if (this.hc2 == this.hedef2[i] && this.hedef2kontrol[i] == 0 && this.hucrekod[this.hc2] % 10 == this.hedef2kontrol1[i])
 				{
 					this.hedef2kontrol[i] = 2;
-					result = true;
+					sonuc = true;
 				}
 			}
 		}
-		return result;
+		return sonuc;
 	}
 
 	private void tamamlanancicekyerinibelirle()
@@ -1628,8 +1628,8 @@ public class level38kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
-		string a = PlayerPrefs.GetString("dilsecimi");
-		switch (a)
+		string dilsecimi = PlayerPrefs.GetString("dilsecimi");
+		switch (dilsecimi)
 		{
 		case "ingilizce":
 			GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";
@@ -1685,23 +1685,23 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private void cansayisinihesapla()
 	{
-		int num2 = PlayerPrefs.GetInt("maxcansayisi");
+		int maxcan = PlayerPrefs.GetInt("maxcansayisi");
 		int cansure = PlayerPrefs.GetInt("cansure");
-		if (PlayerPrefs.GetInt("cansayisi") < num2)
+		if (PlayerPrefs.GetInt("cansayisi") < maxcan)
 		{
 			// Round-tripping through ToString drops sub-second parts, so both times use the same
 			// precision as the stored canzaman string.
 			double totalSeconds = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-			double num3 = totalSeconds % (double)cansure;
-			totalSeconds -= num3;
+			double donus = totalSeconds % (double)cansure;
+			totalSeconds -= donus;
 			totalSeconds /= (double)cansure;
 			if (totalSeconds >= 1.0)
 			{
-				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((double)(int)(-num3)).ToString());
+				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((double)(int)(-donus)).ToString());
 				totalSeconds += (double)PlayerPrefs.GetInt("cansayisi");
-				if (totalSeconds > (double)num2)
+				if (totalSeconds > (double)maxcan)
 				{
-					totalSeconds = (double)num2;
+					totalSeconds = (double)maxcan;
 				}
 				PlayerPrefs.SetInt("cansayisi", (int)totalSeconds);
 			}
@@ -1733,22 +1733,22 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool bolum1kontrolet()
 	{
-		bool result = false;
+		bool sonuc = false;
 		if (this.hucrebocek[28] == 0 && this.hucrebocek[26] == 0 && this.hucrebocek[25] == 0 && this.hucrebocek[23] == 0)
 		{
-			result = true;
+			sonuc = true;
 		}
-		return result;
+		return sonuc;
 	}
 
 	private bool bolum2kontrolet()
 	{
-		bool result = false;
+		bool sonuc = false;
 		if (this.hucrebocek[17] == 0 && this.hucrebocek[19] == 0 && this.hucrebocek[20] == 0 && this.hucrebocek[22] == 0)
 		{
-			result = true;
+			sonuc = true;
 		}
-		return result;
+		return sonuc;
 	}
 
 	/// <summary>
@@ -1756,20 +1756,20 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool hedeftamamlandimikontrolet()
 	{
-		bool result = true;
+		bool hedeftamam = true;
 		for (int i = 1; i <= this.hs; i++)
 		{
 			if (this.hucrebocek[i] == 1)
 			{
-				result = false;
+				hedeftamam = false;
 			}
 		}
-		if (result)
+		if (hedeftamam)
 		{
 			this.hamlesayisi--;
 			GameObject.Find("hamletext").GetComponent<TextMesh>().text = this.hamlesayisi.ToString();
 		}
-		return result;
+		return hedeftamam;
 	}
 
 	/// <summary>
@@ -1907,20 +1907,20 @@ public class level38kodgame : MonoBehaviour
 		case 3:
 		{
 			this.jokerchs = 0;
-			bool flag = false;
+			bool bocekvarmi = false;
 			// Counts the neighbours of hc2 and checks whether any of them holds a bug.
 			for (int i = 1; i < 9; i++)
 			{
 				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 				if (this.jokercevresi[i] > 0)
 				{
 					this.jokerchs++;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				this.drmbocek = 4;
 				return;
@@ -1930,13 +1930,13 @@ public class level38kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num = 0;
+			int bktopsayisi = 0;
 			for (int i = 1; i <= this.jokerchs; i++)
 			{
 				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num.ToString()).transform.position = this.dizihucrenokta[this.hc2];
+					bktopsayisi++;
+					GameObject.Find("bocektop" + bktopsayisi.ToString()).transform.position = this.dizihucrenokta[this.hc2];
 				}
 			}
 			this.hizbocek = 0f;
@@ -1946,25 +1946,25 @@ public class level38kodgame : MonoBehaviour
 		case 40:
 		{
 			this.hizbocek += Time.deltaTime;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 1;
+			int bktopsayisi = 0;
+			int bktopalti = 0;
+			int bktopsayisifarkiyoktur = 1;
 			for (int j = 1; j <= this.jokerchs; j++)
 			{
 				if (this.hucrebocek[this.jokercevresi[j]] == 1)
 				{
-					num2++;
-					GameObject.Find("bocektop" + num2.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[j]], this.hizbocek);
+					bktopsayisi++;
+					GameObject.Find("bocektop" + bktopsayisi.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[j]], this.hizbocek);
 					// Arrival is measured on the first projectile, because all of them share
 					// hizbocek.
-					if (num3 == 0)
+					if (bktopalti == 0)
 					{
-						num3 = this.jokercevresi[j];
-						num4 = num2;
+						bktopalti = this.jokercevresi[j];
+						bktopsayisifarkiyoktur = bktopsayisi;
 					}
 				}
 			}
-			if (GameObject.Find("bocektop" + num4).transform.position == this.dizihucrenokta[num3])
+			if (GameObject.Find("bocektop" + bktopsayisifarkiyoktur).transform.position == this.dizihucrenokta[bktopalti])
 			{
 				this.drmbocek = 41;
 				return;
@@ -2640,12 +2640,12 @@ public class level38kodgame : MonoBehaviour
 
 	private bool tamamlanancicekvarmi()
 	{
-		bool result = false;
+		bool tamamlanancicek = false;
 		if (this.hucrekod[this.hc2] > 30 && this.hucrekod[this.hc2] < 50)
 		{
-			result = true;
+			tamamlanancicek = true;
 		}
-		return result;
+		return tamamlanancicek;
 	}
 
 	/// <summary>
@@ -2679,32 +2679,32 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private int hamleyikontrolet()
 	{
-		int result = 0;
+		int hamlevarmi = 0;
 		if (this.hucrekod[this.hc1] == 100 && this.hucrekod[this.hc2] == 100)
 		{
-			result = 2;
+			hamlevarmi = 2;
 		}
 		else if (this.hucrekod[this.hc1] == 100 || this.hucrekod[this.hc2] == 100)
 		{
 			if (this.hucrekod[this.hc2] == 100)
 			{
 				this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
-				int num = this.hucrecicekisimleri[this.hc1];
+				int geciciisim = this.hucrecicekisimleri[this.hc1];
 				this.hucrecicekisimleri[this.hc1] = this.hucrecicekisimleri[this.hc2];
-				this.hucrecicekisimleri[this.hc2] = num;
+				this.hucrecicekisimleri[this.hc2] = geciciisim;
 			}
-			result = 1;
+			hamlevarmi = 1;
 		}
 		else if (this.hucrekod[this.hc1] == this.hucrekod[this.hc2])
 		{
-			result = 1;
+			hamlevarmi = 1;
 		}
-		return result;
+		return hamlevarmi;
 	}
 
 	private bool tamamlananciceklerhedef2icindemi()
 	{
-		bool result = false;
+		bool buiclerhedef2 = false;
 		for (int i = 1; i < 9; i++)
 		{
 			for (int j = 1; j <= this.hedef2sayi; j++)
@@ -2712,11 +2712,11 @@ public class level38kodgame : MonoBehaviour
 				if (this.jokercevresitamamlanancicek[i] == this.hedef2[j] && this.hucrekod[this.jokercevresitamamlanancicek[i]] % 10 == this.hedef2kontrol1[j] && this.hedef2kontrol[j] == 0)
 				{
 					this.hedef2kontrol[j] = 2;
-					result = true;
+					buiclerhedef2 = true;
 				}
 			}
 		}
-		return result;
+		return buiclerhedef2;
 	}
 
 	/// <summary>
@@ -2725,8 +2725,8 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
-		bool result = false;
-		int num = 1;
+		bool buradabirvarmi = false;
+		int sayi = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			this.jokercevresitamamlanancicek[i] = 0;
@@ -2735,20 +2735,20 @@ public class level38kodgame : MonoBehaviour
 		{
 			if (this.hucrekod[this.jokercevresi[j]] > 30 && this.hucrekod[this.jokercevresi[j]] < 50)
 			{
-				result = true;
-				this.jokercevresitamamlanancicek[num] = this.jokercevresi[j];
-				this.tamamlananciceksayisi = num;
-				num++;
+				buradabirvarmi = true;
+				this.jokercevresitamamlanancicek[sayi] = this.jokercevresi[j];
+				this.tamamlananciceksayisi = sayi;
+				sayi++;
 			}
 		}
-		if (result)
+		if (buradabirvarmi)
 		{
 			for (int k = 1; k <= this.tamamlananciceksayisi; k++)
 			{
 				this.dizijokertcy[k] = this.dizitcy[this.hucrekod[this.jokercevresitamamlanancicek[k]] % 10];
 			}
 		}
-		return result;
+		return buradabirvarmi;
 	}
 
 	private void jokercevresinihucrekodsifirla()
@@ -2768,7 +2768,7 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private void jokercevresindekitamamlanancicekleriyaz()
 	{
-		bool flag = false;
+		bool golclerefek = false;
 		bool greenLeft = false;
 		bool greenRight = false;
 		bool blueRight = false;
@@ -2778,7 +2778,7 @@ public class level38kodgame : MonoBehaviour
 			{
 				if (this.hedefyeriaynimi)
 				{
-					flag = true;
+					golclerefek = true;
 					this.hedeftcs[1]++;
 				}
 				else
@@ -2786,7 +2786,7 @@ public class level38kodgame : MonoBehaviour
 					this.hedeftcs[this.hucrekod[this.jokercevresi[i]] % 10]++;
 					if (this.hucrekod[this.jokercevresi[i]] % 10 == 1)
 					{
-						flag = true;
+						golclerefek = true;
 					}
 					if (this.hucrekod[this.jokercevresi[i]] % 10 == 2)
 					{
@@ -2804,7 +2804,7 @@ public class level38kodgame : MonoBehaviour
 				this.hucrekod[this.jokercevresi[i]] = 0;
 			}
 		}
-		this.efekpuantablosunda(flag, greenLeft, greenRight, blueRight);
+		this.efekpuantablosunda(golclerefek, greenLeft, greenRight, blueRight);
 	}
 
 	private void efekpuantablosunda(bool efek1, bool efek2, bool efek3, bool efek4)
@@ -2817,34 +2817,34 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool jokercevresindejokervarmi()
 	{
-		bool result = false;
-		int num = 0;
+		bool buradabirvarmi = false;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (this.jokercevjoker[i] > 0)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevjoker[i];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (this.jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (this.hucrekod[this.jokercevresi[k]] == 100)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevresi[k];
-				result = true;
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevresi[k];
+				buradabirvarmi = true;
 			}
 		}
-		return result;
+		return buradabirvarmi;
 	}
 
 	/// <summary>
@@ -3007,56 +3007,56 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private void boshucreyeyenicicekata()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int sayi = 0;
+		int baslangic = 0;
+		int bitis = 0;
 		if (this.bolum == 0)
 		{
-			num2 = 1;
-			num3 = this.hs;
+			baslangic = 1;
+			bitis = this.hs;
 		}
 		else if (this.bolum == 1)
 		{
-			num2 = 23;
-			num3 = this.hs;
+			baslangic = 23;
+			bitis = this.hs;
 		}
 		else if (this.bolum == 2)
 		{
-			num2 = 17;
-			num3 = 22;
+			baslangic = 17;
+			bitis = 22;
 		}
 		else if (this.bolum == 3)
 		{
-			num2 = 1;
-			num3 = 16;
+			baslangic = 1;
+			bitis = 16;
 		}
 		for (int i = 0; i <= this.hs; i++)
 		{
 			this.boshucrelerisec[i] = 0;
 		}
-		for (int j = num2; j <= num3; j++)
+		for (int j = baslangic; j <= bitis; j++)
 		{
 			if (!this.bocekvar)
 			{
 				if (this.hucrekod[j] == 0)
 				{
-					num++;
-					this.boshucrelerisec[num] = j;
+					sayi++;
+					this.boshucrelerisec[sayi] = j;
 				}
 			}
 			else if (this.hucrekod[j] == 0 && this.hucrebocek[j] == 0)
 			{
-				num++;
-				this.boshucrelerisec[num] = j;
+				sayi++;
+				this.boshucrelerisec[sayi] = j;
 			}
 		}
-		if (num <= 1)
+		if (sayi <= 1)
 		{
 			return;
 		}
-		num = UnityEngine.Random.Range(1, num + 1);
-		num = this.boshucrelerisec[num];
-		this.hucrekod[num] = UnityEngine.Random.Range(1, this.renksayisi + 1);
+		sayi = UnityEngine.Random.Range(1, sayi + 1);
+		sayi = this.boshucrelerisec[sayi];
+		this.hucrekod[sayi] = UnityEngine.Random.Range(1, this.renksayisi + 1);
 		// On a coin flip of 2 the joker counter rises, and every 4th rise turns the new bud into a
 		// joker.
 		switch (UnityEngine.Random.Range(1, 3))
@@ -3067,42 +3067,42 @@ public class level38kodgame : MonoBehaviour
 			this.jokersirasi++;
 			if (this.jokersirasi % 4 == 0)
 			{
-				this.hucrekod[num] = 100;
+				this.hucrekod[sayi] = 100;
 			}
 			break;
 		}
-		if (this.hucrekod[num] == 100)
+		if (this.hucrekod[sayi] == 100)
 		{
-			GameObject.Find("c" + this.hucrecicekisimleri[num]).GetComponent<Renderer>().material = this.mat[0];
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = this.mat[0];
 		}
 		else
 		{
-			GameObject.Find("c" + this.hucrecicekisimleri[num]).GetComponent<Renderer>().material = this.mat[this.hucrekod[num]];
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = this.mat[this.hucrekod[sayi]];
 		}
-		GameObject.Find("c" + this.hucrecicekisimleri[num]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
-		switch (this.hucrekod[num])
+		GameObject.Find("c" + this.hucrecicekisimleri[sayi]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+		switch (this.hucrekod[sayi])
 		{
 		case 1:
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 			break;
 		case 2:
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 			break;
 		case 3:
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 			break;
 		case 4:
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 			break;
 		case 5:
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 			break;
 		case 6:
-			GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 			break;
 		}
-		GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).GetComponent<MeshRenderer>().enabled = true;
-		GameObject.Find("c" + this.hucrecicekisimleri[num].ToString()).transform.position = this.dizihucrenokta[num];
+		GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("c" + this.hucrecicekisimleri[sayi].ToString()).transform.position = this.dizihucrenokta[sayi];
 	}
 
 	/// <summary>
@@ -3111,11 +3111,11 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = this.hucrecicekisimleri[this.hc2];
+		int geciciisim = this.hucrecicekisimleri[this.hc2];
 		this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
 		this.hucrecicekisimleri[this.hc2] = this.hucrecicekisimleri[this.hc1];
 		this.hucrekod[this.hc1] = 0;
-		this.hucrecicekisimleri[this.hc1] = num;
+		this.hucrecicekisimleri[this.hc1] = geciciisim;
 	}
 
 	private void cicegih1denh2hareketettir()
@@ -3873,7 +3873,7 @@ public class level38kodgame : MonoBehaviour
 	/// </summary>
 	private bool cansayisinibirAzalt()
 	{
-		bool result = true;
+		bool basarili = true;
 		this.can = PlayerPrefs.GetInt("cansayisi");
 		this.can--;
 		if (this.can >= 0)
@@ -3888,9 +3888,9 @@ public class level38kodgame : MonoBehaviour
 		}
 		else
 		{
-			result = false;
+			basarili = false;
 		}
-		return result;
+		return basarili;
 	}
 
 	private void oyununoynanmasiniayarla()
@@ -4031,60 +4031,60 @@ public class level38kodgame : MonoBehaviour
 			this.hucrebocek[30] = 1;
 			this.hucrebocek[31] = 1;
 			this.hucrebocek[32] = 1;
-			int num = 0;
+			int numaralandirma = 0;
 			for (int n = 1; n <= this.hs; n++)
 			{
 				if (this.hucrebocek[n] == 1)
 				{
 					this.hucrekod[n] = 0;
-					num++;
-					this.hucrebocekisimleri[n] = num;
+					numaralandirma++;
+					this.hucrebocekisimleri[n] = numaralandirma;
 				}
 			}
 		}
-		for (int num2 = 1; num2 <= this.hs; num2++)
+		for (int i = 1; i <= this.hs; i++)
 		{
-			if (this.hucrekod[num2] == 100)
+			if (this.hucrekod[i] == 100)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[0];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[0];
 			}
-			else if (this.hucrekod[num2] > 20)
+			else if (this.hucrekod[i] > 20)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2] % 10 + 12];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 12];
 			}
-			else if (this.hucrekod[num2] > 10)
+			else if (this.hucrekod[i] > 10)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2] % 10 + 6];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 6];
 			}
 			else
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2]];
+				GameObject.Find("c" + i.ToString()).GetComponent<Renderer>().material = this.mat[this.hucrekod[i]];
 			}
-			if (this.hucrekod[num2] > 0 && this.hucrekod[num2] != 9)
+			if (this.hucrekod[i] > 0 && this.hucrekod[i] != 9)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<MeshRenderer>().enabled = true;
-				GameObject.Find("c" + num2.ToString()).transform.position = this.dizihucrenokta[num2];
+				GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("c" + i.ToString()).transform.position = this.dizihucrenokta[i];
 			}
 		}
-		for (int num3 = 1; num3 <= 12; num3++)
+		for (int i = 1; i <= 12; i++)
 		{
-			GameObject.Find("bocek" + num3.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+			GameObject.Find("bocek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		}
-		int num4 = 1;
-		for (int num5 = 1; num5 <= this.hs; num5++)
+		int hangibocek = 1;
+		for (int i = 1; i <= this.hs; i++)
 		{
-			if (this.hucrebocek[num5] == 1)
+			if (this.hucrebocek[i] == 1)
 			{
-				GameObject.Find("bocek" + num4.ToString()).transform.position = this.dizihucrenokta[num5];
-				num4++;
+				GameObject.Find("bocek" + hangibocek.ToString()).transform.position = this.dizihucrenokta[i];
+				hangibocek++;
 			}
 		}
-		for (int num6 = 1; num6 <= this.hedef2sayi; num6++)
+		for (int i = 1; i <= this.hedef2sayi; i++)
 		{
 			// Start points for the target-bloom flight, 10 units nearer the camera than their
 			// cells.
-			this.gecicibaslangicnokta[num6] = this.dizihucrenokta[this.hedef2[num6]];
-			this.gecicibaslangicnokta[num6].z = this.gecicibaslangicnokta[num6].z - 10f;
+			this.gecicibaslangicnokta[i] = this.dizihucrenokta[this.hedef2[i]];
+			this.gecicibaslangicnokta[i].z = this.gecicibaslangicnokta[i].z - 10f;
 		}
 		if (this.bocekvar)
 		{

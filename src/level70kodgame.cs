@@ -659,8 +659,8 @@ public class level70kodgame : MonoBehaviour
 			break;
 		case 202:
 			{
-				string s = "a";
-				string s2 = "b";
+				string dakika1 = "a";
+				string saniye1 = "b";
 				// Seconds left until the next life: sure minus the time elapsed since canzaman.
 				// Once it goes negative, lives are recalculated and the level restarts at state 1.
 				fark1 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
@@ -678,27 +678,27 @@ public class level70kodgame : MonoBehaviour
 					// minutes show "00".
 					if (fark1 >= 600.0)
 					{
-						s = ((fark1 - fark1 % 60.0) / 60.0).ToString();
+						dakika1 = ((fark1 - fark1 % 60.0) / 60.0).ToString();
 					}
 					else if (fark1 >= 60.0)
 					{
-						s = "0" + ((fark1 - fark1 % 60.0) / 60.0);
+						dakika1 = "0" + ((fark1 - fark1 % 60.0) / 60.0);
 					}
 					else
 					{
-						s = "00";
+						dakika1 = "00";
 					}
 
 					if (fark1 % 60.0 < 10.0)
 					{
-						s2 = "0" + (fark1 % 60.0).ToString();
+						saniye1 = "0" + (fark1 % 60.0).ToString();
 					}
 					else
 					{
-						s2 = (fark1 % 60.0).ToString();
+						saniye1 = (fark1 % 60.0).ToString();
 					}
 
-					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = s + ":" + s2;
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika1 + ":" + saniye1;
 				}
 				break;
 			}
@@ -1012,7 +1012,7 @@ public class level70kodgame : MonoBehaviour
 			// If the number of bugs did not drop since the last move, the bug level rises and all
 			// bugs change colour. At level 5 a random bug moves to a neighbour and eats the flower
 			// there, then the level drops back to 1.
-			int num = boceksayisi;
+			int boceksayisi1 = boceksayisi;
 			boceksayisi = 0;
 			for (int i = 1; i <= hs; i++)
 			{
@@ -1021,7 +1021,7 @@ public class level70kodgame : MonoBehaviour
 					boceksayisi++;
 				}
 			}
-			if (num == boceksayisi)
+			if (boceksayisi1 == boceksayisi)
 			{
 				bocekseviye++;
 				bocekseviyeRengi();
@@ -1087,15 +1087,15 @@ public class level70kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag2 = false;
-			for (int num4 = 1; num4 < 9; num4++)
+			bool bocekvarmi = false;
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocek[jokercevresi[num4]] == 1)
+				if (hucrebocek[jokercevresi[i]] == 1)
 				{
-					flag2 = true;
+					bocekvarmi = true;
 				}
 			}
-			if (flag2)
+			if (bocekvarmi)
 			{
 				drmbocek1 = 2;
 			}
@@ -1143,9 +1143,9 @@ public class level70kodgame : MonoBehaviour
 				}
 			}
 			bocekvar = false;
-			for (int num3 = 1; num3 <= hs; num3++)
+			for (int i = 1; i <= hs; i++)
 			{
-				if (hucrebocek[num3] == 1)
+				if (hucrebocek[i] == 1)
 				{
 					bocekvar = true;
 				}
@@ -1160,14 +1160,14 @@ public class level70kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			int num = 0;
+			int bktopilkyer = 0;
 			for (int m = 1; m < 17; m++)
 			{
 				if (bocektopnereden[m] > 0)
 				{
-					num++;
-					GameObject.Find("bocektopgonder" + num).transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
-					GameObject.Find("bocektopgonder" + num).transform.position = dizihucrenokta[bocektopnereden[m]];
+					bktopilkyer++;
+					GameObject.Find("bocektopgonder" + bktopilkyer).transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
+					GameObject.Find("bocektopgonder" + bktopilkyer).transform.position = dizihucrenokta[bocektopnereden[m]];
 				}
 			}
 			hizbocek2 = 0f;
@@ -1176,14 +1176,14 @@ public class level70kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num = 0;
+			int bktopilkyer = 0;
 			hizbocek2 += Time.deltaTime * 1f;
 			for (int n = 1; n < 17; n++)
 			{
 				if (bocektopnereden[n] > 0)
 				{
-					num++;
-					GameObject.Find("bocektopgonder" + num).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[n]], dizihucrenokta[bocektopnereye[n]], hizbocek2);
+					bktopilkyer++;
+					GameObject.Find("bocektopgonder" + bktopilkyer).transform.position = Vector3.Lerp(dizihucrenokta[bocektopnereden[n]], dizihucrenokta[bocektopnereye[n]], hizbocek2);
 				}
 			}
 			if (GameObject.Find("bocektopgonder1").transform.position == dizihucrenokta[bocektopnereye[1]])
@@ -1193,9 +1193,9 @@ public class level70kodgame : MonoBehaviour
 			break;
 		}
 		case 3:
-			for (int num5 = 1; num5 < 17; num5++)
+			for (int i = 1; i < 17; i++)
 			{
-				GameObject.Find("bocektopgonder" + num5).transform.position = new Vector3(1000f, 1000f, 1000f);
+				GameObject.Find("bocektopgonder" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 			}
 			hizbocek2 = 1f;
 			drmbocek2++;
@@ -1215,13 +1215,13 @@ public class level70kodgame : MonoBehaviour
 			}
 			break;
 		case 5:
-			for (int num5 = 1; num5 < 17; num5++)
+			for (int i = 1; i < 17; i++)
 			{
-				if (bocektopnereye[num5] > 0 && hucrebocekisimleri[bocektopnereye[num5]] != 0)
+				if (bocektopnereye[i] > 0 && hucrebocekisimleri[bocektopnereye[i]] != 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[num5]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					hucrebocek[bocektopnereye[num5]] = 0;
-					hucrebocekisimleri[bocektopnereye[num5]] = 0;
+					GameObject.Find("bocek" + hucrebocekisimleri[bocektopnereye[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					hucrebocek[bocektopnereye[i]] = 0;
+					hucrebocekisimleri[bocektopnereye[i]] = 0;
 				}
 			}
 			drmbocek2 = 6;
@@ -1245,14 +1245,14 @@ public class level70kodgame : MonoBehaviour
 		// The goal count is incremented at step 5, and only when the flower itself was not flown
 		// there.
 		case 1:
-			for (int num2 = 1; num2 <= hedef2sayi; num2++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num2] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("c" + hucrecicekisimleri[hedef2[num2]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("c" + hucrecicekisimleri[hedef2[num2]]).GetComponent<MeshRenderer>().enabled = false;
-					GameObject.Find("hedef2cicek" + num2).transform.Translate(0f, 0f, 10f);
-					GameObject.Find("hedef2zemincicek" + num2).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + hucrecicekisimleri[hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
+					GameObject.Find("hedef2cicek" + i).transform.Translate(0f, 0f, 10f);
+					GameObject.Find("hedef2zemincicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			h2buyukluk = 1f;
@@ -1261,11 +1261,11 @@ public class level70kodgame : MonoBehaviour
 			break;
 		case 2:
 			h2buyukluk += Time.deltaTime * 9f;
-			for (int num4 = 1; num4 <= hedef2sayi; num4++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num4] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num4).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 				}
 			}
 			if (h2buyukluk > 5f)
@@ -1294,11 +1294,11 @@ public class level70kodgame : MonoBehaviour
 			break;
 		case 4:
 			h2buyukluk -= Time.deltaTime * 10f;
-			for (int num5 = 1; num5 <= hedef2sayi; num5++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num5] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + num5).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(h2buyukluk, h2buyukluk, h2buyukluk);
 				}
 			}
 			if (h2buyukluk < 0f)
@@ -1313,29 +1313,29 @@ public class level70kodgame : MonoBehaviour
 			bool efek2 = false;
 			bool efek3 = false;
 			bool efek4 = false;
-			for (int num5 = 1; num5 <= hedef2sayi; num5++)
+			for (int i = 1; i <= hedef2sayi; i++)
 			{
-				if (hedef2kontrol[num5] == 2)
+				if (hedef2kontrol[i] == 2)
 				{
-					hedef2kontrol[num5] = 1;
-					GameObject.Find("hedef2cicek" + num5).transform.position = new Vector3(1000f, 1000f, 1000f);
+					hedef2kontrol[i] = 1;
+					GameObject.Find("hedef2cicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 					if (!hedef1yerinegotur)
 					{
-						hedeftcs[hedef2kontrol1[num5]]++;
+						hedeftcs[hedef2kontrol1[i]]++;
 					}
-					if (hedef2kontrol1[num5] == 1)
+					if (hedef2kontrol1[i] == 1)
 					{
 						efek = true;
 					}
-					if (hedef2kontrol1[num5] == 2)
+					if (hedef2kontrol1[i] == 2)
 					{
 						efek2 = true;
 					}
-					if (hedef2kontrol1[num5] == 3)
+					if (hedef2kontrol1[i] == 3)
 					{
 						efek3 = true;
 					}
-					if (hedef2kontrol1[num5] == 4)
+					if (hedef2kontrol1[i] == 4)
 					{
 						efek4 = true;
 					}
@@ -1360,9 +1360,9 @@ public class level70kodgame : MonoBehaviour
 	void kalanboceksayisiniyazdir()
 	{
 		boceksayisi = 0;
-		for (int num = 1; num <= hs; num++)
+		for (int i = 1; i <= hs; i++)
 		{
-			if (hucrebocek[num] == 1)
+			if (hucrebocek[i] == 1)
 			{
 				boceksayisi++;
 			}
@@ -1376,8 +1376,8 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
-		bool result = false;
-		int num = 0;
+		bool bul = false;
+		int bktopsayisi = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			bocektopnereden[i] = 0;
@@ -1394,14 +1394,14 @@ public class level70kodgame : MonoBehaviour
 			{
 				if (hucrebocek[jokercevresi2a[l]] == 1)
 				{
-					num++;
-					bocektopnereden[num] = jokercevresitamamlanancicek[j];
-					bocektopnereye[num] = jokercevresi2a[l];
-					result = true;
+					bktopsayisi++;
+					bocektopnereden[bktopsayisi] = jokercevresitamamlanancicek[j];
+					bocektopnereye[bktopsayisi] = jokercevresi2a[l];
+					bul = true;
 				}
 			}
 		}
-		return result;
+		return bul;
 	}
 
 	/// <summary>
@@ -1431,23 +1431,23 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
-		int num2 = 0;
+		int boceklihucresayisi = 0;
+		int bocekrastgelesecim = 0;
 		for (int i = 1; i <= hs; i++)
 		{
 			if (hucrebocek[i] == 1)
 			{
-				num++;
+				boceklihucresayisi++;
 			}
 		}
-		num2 = UnityEngine.Random.Range(1, num + 1);
-		num = 0;
+		bocekrastgelesecim = UnityEngine.Random.Range(1, boceklihucresayisi + 1);
+		boceklihucresayisi = 0;
 		for (int j = 1; j <= hs; j++)
 		{
 			if (hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				boceklihucresayisi++;
+				if (boceklihucresayisi == bocekrastgelesecim)
 				{
 					bocekhucre1 = j;
 					break;
@@ -1526,7 +1526,7 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool tamamlanancicekhedef2icindemi()
 	{
-		bool result = false;
+		bool sonuc = false;
 		if (hucrekod[hc2] > 30 && hucrekod[hc2] < 50)
 		{
 			for (int i = 1; i <= hedef2sayi; i++)
@@ -1534,11 +1534,11 @@ public class level70kodgame : MonoBehaviour
 				if (hc2 == hedef2[i] && hedef2kontrol[i] == 0 && hucrekod[hc2] % 10 == hedef2kontrol1[i])
 				{
 					hedef2kontrol[i] = 2;
-					result = true;
+					sonuc = true;
 				}
 			}
 		}
-		return result;
+		return sonuc;
 	}
 
 	void tamamlanancicekyerinibelirle()
@@ -1625,10 +1625,10 @@ public class level70kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
-		string @string = PlayerPrefs.GetString("dilsecimi");
-		if (@string != null)
+		string dilsecimi = PlayerPrefs.GetString("dilsecimi");
+		if (dilsecimi != null)
 		{
-			switch (@string)
+			switch (dilsecimi)
 			{
 			case "ingilizce":
 				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";
@@ -1688,27 +1688,27 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	void cansayisinihesapla()
 	{
-		int num = PlayerPrefs.GetInt("maxcansayisi");
-		int @int = PlayerPrefs.GetInt("cansure");
-		if (PlayerPrefs.GetInt("cansayisi") >= num)
+		int maxcan = PlayerPrefs.GetInt("maxcansayisi");
+		int cansure = PlayerPrefs.GetInt("cansure");
+		if (PlayerPrefs.GetInt("cansayisi") >= maxcan)
 		{
 			return;
 		}
 		// Dates round-trip through DateTime strings in PlayerPrefs, so they are parsed back using
 		// the current culture.
-		double num2 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-		double num3 = num2 % (double)@int;
-		num2 -= num3;
-		num2 /= (double)@int;
-		if (num2 >= 1.0)
+		double farkzaman = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
+		double donus = farkzaman % (double)cansure;
+		farkzaman -= donus;
+		farkzaman /= (double)cansure;
+		if (farkzaman >= 1.0)
 		{
-			PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((int)(-num3)).ToString());
-			num2 += (double)PlayerPrefs.GetInt("cansayisi");
-			if (num2 > (double)num)
+			PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((int)(-donus)).ToString());
+			farkzaman += (double)PlayerPrefs.GetInt("cansayisi");
+			if (farkzaman > (double)maxcan)
 			{
-				num2 = num;
+				farkzaman = maxcan;
 			}
-			PlayerPrefs.SetInt("cansayisi", (int)num2);
+			PlayerPrefs.SetInt("cansayisi", (int)farkzaman);
 		}
 	}
 
@@ -1737,12 +1737,12 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool bolum1kontrolet()
 	{
-		bool result = false;
+		bool sonuc = false;
 		if (hucrebocek[28] == 0 && hucrebocek[26] == 0 && hucrebocek[25] == 0 && hucrebocek[23] == 0)
 		{
-			result = true;
+			sonuc = true;
 		}
-		return result;
+		return sonuc;
 	}
 
 	/// <summary>
@@ -1750,12 +1750,12 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool bolum2kontrolet()
 	{
-		bool result = false;
+		bool sonuc = false;
 		if (hucrebocek[17] == 0 && hucrebocek[19] == 0 && hucrebocek[20] == 0 && hucrebocek[22] == 0)
 		{
-			result = true;
+			sonuc = true;
 		}
-		return result;
+		return sonuc;
 	}
 
 	/// <summary>
@@ -1764,18 +1764,18 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool hedeftamamlandimikontrolet()
 	{
-		bool result = false;
+		bool hedeftamam = false;
 		// Only goals 1 and 2 decide the win; slots 3 and 4 are shown by effects but not tested.
 		if (hedefcs[1] <= hedeftcs[1] && hedefcs[2] <= hedeftcs[2])
 		{
-			result = true;
+			hedeftamam = true;
 		}
-		if (result)
+		if (hedeftamam)
 		{
 			hamlesayisi--;
 			GameObject.Find("hamletext").GetComponent<TextMesh>().text = hamlesayisi.ToString();
 		}
-		return result;
+		return hedeftamam;
 	}
 
 	/// <summary>
@@ -1856,14 +1856,14 @@ public class level70kodgame : MonoBehaviour
 			// Flight-to-table path only; the other path skips straight to state 8 without
 			// counting.
 			hedeftcs[tckodu]++;
-			bool flag = false;
+			bool golclerefek = false;
 			bool efek = false;
 			bool efek2 = false;
 			bool efek3 = false;
 			GameObject.Find("c" + hucrecicekisimleri[hc2]).transform.position = new Vector3(1000f, 1000f, 1000f);
 			if (tckodu == 1)
 			{
-				flag = true;
+				golclerefek = true;
 			}
 			else if (tckodu == 2)
 			{
@@ -1877,7 +1877,7 @@ public class level70kodgame : MonoBehaviour
 			{
 				efek3 = true;
 			}
-			efekpuantablosunda(flag, efek, efek2, efek3);
+			efekpuantablosunda(golclerefek, efek, efek2, efek3);
 			sayac = 0;
 			drm1++;
 			break;
@@ -1914,19 +1914,19 @@ public class level70kodgame : MonoBehaviour
 		case 3:
 		{
 			jokerchs = 0;
-			bool flag2 = false;
+			bool bocekvarmi = false;
 			for (int j = 1; j < 9; j++)
 			{
 				if (hucrebocek[jokercevresi[j]] == 1)
 				{
-					flag2 = true;
+					bocekvarmi = true;
 				}
 				if (jokercevresi[j] > 0)
 				{
 					jokerchs++;
 				}
 			}
-			if (flag2)
+			if (bocekvarmi)
 			{
 				drmbocek = 4;
 			}
@@ -1938,13 +1938,13 @@ public class level70kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num = 0;
+			int bktopsayisi = 0;
 			for (int k = 1; k <= jokerchs; k++)
 			{
 				if (hucrebocek[jokercevresi[k]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num).transform.position = dizihucrenokta[hc2];
+					bktopsayisi++;
+					GameObject.Find("bocektop" + bktopsayisi).transform.position = dizihucrenokta[hc2];
 				}
 			}
 			hizbocek = 0f;
@@ -1954,25 +1954,25 @@ public class level70kodgame : MonoBehaviour
 		case 40:
 		{
 			hizbocek += Time.deltaTime * 1f;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 1;
+			int bktopsayisi = 0;
+			int bktopalti = 0;
+			int bktopsayisifarkiyoktur = 1;
 			for (int l = 1; l <= jokerchs; l++)
 			{
 				if (hucrebocek[jokercevresi[l]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[l]], hizbocek);
-					if (num2 == 0)
+					bktopsayisi++;
+					GameObject.Find("bocektop" + bktopsayisi).transform.position = Vector3.Lerp(dizihucrenokta[hc2], dizihucrenokta[jokercevresi[l]], hizbocek);
+					if (bktopalti == 0)
 					{
-						num2 = jokercevresi[l];
-						num3 = num;
+						bktopalti = jokercevresi[l];
+						bktopsayisifarkiyoktur = bktopsayisi;
 					}
 				}
 			}
 			// Arrival is judged on the ball aimed at the first bug found; all balls share the same
 			// t.
-			if (GameObject.Find("bocektop" + num3).transform.position == dizihucrenokta[num2])
+			if (GameObject.Find("bocektop" + bktopsayisifarkiyoktur).transform.position == dizihucrenokta[bktopalti])
 			{
 				drmbocek = 41;
 			}
@@ -1988,11 +1988,11 @@ public class level70kodgame : MonoBehaviour
 			break;
 		case 5:
 			hizbocek -= Time.deltaTime * 1.5f;
-			for (int num = 1; num < 9; num++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (hucrebocekisimleri[jokercevresi[num]] > 0)
+				if (hucrebocekisimleri[jokercevresi[i]] > 0)
 				{
-					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[num]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
+					GameObject.Find("bocek" + hucrebocekisimleri[jokercevresi[i]]).transform.localScale = new Vector3(hizbocek, hizbocek, hizbocek);
 				}
 			}
 			if (hizbocek <= 0f)
@@ -2721,12 +2721,12 @@ public class level70kodgame : MonoBehaviour
 
 	bool tamamlanancicekvarmi()
 	{
-		bool result = false;
+		bool tamamlanancicek = false;
 		if (hucrekod[hc2] > 30 && hucrekod[hc2] < 50)
 		{
-			result = true;
+			tamamlanancicek = true;
 		}
-		return result;
+		return tamamlanancicek;
 	}
 
 	/// <summary>
@@ -2761,27 +2761,27 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	int hamleyikontrolet()
 	{
-		int result = 0;
+		int hamlevarmi = 0;
 		if (hucrekod[hc1] == 100 && hucrekod[hc2] == 100)
 		{
-			result = 2;
+			hamlevarmi = 2;
 		}
 		else if (hucrekod[hc1] == 100 || hucrekod[hc2] == 100)
 		{
 			if (hucrekod[hc2] == 100)
 			{
 				hucrekod[hc2] = hucrekod[hc1];
-				int num = hucrecicekisimleri[hc1];
+				int geciciisim = hucrecicekisimleri[hc1];
 				hucrecicekisimleri[hc1] = hucrecicekisimleri[hc2];
-				hucrecicekisimleri[hc2] = num;
+				hucrecicekisimleri[hc2] = geciciisim;
 			}
-			result = 1;
+			hamlevarmi = 1;
 		}
 		else if (hucrekod[hc1] == hucrekod[hc2])
 		{
-			result = 1;
+			hamlevarmi = 1;
 		}
-		return result;
+		return hamlevarmi;
 	}
 
 	/// <summary>
@@ -2790,7 +2790,7 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool tamamlananciceklerhedef2icindemi()
 	{
-		bool result = false;
+		bool buiclerhedef2 = false;
 		for (int i = 1; i < 9; i++)
 		{
 			for (int j = 1; j <= hedef2sayi; j++)
@@ -2798,11 +2798,11 @@ public class level70kodgame : MonoBehaviour
 				if (jokercevresitamamlanancicek[i] == hedef2[j] && hucrekod[jokercevresitamamlanancicek[i]] % 10 == hedef2kontrol1[j] && hedef2kontrol[j] == 0)
 				{
 					hedef2kontrol[j] = 2;
-					result = true;
+					buiclerhedef2 = true;
 				}
 			}
 		}
-		return result;
+		return buiclerhedef2;
 	}
 
 	/// <summary>
@@ -2812,8 +2812,8 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool jokerincevresindetamamlanancicekvarmi()
 	{
-		bool result = false;
-		int num = 1;
+		bool buradabirvarmi = false;
+		int sayi = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			jokercevresitamamlanancicek[i] = 0;
@@ -2822,20 +2822,20 @@ public class level70kodgame : MonoBehaviour
 		{
 			if (hucrekod[jokercevresi[j]] > 30 && hucrekod[jokercevresi[j]] < 50)
 			{
-				result = true;
-				jokercevresitamamlanancicek[num] = jokercevresi[j];
-				tamamlananciceksayisi = num;
-				num++;
+				buradabirvarmi = true;
+				jokercevresitamamlanancicek[sayi] = jokercevresi[j];
+				tamamlananciceksayisi = sayi;
+				sayi++;
 			}
 		}
-		if (result)
+		if (buradabirvarmi)
 		{
 			for (int k = 1; k <= tamamlananciceksayisi; k++)
 			{
 				dizijokertcy[k] = dizitcy[hucrekod[jokercevresitamamlanancicek[k]] % 10];
 			}
 		}
-		return result;
+		return buradabirvarmi;
 	}
 
 	/// <summary>
@@ -2931,34 +2931,34 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool jokercevresindejokervarmi()
 	{
-		bool result = false;
-		int num = 0;
+		bool buradabirvarmi = false;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (jokercevjoker[i] > 0)
 			{
-				num++;
-				jokercevjoker[num] = jokercevjoker[i];
+				sayi++;
+				jokercevjoker[sayi] = jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (hucrekod[jokercevresi[k]] == 100)
 			{
-				num++;
-				jokercevjoker[num] = jokercevresi[k];
-				result = true;
+				sayi++;
+				jokercevjoker[sayi] = jokercevresi[k];
+				buradabirvarmi = true;
 			}
 		}
-		return result;
+		return buradabirvarmi;
 	}
 
 	/// <summary>
@@ -3130,56 +3130,56 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	void boshucreyeyenicicekata()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int sayi = 0;
+		int baslangic = 0;
+		int bitis = 0;
 		if (bolum == 0)
 		{
-			num2 = 1;
-			num3 = hs;
+			baslangic = 1;
+			bitis = hs;
 		}
 		else if (bolum == 1)
 		{
-			num2 = 23;
-			num3 = hs;
+			baslangic = 23;
+			bitis = hs;
 		}
 		else if (bolum == 2)
 		{
-			num2 = 17;
-			num3 = 22;
+			baslangic = 17;
+			bitis = 22;
 		}
 		else if (bolum == 3)
 		{
-			num2 = 1;
-			num3 = 16;
+			baslangic = 1;
+			bitis = 16;
 		}
 		for (int i = 0; i <= hs; i++)
 		{
 			boshucrelerisec[i] = 0;
 		}
-		for (int j = num2; j <= num3; j++)
+		for (int j = baslangic; j <= bitis; j++)
 		{
 			if (!bocekvar)
 			{
 				if (hucrekod[j] == 0)
 				{
-					num++;
-					boshucrelerisec[num] = j;
+					sayi++;
+					boshucrelerisec[sayi] = j;
 				}
 			}
 			else if (hucrekod[j] == 0 && hucrebocek[j] == 0)
 			{
-				num++;
-				boshucrelerisec[num] = j;
+				sayi++;
+				boshucrelerisec[sayi] = j;
 			}
 		}
-		if (num <= 1)
+		if (sayi <= 1)
 		{
 			return;
 		}
-		num = UnityEngine.Random.Range(1, num + 1);
-		num = boshucrelerisec[num];
-		hucrekod[num] = UnityEngine.Random.Range(1, renksayisi + 1);
+		sayi = UnityEngine.Random.Range(1, sayi + 1);
+		sayi = boshucrelerisec[sayi];
+		hucrekod[sayi] = UnityEngine.Random.Range(1, renksayisi + 1);
 		// About half of the spawns advance jokersirasi, and every fourth advance turns the new
 		// flower into a joker.
 		switch (UnityEngine.Random.Range(1, 3))
@@ -3190,53 +3190,53 @@ public class level70kodgame : MonoBehaviour
 			jokersirasi++;
 			if (jokersirasi % 4 == 0)
 			{
-				hucrekod[num] = 100;
+				hucrekod[sayi] = 100;
 			}
 			break;
 		}
-		if (hucrekod[num] == 100)
+		if (hucrekod[sayi] == 100)
 		{
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[0];
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = mat[0];
 		}
 		else
 		{
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<Renderer>().material = mat[hucrekod[num]];
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<Renderer>().material = mat[hucrekod[sayi]];
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
-		switch (hucrekod[num])
+		GameObject.Find("c" + hucrecicekisimleri[sayi]).transform.localScale = new Vector3(cicekbuyuklugu, cicekbuyuklugu, 1f);
+		switch (hucrekod[sayi])
 		{
 		case 1:
 			// Colour channels are given on a 0–255 scale; Color clamps them when used, so any
 			// non-zero channel reads as full.
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 			break;
 		case 2:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 			break;
 		case 3:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 			break;
 		case 4:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 			break;
 		case 5:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 			break;
 		case 6:
-			GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+			GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 			break;
 		}
-		GameObject.Find("c" + hucrecicekisimleri[num]).GetComponent<MeshRenderer>().enabled = true;
-		GameObject.Find("c" + hucrecicekisimleri[num]).transform.position = dizihucrenokta[num];
+		GameObject.Find("c" + hucrecicekisimleri[sayi]).GetComponent<MeshRenderer>().enabled = true;
+		GameObject.Find("c" + hucrecicekisimleri[sayi]).transform.position = dizihucrenokta[sayi];
 	}
 
 	void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = hucrecicekisimleri[hc2];
+		int geciciisim = hucrecicekisimleri[hc2];
 		hucrekod[hc2] = hucrekod[hc1];
 		hucrecicekisimleri[hc2] = hucrecicekisimleri[hc1];
 		hucrekod[hc1] = 0;
-		hucrecicekisimleri[hc1] = num;
+		hucrecicekisimleri[hc1] = geciciisim;
 	}
 
 	void cicegih1denh2hareketettir()
@@ -3998,7 +3998,7 @@ public class level70kodgame : MonoBehaviour
 	/// </summary>
 	bool cansayisinibirAzalt()
 	{
-		bool result = true;
+		bool basarili = true;
 		can = PlayerPrefs.GetInt("cansayisi");
 		can--;
 		if (can >= 0)
@@ -4013,9 +4013,9 @@ public class level70kodgame : MonoBehaviour
 		}
 		else
 		{
-			result = false;
+			basarili = false;
 		}
-		return result;
+		return basarili;
 	}
 
 	void oyununoynanmasiniayarla()
@@ -4161,61 +4161,61 @@ public class level70kodgame : MonoBehaviour
 			hucrebocek[25] = 1;
 			hucrebocek[30] = 1;
 			hucrebocek[37] = 1;
-			int num = 0;
+			int numaralandirma = 0;
 			for (int n = 1; n <= hs; n++)
 			{
 				if (hucrebocek[n] == 1)
 				{
 					hucrekod[n] = 0;
-					num++;
-					hucrebocekisimleri[n] = num;
+					numaralandirma++;
+					hucrebocekisimleri[n] = numaralandirma;
 				}
 			}
 		}
-		for (int num2 = 1; num2 <= hs; num2++)
+		for (int i = 1; i <= hs; i++)
 		{
-			if (hucrekod[num2] == 100)
+			if (hucrekod[i] == 100)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[0];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[0];
 			}
-			else if (hucrekod[num2] > 20)
+			else if (hucrekod[i] > 20)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[hucrekod[num2] % 10 + 12];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[hucrekod[i] % 10 + 12];
 			}
-			else if (hucrekod[num2] > 10)
+			else if (hucrekod[i] > 10)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[hucrekod[num2] % 10 + 6];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[hucrekod[i] % 10 + 6];
 			}
 			else
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = mat[hucrekod[num2]];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = mat[hucrekod[i]];
 			}
 			// With renksayisi 2 a fresh cell is 1, 2 or 100, so every cell is shown; code 9 would
 			// stay hidden.
-			if (hucrekod[num2] > 0 && hucrekod[num2] != 9)
+			if (hucrekod[i] > 0 && hucrekod[i] != 9)
 			{
-				GameObject.Find("c" + num2).GetComponent<MeshRenderer>().enabled = true;
-				GameObject.Find("c" + num2).transform.position = dizihucrenokta[num2];
+				GameObject.Find("c" + i).GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("c" + i).transform.position = dizihucrenokta[i];
 			}
 		}
-		for (int num3 = 1; num3 <= 12; num3++)
+		for (int i = 1; i <= 12; i++)
 		{
-			GameObject.Find("bocek" + num3).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+			GameObject.Find("bocek" + i).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		}
-		int num4 = 1;
-		for (int num5 = 1; num5 <= hs; num5++)
+		int hangibocek = 1;
+		for (int i = 1; i <= hs; i++)
 		{
-			if (hucrebocek[num5] == 1)
+			if (hucrebocek[i] == 1)
 			{
-				GameObject.Find("bocek" + num4).transform.position = dizihucrenokta[num5];
-				num4++;
+				GameObject.Find("bocek" + hangibocek).transform.position = dizihucrenokta[i];
+				hangibocek++;
 			}
 		}
-		for (int num6 = 1; num6 <= hedef2sayi; num6++)
+		for (int i = 1; i <= hedef2sayi; i++)
 		{
 			// Goal-2 flights start 10 units in front of the board so they draw over the flowers.
-			gecicibaslangicnokta[num6] = dizihucrenokta[hedef2[num6]];
-			gecicibaslangicnokta[num6].z -= 10f;
+			gecicibaslangicnokta[i] = dizihucrenokta[hedef2[i]];
+			gecicibaslangicnokta[i].z -= 10f;
 		}
 		efekleri1000gotur();
 	}

@@ -641,8 +641,8 @@ public class level74kodgame : MonoBehaviour
         this.drm = 202;
         break;
       case 202:
-        string empty1 = string.Empty;
-        string empty2 = string.Empty;
+        string dakika1 = string.Empty;
+        string saniye1 = string.Empty;
         // Both times are parsed from DateTime strings with whole-second precision, so fark1 is in
         // whole seconds. fark1 becomes the seconds left until the next life.
         this.fark1 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
@@ -660,21 +660,21 @@ public class level74kodgame : MonoBehaviour
         // and 725 % 60 = 5, shown as "05", giving "12:05". Below 600 the minutes get a leading
         // "0", and below 60 they show as "00".
         if (this.fark1 >= 600.0)
-          empty1 = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+          dakika1 = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
         else if (this.fark1 >= 60.0)
-          empty1 = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+          dakika1 = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
         else
-          empty1 = "00";
+          dakika1 = "00";
         if (this.fark1 % 60.0 < 10.0)
-          empty2 = "0" + (this.fark1 % 60.0).ToString();
+          saniye1 = "0" + (this.fark1 % 60.0).ToString();
         else
-          empty2 = (this.fark1 % 60.0).ToString();
-        GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = empty1 + ":" + empty2;
+          saniye1 = (this.fark1 % 60.0).ToString();
+        GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika1 + ":" + saniye1;
         break;
       case 300:
         // Clears the chain queue before a double-wildcard blast fills it again.
-        for (int index = 1; index <= 15; ++index)
-          this.jokercevjoker[index] = 0;
+        for (int i = 1; i <= 15; ++i)
+          this.jokercevjoker[i] = 0;
         // Two wildcards met. The explosion centres on hc2, and both flower objects are parked.
         this.ikijokerbirlesti(this.hc2, true);
         this.hucrekod[this.hc1] = 0;
@@ -793,31 +793,31 @@ public class level74kodgame : MonoBehaviour
         this.tamamlananciceksayisi = 0;
         this.hc1 = 0;
         this.hc2 = 0;
-        for (int index = 1; index < 9; ++index)
+        for (int i = 1; i < 9; ++i)
         {
-          this.jokercevresitamamlanancicek[index] = 0;
-          this.jokercevresi[index] = 0;
+          this.jokercevresitamamlanancicek[i] = 0;
+          this.jokercevresi[i] = 0;
         }
         this.drm = 321;
         break;
       case 321:
         // Takes the first queued wildcard, clears its slot and its cell code, and blows it up.
         // Reaching slot 15 with nothing queued ends the chain.
-        for (int index = 1; index <= 15; ++index)
+        for (int i = 1; i <= 15; ++i)
         {
-          if (this.jokercevjoker[index] > 0)
+          if (this.jokercevjoker[i] > 0)
           {
-            this.jhucresi = this.jokercevjoker[index];
-            this.jokercevjoker[index] = 0;
+            this.jhucresi = this.jokercevjoker[i];
+            this.jokercevjoker[i] = 0;
             this.hucrekod[this.jhucresi] = 0;
             this.ikijokerbirlesti(this.jhucresi, false);
             this.hiz = 0f;
             this.drm = 322;
             break;
           }
-          // This index == 15 check only runs for an empty slot 15, because a filled slot 15 breaks
+          // This i == 15 check only runs for an empty slot 15, because a filled slot 15 breaks
           // out just above.
-          if (index == 15)
+          if (i == 15)
           {
             this.sayac1 = 0;
             this.drm = 3210;
@@ -917,26 +917,26 @@ public class level74kodgame : MonoBehaviour
       case 350:
         // Queues any wildcards hit by this blast, then removes duplicates so a cell is never
         // exploded twice. The search stops at slot 14, so slot 15 is never filled here.
-        for (int index1 = 1; index1 <= this.jokerchs; ++index1)
+        for (int i = 1; i <= this.jokerchs; ++i)
         {
-          if (this.hucrekod[this.jokercevresi[index1]] == 100)
+          if (this.hucrekod[this.jokercevresi[i]] == 100)
           {
-            for (int index2 = 1; index2 < 15; ++index2)
+            for (int j = 1; j < 15; ++j)
             {
-              if (this.jokercevjoker[index2] == 0)
+              if (this.jokercevjoker[j] == 0)
               {
-                this.jokercevjoker[index2] = this.jokercevresi[index1];
+                this.jokercevjoker[j] = this.jokercevresi[i];
                 break;
               }
             }
           }
         }
-        for (int index3 = 1; index3 < 15; ++index3)
+        for (int i = 1; i < 15; ++i)
         {
-          for (int index4 = index3 + 1; index4 < 15; ++index4)
+          for (int j = i + 1; j < 15; ++j)
           {
-            if (this.jokercevjoker[index3] == this.jokercevjoker[index4])
-              this.jokercevjoker[index4] = 0;
+            if (this.jokercevjoker[i] == this.jokercevjoker[j])
+              this.jokercevjoker[j] = 0;
           }
         }
         this.drm = 320;
@@ -947,9 +947,9 @@ public class level74kodgame : MonoBehaviour
         // and the level resets to 1.
         int boceksayisi1 = this.boceksayisi;
         this.boceksayisi = 0;
-        for (int index = 1; index <= this.hs; ++index)
+        for (int i = 1; i <= this.hs; ++i)
         {
-          if (this.hucrebocek[index] == 1)
+          if (this.hucrebocek[i] == 1)
             ++this.boceksayisi;
         }
         if (boceksayisi1 == this.boceksayisi)
@@ -1014,14 +1014,14 @@ public class level74kodgame : MonoBehaviour
     switch (this.drmbocek1)
     {
       case 1:
-        bool flag1 = false;
-        for (int index = 1; index < 9; ++index)
+        bool bocekvarmi = false;
+        for (int i = 1; i < 9; ++i)
         {
           // Empty neighbour slots hold 0, so they read hucrebocek[0], which is never set to 1.
-          if (this.hucrebocek[this.jokercevresi[index]] == 1)
-            flag1 = true;
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
+            bocekvarmi = true;
         }
-        if (flag1)
+        if (bocekvarmi)
         {
           this.drmbocek1 = 2;
           break;
@@ -1034,10 +1034,10 @@ public class level74kodgame : MonoBehaviour
         break;
       case 3:
         this.hizbocek -= Time.deltaTime * 1.5f;
-        for (int index = 1; index < 9; ++index)
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index]] == 1)
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[index]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[i]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
         }
         if ((double) this.hizbocek <= 0.0)
         {
@@ -1046,26 +1046,26 @@ public class level74kodgame : MonoBehaviour
         }
         break;
       case 4:
-        for (int index = 1; index < 9; ++index)
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index]] == 1)
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[index]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
         }
         this.drmbocek1 = 5;
         break;
       case 5:
-        for (int index = 1; index < 9; ++index)
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index]] == 1)
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
           {
-            this.hucrebocek[this.jokercevresi[index]] = 0;
-            this.hucrebocekisimleri[this.jokercevresi[index]] = 0;
+            this.hucrebocek[this.jokercevresi[i]] = 0;
+            this.hucrebocekisimleri[this.jokercevresi[i]] = 0;
           }
         }
         this.bocekvar = false;
-        for (int index = 1; index <= this.hs; ++index)
+        for (int i = 1; i <= this.hs; ++i)
         {
-          if (this.hucrebocek[index] == 1)
+          if (this.hucrebocek[i] == 1)
             this.bocekvar = true;
         }
         this.drmbocek1 = 0;
@@ -1076,28 +1076,28 @@ public class level74kodgame : MonoBehaviour
     switch (this.drmbocek2)
     {
       case 1:
-        int index1 = 0;
-        for (int index2 = 1; index2 < 17; ++index2)
+        int bktopilkyer = 0;
+        for (int i = 1; i < 17; ++i)
         {
-          if (this.bocektopnereden[index2] > 0)
+          if (this.bocektopnereden[i] > 0)
           {
-            ++index1;
-            GameObject.Find("bocektopgonder" + (object) index1).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-            GameObject.Find("bocektopgonder" + (object) index1).transform.position = this.dizihucrenokta[this.bocektopnereden[index2]];
+            ++bktopilkyer;
+            GameObject.Find("bocektopgonder" + (object) bktopilkyer).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+            GameObject.Find("bocektopgonder" + (object) bktopilkyer).transform.position = this.dizihucrenokta[this.bocektopnereden[i]];
           }
         }
         this.hizbocek2 = 0f;
         ++this.drmbocek2;
         break;
       case 2:
-        int index3 = 0;
+        int bktopsirasi = 0;
         this.hizbocek2 += Time.deltaTime;
-        for (int index2 = 1; index2 < 17; ++index2)
+        for (int i = 1; i < 17; ++i)
         {
-          if (this.bocektopnereden[index2] > 0)
+          if (this.bocektopnereden[i] > 0)
           {
-            ++index3;
-            GameObject.Find("bocektopgonder" + (object) index3).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[index2]], this.dizihucrenokta[this.bocektopnereye[index2]], this.hizbocek2);
+            ++bktopsirasi;
+            GameObject.Find("bocektopgonder" + (object) bktopsirasi).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[i]], this.dizihucrenokta[this.bocektopnereye[i]], this.hizbocek2);
           }
         }
         // All shots share hizbocek2, so they arrive in the same frame. Only the first is checked.
@@ -1106,17 +1106,17 @@ public class level74kodgame : MonoBehaviour
         ++this.drmbocek2;
         break;
       case 3:
-        for (int index2 = 1; index2 < 17; ++index2)
-          GameObject.Find("bocektopgonder" + index2.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+        for (int i = 1; i < 17; ++i)
+          GameObject.Find("bocektopgonder" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
         this.hizbocek2 = 1f;
         ++this.drmbocek2;
         break;
       case 4:
         this.hizbocek2 -= Time.deltaTime * 1.5f;
-        for (int index2 = 1; index2 < 17; ++index2)
+        for (int i = 1; i < 17; ++i)
         {
-          if (this.bocektopnereye[index2] > 0)
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.bocektopnereye[index2]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
+          if (this.bocektopnereye[i] > 0)
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.bocektopnereye[i]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
         }
         if ((double) this.hizbocek2 <= 0.0)
         {
@@ -1125,24 +1125,24 @@ public class level74kodgame : MonoBehaviour
         }
         break;
       case 5:
-        for (int index2 = 1; index2 < 17; ++index2)
+        for (int i = 1; i < 17; ++i)
         {
           // One bug can be the target of several shots. The object-number check makes sure it is
           // parked only once.
-          if (this.bocektopnereye[index2] > 0 && this.hucrebocekisimleri[this.bocektopnereye[index2]] != 0)
+          if (this.bocektopnereye[i] > 0 && this.hucrebocekisimleri[this.bocektopnereye[i]] != 0)
           {
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.bocektopnereye[index2]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-            this.hucrebocek[this.bocektopnereye[index2]] = 0;
-            this.hucrebocekisimleri[this.bocektopnereye[index2]] = 0;
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.bocektopnereye[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+            this.hucrebocek[this.bocektopnereye[i]] = 0;
+            this.hucrebocekisimleri[this.bocektopnereye[i]] = 0;
           }
         }
         this.drmbocek2 = 6;
         break;
       case 6:
         this.bocekvar = false;
-        for (int index2 = 1; index2 <= this.hs; ++index2)
+        for (int i = 1; i <= this.hs; ++i)
         {
-          if (this.hucrebocek[index2] == 1)
+          if (this.hucrebocek[i] == 1)
             this.bocekvar = true;
         }
         this.drmbocek2 = 0;
@@ -1154,14 +1154,14 @@ public class level74kodgame : MonoBehaviour
     switch (this.drmh2)
     {
       case 1:
-        for (int index1 = 1; index1 <= this.hedef2sayi; ++index1)
+        for (int i = 1; i <= this.hedef2sayi; ++i)
         {
-          if (this.hedef2kontrol[index1] == 2)
+          if (this.hedef2kontrol[i] == 2)
           {
-            GameObject.Find("c" + (object) this.hucrecicekisimleri[this.hedef2[index1]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-            GameObject.Find("c" + (object) this.hucrecicekisimleri[this.hedef2[index1]]).GetComponent<MeshRenderer>().enabled = false;
-            GameObject.Find("hedef2cicek" + index1.ToString()).transform.Translate(0f, 0f, 10f);
-            GameObject.Find("hedef2zemincicek" + index1.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+            GameObject.Find("c" + (object) this.hucrecicekisimleri[this.hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+            GameObject.Find("c" + (object) this.hucrecicekisimleri[this.hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
+            GameObject.Find("hedef2cicek" + i.ToString()).transform.Translate(0f, 0f, 10f);
+            GameObject.Find("hedef2zemincicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
           }
         }
         this.h2buyukluk = 1f;
@@ -1170,10 +1170,10 @@ public class level74kodgame : MonoBehaviour
         break;
       case 2:
         this.h2buyukluk += Time.deltaTime * 9f;
-        for (int index = 1; index <= this.hedef2sayi; ++index)
+        for (int i = 1; i <= this.hedef2sayi; ++i)
         {
-          if (this.hedef2kontrol[index] == 2)
-            GameObject.Find("hedef2cicek" + index.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+          if (this.hedef2kontrol[i] == 2)
+            GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
         }
         if ((double) this.h2buyukluk <= 5.0)
           break;
@@ -1183,24 +1183,24 @@ public class level74kodgame : MonoBehaviour
       case 3:
         this.h2hiz += Time.deltaTime * 5f;
         this.h2buyukluk -= Time.deltaTime * 4f;
-        for (int index = 1; index <= this.hedef2sayi; ++index)
+        for (int i = 1; i <= this.hedef2sayi; ++i)
         {
-          if (this.hedef2kontrol[index] == 2)
+          if (this.hedef2kontrol[i] == 2)
           {
-            GameObject.Find("hedef2cicek" + index.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
-            GameObject.Find("hedef2cicek" + index.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[index], this.dizitcy[this.hedef2kontrol1[index]], this.h2hiz);
+            GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+            GameObject.Find("hedef2cicek" + i.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[i], this.dizitcy[this.hedef2kontrol1[i]], this.h2hiz);
             // The shrink phase (4) starts as soon as any one flying marker arrives.
-            if (GameObject.Find("hedef2cicek" + index.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[index]])
+            if (GameObject.Find("hedef2cicek" + i.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[i]])
               this.drmh2 = 4;
           }
         }
         break;
       case 4:
         this.h2buyukluk -= Time.deltaTime * 10f;
-        for (int index = 1; index <= this.hedef2sayi; ++index)
+        for (int i = 1; i <= this.hedef2sayi; ++i)
         {
-          if (this.hedef2kontrol[index] == 2)
-            GameObject.Find("hedef2cicek" + (object) index).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+          if (this.hedef2kontrol[i] == 2)
+            GameObject.Find("hedef2cicek" + (object) i).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
         }
         if ((double) this.h2buyukluk >= 0.0)
           break;
@@ -1208,31 +1208,31 @@ public class level74kodgame : MonoBehaviour
         this.drmh2 = 5;
         break;
       case 5:
-        bool flag2 = false;
-        bool flag3 = false;
-        bool flag4 = false;
-        bool flag5 = false;
-        for (int index = 1; index <= this.hedef2sayi; ++index)
+        bool efek1 = false;
+        bool efek2 = false;
+        bool efek3 = false;
+        bool efek4 = false;
+        for (int i = 1; i <= this.hedef2sayi; ++i)
         {
-          if (this.hedef2kontrol[index] == 2)
+          if (this.hedef2kontrol[i] == 2)
           {
-            this.hedef2kontrol[index] = 1;
-            GameObject.Find("hedef2cicek" + index.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+            this.hedef2kontrol[i] = 1;
+            GameObject.Find("hedef2cicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
             // When flowers are flown to the table (hedef1yerinegotur), that path already counts
             // them, so they are counted here only when it is off, to avoid double counting.
             if (!this.hedef1yerinegotur)
-              ++this.hedeftcs[this.hedef2kontrol1[index]];
-            if (this.hedef2kontrol1[index] == 1)
-              flag2 = true;
-            if (this.hedef2kontrol1[index] == 2)
-              flag3 = true;
-            if (this.hedef2kontrol1[index] == 3)
-              flag4 = true;
-            if (this.hedef2kontrol1[index] == 4)
-              flag5 = true;
+              ++this.hedeftcs[this.hedef2kontrol1[i]];
+            if (this.hedef2kontrol1[i] == 1)
+              efek1 = true;
+            if (this.hedef2kontrol1[i] == 2)
+              efek2 = true;
+            if (this.hedef2kontrol1[i] == 3)
+              efek3 = true;
+            if (this.hedef2kontrol1[i] == 4)
+              efek4 = true;
           }
         }
-        this.efekpuantablosunda(flag2, flag3, flag4, flag5);
+        this.efekpuantablosunda(efek1, efek2, efek3, efek4);
         this.sayac = 0;
         this.drmh2 = 6;
         break;
@@ -1249,9 +1249,9 @@ public class level74kodgame : MonoBehaviour
   private void kalanboceksayisiniyazdir()
   {
     this.boceksayisi = 0;
-    for (int index = 1; index <= this.hs; ++index)
+    for (int i = 1; i <= this.hs; ++i)
     {
-      if (this.hucrebocek[index] == 1)
+      if (this.hucrebocek[i] == 1)
         ++this.boceksayisi;
     }
     GameObject.Find("htext1").GetComponent<TextMesh>().text = this.boceksayisi.ToString();
@@ -1264,32 +1264,32 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
   {
-    bool flag = false;
-    int index1 = 0;
-    for (int index2 = 1; index2 < 17; ++index2)
+    bool bul = false;
+    int bktopsayisi = 0;
+    for (int i = 1; i < 17; ++i)
     {
-      this.bocektopnereden[index2] = 0;
-      this.bocektopnereye[index2] = 0;
+      this.bocektopnereden[i] = 0;
+      this.bocektopnereye[i] = 0;
     }
-    for (int index2 = 1; index2 <= this.tamamlananciceksayisi; ++index2)
+    for (int i = 1; i <= this.tamamlananciceksayisi; ++i)
     {
       // jokercevresinibul1 writes only the slots it needs, so the buffer is cleared for each
       // flower first.
-      for (int index3 = 1; index3 < 9; ++index3)
-        this.jokercevresi2a[index3] = 0;
-      this.jokercevresinibul1(this.jokercevresitamamlanancicek[index2]);
-      for (int index3 = 1; index3 < 9; ++index3)
+      for (int j = 1; j < 9; ++j)
+        this.jokercevresi2a[j] = 0;
+      this.jokercevresinibul1(this.jokercevresitamamlanancicek[i]);
+      for (int j = 1; j < 9; ++j)
       {
-        if (this.hucrebocek[this.jokercevresi2a[index3]] == 1)
+        if (this.hucrebocek[this.jokercevresi2a[j]] == 1)
         {
-          ++index1;
-          this.bocektopnereden[index1] = this.jokercevresitamamlanancicek[index2];
-          this.bocektopnereye[index1] = this.jokercevresi2a[index3];
-          flag = true;
+          ++bktopsayisi;
+          this.bocektopnereden[bktopsayisi] = this.jokercevresitamamlanancicek[i];
+          this.bocektopnereye[bktopsayisi] = this.jokercevresi2a[j];
+          bul = true;
         }
       }
     }
-    return flag;
+    return bul;
   }
 
   /// <summary>
@@ -1298,8 +1298,8 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void bocekseviyeRengi()
   {
-    for (int index = 1; index <= 12; ++index)
-      GameObject.Find("bocek" + (object) index).GetComponent<Renderer>().material = this.matbocek[this.bocekseviye];
+    for (int i = 1; i <= 12; ++i)
+      GameObject.Find("bocek" + (object) i).GetComponent<Renderer>().material = this.matbocek[this.bocekseviye];
   }
 
   private void bocekcicegiyesin()
@@ -1317,23 +1317,23 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void bocekbaskabirhucreyegitayar()
   {
-    int num1 = 0;
-    for (int index1 = 1; index1 <= this.hs; ++index1)
+    int boceklihucresayisi = 0;
+    for (int i = 1; i <= this.hs; ++i)
     {
-      if (this.hucrebocek[index1] == 1)
-        ++num1;
+      if (this.hucrebocek[i] == 1)
+        ++boceklihucresayisi;
     }
-    // Random.Range with int arguments excludes the maximum, so this draws 1..num1.
-    int num2 = UnityEngine.Random.Range(1, num1 + 1);
-    int num3 = 0;
-    for (int index1 = 1; index1 <= this.hs; ++index1)
+    // Random.Range with int arguments excludes the maximum, so this draws 1..boceklihucresayisi.
+    int bocekrastgelesecim = UnityEngine.Random.Range(1, boceklihucresayisi + 1);
+    int boceksirasi = 0;
+    for (int i = 1; i <= this.hs; ++i)
     {
-      if (this.hucrebocek[index1] == 1)
+      if (this.hucrebocek[i] == 1)
       {
-        ++num3;
-        if (num3 == num2)
+        ++boceksirasi;
+        if (boceksirasi == bocekrastgelesecim)
         {
-          this.bocekhucre1 = index1;
+          this.bocekhucre1 = i;
           break;
         }
       }
@@ -1369,9 +1369,9 @@ public class level74kodgame : MonoBehaviour
     this.jokercevresinisifirla();
     this.jokercevresinibul(s1);
     this.jokerchs = 0;
-    for (int index = 1; index < 9; ++index)
+    for (int i = 1; i < 9; ++i)
     {
-      if (this.jokercevresi[index] > 0)
+      if (this.jokercevresi[i] > 0)
         ++this.jokerchs;
     }
     this.bocekhucre2 = this.jokercevresi[UnityEngine.Random.Range(1, this.jokerchs + 1)];
@@ -1403,19 +1403,19 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool tamamlanancicekhedef2icindemi()
   {
-    bool flag = false;
+    bool sonuc = false;
     if (this.hucrekod[this.hc2] > 30 && this.hucrekod[this.hc2] < 50)
     {
-      for (int index = 1; index <= this.hedef2sayi; ++index)
+      for (int i = 1; i <= this.hedef2sayi; ++i)
       {
-        if (this.hc2 == this.hedef2[index] && this.hedef2kontrol[index] == 0 && this.hucrekod[this.hc2] % 10 == this.hedef2kontrol1[index])
+        if (this.hc2 == this.hedef2[i] && this.hedef2kontrol[i] == 0 && this.hucrekod[this.hc2] % 10 == this.hedef2kontrol1[i])
         {
-          this.hedef2kontrol[index] = 2;
-          flag = true;
+          this.hedef2kontrol[i] = 2;
+          sonuc = true;
         }
       }
     }
-    return flag;
+    return sonuc;
   }
 
   /// <summary>
@@ -1514,9 +1514,9 @@ public class level74kodgame : MonoBehaviour
     GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
     GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
     GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
-    string key = PlayerPrefs.GetString("dilsecimi");
-    int num;
-    if (key != null)
+    string dilsecimi = PlayerPrefs.GetString("dilsecimi");
+    int simdikidil;
+    if (dilsecimi != null)
     {
       // The language table is static and built once, then shared by every instance.
       if (ho == null)
@@ -1544,9 +1544,9 @@ public class level74kodgame : MonoBehaviour
           }
         };
       // A language that is not in the table keeps the Turkish default label.
-      if (ho.TryGetValue(key, out num))
+      if (ho.TryGetValue(dilsecimi, out simdikidil))
       {
-        switch (num)
+        switch (simdikidil)
         {
           case 0:
             GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";
@@ -1603,21 +1603,21 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void cansayisinihesapla()
   {
-    int i1 = PlayerPrefs.GetInt("maxcansayisi");
-    int i2 = PlayerPrefs.GetInt("cansure");
-    if (PlayerPrefs.GetInt("cansayisi") >= i1)
+    int maxcan = PlayerPrefs.GetInt("maxcansayisi");
+    int cansure = PlayerPrefs.GetInt("cansure");
+    if (PlayerPrefs.GetInt("cansayisi") >= maxcan)
       return;
-    double num1 = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-    double num2 = num1 % (double) i2;
-    double num3 = (num1 - num2) / (double) i2;
-    if (num3 < 1.0)
+    double farkzaman = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
+    double donus = farkzaman % (double) cansure;
+    double kazanilancan = (farkzaman - donus) / (double) cansure;
+    if (kazanilancan < 1.0)
       return;
     // The negated leftover is cast to int because AddSeconds is applied to whole seconds.
-    PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((double) (int) -num2).ToString());
-    double num4 = num3 + (double) PlayerPrefs.GetInt("cansayisi");
-    if (num4 > (double) i1)
-      num4 = (double) i1;
-    PlayerPrefs.SetInt("cansayisi", (int) num4);
+    PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((double) (int) -donus).ToString());
+    double yenicansayisi = kazanilancan + (double) PlayerPrefs.GetInt("cansayisi");
+    if (yenicansayisi > (double) maxcan)
+      yenicansayisi = (double) maxcan;
+    PlayerPrefs.SetInt("cansayisi", (int) yenicansayisi);
   }
 
   /// <summary>
@@ -1645,18 +1645,18 @@ public class level74kodgame : MonoBehaviour
 
   private bool bolum1kontrolet()
   {
-    bool flag = false;
+    bool sonuc = false;
     if (this.hucrebocek[28] == 0 && this.hucrebocek[26] == 0 && this.hucrebocek[25] == 0 && this.hucrebocek[23] == 0)
-      flag = true;
-    return flag;
+      sonuc = true;
+    return sonuc;
   }
 
   private bool bolum2kontrolet()
   {
-    bool flag = false;
+    bool sonuc = false;
     if (this.hucrebocek[17] == 0 && this.hucrebocek[19] == 0 && this.hucrebocek[20] == 0 && this.hucrebocek[22] == 0)
-      flag = true;
-    return flag;
+      sonuc = true;
+    return sonuc;
   }
 
   /// <summary>
@@ -1664,15 +1664,15 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool hedeftamamlandimikontrolet()
   {
-    bool flag = false;
+    bool hedeftamam = false;
     if (this.hedefcs[1] <= this.hedeftcs[1])
-      flag = true;
-    if (flag)
+      hedeftamam = true;
+    if (hedeftamam)
     {
       --this.hamlesayisi;
       GameObject.Find("hamletext").GetComponent<TextMesh>().text = this.hamlesayisi.ToString();
     }
-    return flag;
+    return hedeftamam;
   }
 
   /// <summary>
@@ -1795,15 +1795,15 @@ public class level74kodgame : MonoBehaviour
         break;
       case 3:
         this.jokerchs = 0;
-        bool flag1 = false;
-        for (int index = 1; index < 9; ++index)
+        bool bocekvarmi = false;
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index]] == 1)
-            flag1 = true;
-          if (this.jokercevresi[index] > 0)
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
+            bocekvarmi = true;
+          if (this.jokercevresi[i] > 0)
             ++this.jokerchs;
         }
-        if (flag1)
+        if (bocekvarmi)
         {
           this.drmbocek = 4;
           break;
@@ -1811,13 +1811,13 @@ public class level74kodgame : MonoBehaviour
         this.drmbocek = 20;
         break;
       case 4:
-        int index1 = 0;
-        for (int index2 = 1; index2 <= this.jokerchs; ++index2)
+        int bktopsayisi = 0;
+        for (int i = 1; i <= this.jokerchs; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index2]] == 1)
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
           {
-            ++index1;
-            GameObject.Find("bocektop" + (object) index1).transform.position = this.dizihucrenokta[this.hc2];
+            ++bktopsayisi;
+            GameObject.Find("bocektop" + (object) bktopsayisi).transform.position = this.dizihucrenokta[this.hc2];
           }
         }
         this.hizbocek = 0f;
@@ -1825,40 +1825,40 @@ public class level74kodgame : MonoBehaviour
         break;
       case 40:
         this.hizbocek += Time.deltaTime;
-        int index3 = 0;
-        int index4 = 0;
-        int index5 = 1;
-        for (int index2 = 1; index2 <= this.jokerchs; ++index2)
+        int bktopsirasi = 0;
+        int bktopalti = 0;
+        int bktopsayisifarkiyoktur = 1;
+        for (int i = 1; i <= this.jokerchs; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index2]] == 1)
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
           {
-            ++index3;
-            GameObject.Find("bocektop" + (object) index3).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[index2]], this.hizbocek);
+            ++bktopsirasi;
+            GameObject.Find("bocektop" + (object) bktopsirasi).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[i]], this.hizbocek);
             // The first bug in neighbour order decides when the shots have arrived. All shots
             // share hizbocek, so they land together.
-            if (index4 == 0)
+            if (bktopalti == 0)
             {
-              index4 = this.jokercevresi[index2];
-              index5 = index3;
+              bktopalti = this.jokercevresi[i];
+              bktopsayisifarkiyoktur = bktopsirasi;
             }
           }
         }
-        if (GameObject.Find("bocektop" + (object) index5).transform.position != this.dizihucrenokta[index4])
+        if (GameObject.Find("bocektop" + (object) bktopsayisifarkiyoktur).transform.position != this.dizihucrenokta[bktopalti])
           break;
         this.drmbocek = 41;
         break;
       case 41:
-        for (int index2 = 1; index2 <= this.jokerchs; ++index2)
-          GameObject.Find("bocektop" + (object) index2).transform.position = new Vector3(1000f, 1000f, 1000f);
+        for (int i = 1; i <= this.jokerchs; ++i)
+          GameObject.Find("bocektop" + (object) i).transform.position = new Vector3(1000f, 1000f, 1000f);
         this.hizbocek = 1f;
         this.drmbocek = 5;
         break;
       case 5:
         this.hizbocek -= Time.deltaTime * 1.5f;
-        for (int index2 = 1; index2 < 9; ++index2)
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocekisimleri[this.jokercevresi[index2]] > 0)
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[index2]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
+          if (this.hucrebocekisimleri[this.jokercevresi[i]] > 0)
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[i]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
         }
         if ((double) this.hizbocek <= 0.0)
         {
@@ -1867,27 +1867,27 @@ public class level74kodgame : MonoBehaviour
         }
         break;
       case 6:
-        for (int index2 = 1; index2 < 9; ++index2)
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocekisimleri[this.jokercevresi[index2]] > 0)
+          if (this.hucrebocekisimleri[this.jokercevresi[i]] > 0)
           {
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[index2]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[index2]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+            GameObject.Find("bocek" + (object) this.hucrebocekisimleri[this.jokercevresi[i]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
           }
         }
-        for (int index2 = 1; index2 < 9; ++index2)
+        for (int i = 1; i < 9; ++i)
         {
-          if (this.hucrebocek[this.jokercevresi[index2]] == 1)
-            this.hucrebocek[this.jokercevresi[index2]] = 0;
+          if (this.hucrebocek[this.jokercevresi[i]] == 1)
+            this.hucrebocek[this.jokercevresi[i]] = 0;
         }
         this.drmbocek = 8;
         break;
       case 8:
         this.bocekvar = false;
         // This recount loop runs up to cell hs.
-        for (int index2 = 1; index2 <= this.hs; ++index2)
+        for (int i = 1; i <= this.hs; ++i)
         {
-          if (this.hucrebocek[index2] == 1)
+          if (this.hucrebocek[i] == 1)
             this.bocekvar = true;
         }
         this.drmbocek = 20;
@@ -1904,8 +1904,8 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void jokercevresinisifirla()
   {
-    for (int index = 1; index < 9; ++index)
-      this.jokercevresi[index] = 0;
+    for (int i = 1; i < 9; ++i)
+      this.jokercevresi[i] = 0;
   }
 
   /// <summary>
@@ -2462,10 +2462,10 @@ public class level74kodgame : MonoBehaviour
 
   private bool tamamlanancicekvarmi()
   {
-    bool flag = false;
+    bool tamamlanancicek = false;
     if (this.hucrekod[this.hc2] > 30 && this.hucrekod[this.hc2] < 50)
-      flag = true;
-    return flag;
+      tamamlanancicek = true;
+    return tamamlanancicek;
   }
 
   /// <summary>
@@ -2493,23 +2493,23 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private int hamleyikontrolet()
   {
-    int num = 0;
+    int hamlevarmi = 0;
     if (this.hucrekod[this.hc1] == 100 && this.hucrekod[this.hc2] == 100)
-      num = 2;
+      hamlevarmi = 2;
     else if (this.hucrekod[this.hc1] == 100 || this.hucrekod[this.hc2] == 100)
     {
       if (this.hucrekod[this.hc2] == 100)
       {
         this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
-        int hucrecicekisimleri = this.hucrecicekisimleri[this.hc1];
+        int geciciisim = this.hucrecicekisimleri[this.hc1];
         this.hucrecicekisimleri[this.hc1] = this.hucrecicekisimleri[this.hc2];
-        this.hucrecicekisimleri[this.hc2] = hucrecicekisimleri;
+        this.hucrecicekisimleri[this.hc2] = geciciisim;
       }
-      num = 1;
+      hamlevarmi = 1;
     }
     else if (this.hucrekod[this.hc1] == this.hucrekod[this.hc2])
-      num = 1;
-    return num;
+      hamlevarmi = 1;
+    return hamlevarmi;
   }
 
   /// <summary>
@@ -2517,19 +2517,19 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool tamamlananciceklerhedef2icindemi()
   {
-    bool flag = false;
-    for (int index1 = 1; index1 < 9; ++index1)
+    bool buiclerhedef2 = false;
+    for (int i = 1; i < 9; ++i)
     {
-      for (int index2 = 1; index2 <= this.hedef2sayi; ++index2)
+      for (int j = 1; j <= this.hedef2sayi; ++j)
       {
-        if (this.jokercevresitamamlanancicek[index1] == this.hedef2[index2] && this.hucrekod[this.jokercevresitamamlanancicek[index1]] % 10 == this.hedef2kontrol1[index2] && this.hedef2kontrol[index2] == 0)
+        if (this.jokercevresitamamlanancicek[i] == this.hedef2[j] && this.hucrekod[this.jokercevresitamamlanancicek[i]] % 10 == this.hedef2kontrol1[j] && this.hedef2kontrol[j] == 0)
         {
-          this.hedef2kontrol[index2] = 2;
-          flag = true;
+          this.hedef2kontrol[j] = 2;
+          buiclerhedef2 = true;
         }
       }
     }
-    return flag;
+    return buiclerhedef2;
   }
 
   /// <summary>
@@ -2538,27 +2538,27 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool jokerincevresindetamamlanancicekvarmi()
   {
-    bool flag = false;
-    int index1 = 1;
-    for (int index2 = 1; index2 < 9; ++index2)
-      this.jokercevresitamamlanancicek[index2] = 0;
-    for (int index2 = 1; index2 <= this.jokerchs; ++index2)
+    bool buradabirvarmi = false;
+    int sayi = 1;
+    for (int i = 1; i < 9; ++i)
+      this.jokercevresitamamlanancicek[i] = 0;
+    for (int i = 1; i <= this.jokerchs; ++i)
     {
-      if (this.hucrekod[this.jokercevresi[index2]] > 30 && this.hucrekod[this.jokercevresi[index2]] < 50)
+      if (this.hucrekod[this.jokercevresi[i]] > 30 && this.hucrekod[this.jokercevresi[i]] < 50)
       {
-        flag = true;
-        this.jokercevresitamamlanancicek[index1] = this.jokercevresi[index2];
+        buradabirvarmi = true;
+        this.jokercevresitamamlanancicek[sayi] = this.jokercevresi[i];
         // Ends as the number of flowers found. If none are found it keeps its old value.
-        this.tamamlananciceksayisi = index1;
-        ++index1;
+        this.tamamlananciceksayisi = sayi;
+        ++sayi;
       }
     }
-    if (flag)
+    if (buradabirvarmi)
     {
-      for (int index2 = 1; index2 <= this.tamamlananciceksayisi; ++index2)
-        this.dizijokertcy[index2] = this.dizitcy[this.hucrekod[this.jokercevresitamamlanancicek[index2]] % 10];
+      for (int i = 1; i <= this.tamamlananciceksayisi; ++i)
+        this.dizijokertcy[i] = this.dizitcy[this.hucrekod[this.jokercevresitamamlanancicek[i]] % 10];
     }
-    return flag;
+    return buradabirvarmi;
   }
 
   /// <summary>
@@ -2567,10 +2567,10 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void jokercevresinihucrekodsifirla()
   {
-    for (int index = 1; index <= this.jokerchs; ++index)
+    for (int i = 1; i <= this.jokerchs; ++i)
     {
-      if (this.hucrekod[this.jokercevresi[index]] > 30 && this.hucrekod[this.jokercevresi[index]] < 50)
-        this.hucrekod[this.jokercevresi[index]] = 0;
+      if (this.hucrekod[this.jokercevresi[i]] > 30 && this.hucrekod[this.jokercevresi[i]] < 50)
+        this.hucrekod[this.jokercevresi[i]] = 0;
     }
   }
 
@@ -2580,35 +2580,35 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void jokercevresindekitamamlanancicekleriyaz()
   {
-    bool flag1 = false;
-    bool flag2 = false;
-    bool flag3 = false;
-    bool flag4 = false;
-    for (int index = 1; index <= this.jokerchs; ++index)
+    bool golclerefek = false;
+    bool mayaclarefek = false;
+    bool sofrrefek = false;
+    bool arigarirefek = false;
+    for (int i = 1; i <= this.jokerchs; ++i)
     {
-      if (this.hucrekod[this.jokercevresi[index]] > 30 && this.hucrekod[this.jokercevresi[index]] < 50)
+      if (this.hucrekod[this.jokercevresi[i]] > 30 && this.hucrekod[this.jokercevresi[i]] < 50)
       {
         if (this.hedefyeriaynimi)
         {
-          flag1 = true;
+          golclerefek = true;
           ++this.hedeftcs[1];
         }
         else
         {
-          ++this.hedeftcs[this.hucrekod[this.jokercevresi[index]] % 10];
-          if (this.hucrekod[this.jokercevresi[index]] % 10 == 1)
-            flag1 = true;
-          if (this.hucrekod[this.jokercevresi[index]] % 10 == 2)
-            flag2 = true;
-          if (this.hucrekod[this.jokercevresi[index]] % 10 == 3)
-            flag3 = true;
-          if (this.hucrekod[this.jokercevresi[index]] % 10 == 4)
-            flag4 = true;
+          ++this.hedeftcs[this.hucrekod[this.jokercevresi[i]] % 10];
+          if (this.hucrekod[this.jokercevresi[i]] % 10 == 1)
+            golclerefek = true;
+          if (this.hucrekod[this.jokercevresi[i]] % 10 == 2)
+            mayaclarefek = true;
+          if (this.hucrekod[this.jokercevresi[i]] % 10 == 3)
+            sofrrefek = true;
+          if (this.hucrekod[this.jokercevresi[i]] % 10 == 4)
+            arigarirefek = true;
         }
-        this.hucrekod[this.jokercevresi[index]] = 0;
+        this.hucrekod[this.jokercevresi[i]] = 0;
       }
     }
-    this.efekpuantablosunda(flag1, flag2, flag3, flag4);
+    this.efekpuantablosunda(golclerefek, mayaclarefek, sofrrefek, arigarirefek);
   }
 
   private void efekpuantablosunda(bool efek1, bool efek2, bool efek3, bool efek4)
@@ -2632,34 +2632,34 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool jokercevresindejokervarmi()
   {
-    bool flag = false;
-    int index1 = 0;
-    for (int index2 = 1; index2 <= 15; ++index2)
+    bool buradabirvarmi = false;
+    int sayi = 0;
+    for (int i = 1; i <= 15; ++i)
     {
-      if (this.jokercevjoker[index2] > 0)
+      if (this.jokercevjoker[i] > 0)
       {
-        ++index1;
+        ++sayi;
         // Overwriting while compacting leaves the old tail in place. Duplicates are removed later
         // in state 350.
-        this.jokercevjoker[index1] = this.jokercevjoker[index2];
+        this.jokercevjoker[sayi] = this.jokercevjoker[i];
       }
     }
-    int index3 = 0;
-    for (int index2 = 1; index2 < 15; ++index2)
+    int jokersayisi = 0;
+    for (int i = 1; i < 15; ++i)
     {
-      if (this.jokercevjoker[index2] > 0)
-        ++index3;
+      if (this.jokercevjoker[i] > 0)
+        ++jokersayisi;
     }
-    for (int index2 = 1; index2 < 9; ++index2)
+    for (int i = 1; i < 9; ++i)
     {
-      if (this.hucrekod[this.jokercevresi[index2]] == 100)
+      if (this.hucrekod[this.jokercevresi[i]] == 100)
       {
-        ++index3;
-        this.jokercevjoker[index3] = this.jokercevresi[index2];
-        flag = true;
+        ++jokersayisi;
+        this.jokercevjoker[jokersayisi] = this.jokercevresi[i];
+        buradabirvarmi = true;
       }
     }
-    return flag;
+    return buradabirvarmi;
   }
 
   /// <summary>
@@ -2670,13 +2670,13 @@ public class level74kodgame : MonoBehaviour
   {
     this.hiz += Time.deltaTime * 7f;
     this.buyukluk -= Time.deltaTime * 7f;
-    for (int index = 1; index <= this.tamamlananciceksayisi; ++index)
+    for (int i = 1; i <= this.tamamlananciceksayisi; ++i)
     {
-      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
+      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
       if (!this.hedefyeriaynimi)
-        GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.position = Vector3.Lerp(GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.position, this.dizijokertcy[index], this.hiz);
+        GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.position = Vector3.Lerp(GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.position, this.dizijokertcy[i], this.hiz);
       else
-        GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.position = Vector3.Lerp(GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.position, this.dizitcy[1], this.hiz);
+        GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.position = Vector3.Lerp(GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.position, this.dizitcy[1], this.hiz);
     }
     if (!this.hedefyeriaynimi)
     {
@@ -2697,25 +2697,25 @@ public class level74kodgame : MonoBehaviour
     this.buyukluk = this.cicekbuyuklugu;
     this.hiz = 0f;
     // Each flower gets a different z offset (-1, -2, ...) so overlapping flowers do not flicker.
-    for (int index = 1; index <= this.tamamlananciceksayisi; ++index)
-      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.Translate(0f, 0f, (float) -index);
+    for (int i = 1; i <= this.tamamlananciceksayisi; ++i)
+      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.Translate(0f, 0f, (float) -i);
   }
 
   private void jokercevresindekicicekleriyerinegoturbuyut()
   {
     this.buyukluk += Time.deltaTime * 11f;
-    for (int index = 1; index <= this.tamamlananciceksayisi; ++index)
-      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
+    for (int i = 1; i <= this.tamamlananciceksayisi; ++i)
+      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
   }
 
   private void jokercevresindekicicekleriyerinegoturkucut()
   {
     this.buyukluk -= Time.deltaTime * 9f;
-    for (int index = 1; index <= this.tamamlananciceksayisi; ++index)
+    for (int i = 1; i <= this.tamamlananciceksayisi; ++i)
     {
-      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
+      GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.localScale = new Vector3(this.buyukluk, this.buyukluk, this.buyukluk);
       if ((double) this.buyukluk <= 0.0)
-        GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[index]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+        GameObject.Find("c" + (object) this.hucrecicekisimleri[this.jokercevresitamamlanancicek[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
     }
   }
 
@@ -2726,12 +2726,12 @@ public class level74kodgame : MonoBehaviour
   private void jokerincevresineefekgonder(int s1)
   {
     this.hiz += Time.deltaTime;
-    for (int index = 1; index <= this.jokerchs; ++index)
-      GameObject.Find("jokerefek" + (object) index).transform.position = Vector3.Lerp(this.dizihucrenokta[s1], this.dizihucrenokta[this.jokercevresi[index]], this.hiz);
+    for (int i = 1; i <= this.jokerchs; ++i)
+      GameObject.Find("jokerefek" + (object) i).transform.position = Vector3.Lerp(this.dizihucrenokta[s1], this.dizihucrenokta[this.jokercevresi[i]], this.hiz);
     if (GameObject.Find("jokerefek1").transform.position != this.dizihucrenokta[this.jokercevresi[1]])
       return;
-    for (int index = 1; index <= this.jokerchs; ++index)
-      GameObject.Find("jokerefek" + (object) index).transform.position = new Vector3(1000f, 1000f, 1000f);
+    for (int i = 1; i <= this.jokerchs; ++i)
+      GameObject.Find("jokerefek" + (object) i).transform.position = new Vector3(1000f, 1000f, 1000f);
     ++this.drm;
   }
 
@@ -2746,15 +2746,15 @@ public class level74kodgame : MonoBehaviour
     this.jokercevresinisifirla();
     this.jokercevresinibul(s1);
     this.jokerchs = 0;
-    for (int index = 1; index < 9; ++index)
+    for (int i = 1; i < 9; ++i)
     {
-      if (this.jokercevresi[index] > 0)
+      if (this.jokercevresi[i] > 0)
         ++this.jokerchs;
     }
-    for (int index = 1; index <= this.jokerchs; ++index)
-      GameObject.Find("jokerefek" + index.ToString()).transform.position = this.dizihucrenokta[s1];
-    for (int index = this.jokerchs + 1; index <= 8; ++index)
-      GameObject.Find("jokerefek" + index.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+    for (int i = 1; i <= this.jokerchs; ++i)
+      GameObject.Find("jokerefek" + i.ToString()).transform.position = this.dizihucrenokta[s1];
+    for (int i = this.jokerchs + 1; i <= 8; ++i)
+      GameObject.Find("jokerefek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
     if (s2)
     {
       GameObject.Find("c" + (object) this.hucrecicekisimleri[this.hc1]).transform.position = new Vector3(1000f, 1000f, 1000f);
@@ -2772,10 +2772,10 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void ikijokerbirlesticevredekiyapraksayisiniartir()
   {
-    for (int index = 1; index <= this.jokerchs; ++index)
+    for (int i = 1; i <= this.jokerchs; ++i)
     {
-      if (this.jokercevresi[index] > 0 && this.hucrekod[this.jokercevresi[index]] < 50 && this.hucrekod[this.jokercevresi[index]] > 0)
-        this.ikijokerbirlesticevredekiyapraksayisiniartir1(this.jokercevresi[index]);
+      if (this.jokercevresi[i] > 0 && this.hucrekod[this.jokercevresi[i]] < 50 && this.hucrekod[this.jokercevresi[i]] > 0)
+        this.ikijokerbirlesticevredekiyapraksayisiniartir1(this.jokercevresi[i]);
     }
   }
 
@@ -2797,53 +2797,53 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void boshucreyeyenicicekata()
   {
-    int index1 = 0;
-    int num1 = 0;
-    int num2 = 0;
+    int boshucresayisi = 0;
+    int baslangic = 0;
+    int bitis = 0;
     if (this.bolum == 0)
     {
-      num1 = 1;
-      num2 = this.hs;
+      baslangic = 1;
+      bitis = this.hs;
     }
     else if (this.bolum == 1)
     {
-      num1 = 23;
-      num2 = this.hs;
+      baslangic = 23;
+      bitis = this.hs;
     }
     else if (this.bolum == 2)
     {
-      num1 = 17;
-      num2 = 22;
+      baslangic = 17;
+      bitis = 22;
     }
     else if (this.bolum == 3)
     {
-      num1 = 1;
-      num2 = 16;
+      baslangic = 1;
+      bitis = 16;
     }
-    for (int index2 = 0; index2 <= this.hs; ++index2)
-      this.boshucrelerisec[index2] = 0;
-    for (int index2 = num1; index2 <= num2; ++index2)
+    for (int i = 0; i <= this.hs; ++i)
+      this.boshucrelerisec[i] = 0;
+    for (int i = baslangic; i <= bitis; ++i)
     {
       if (!this.bocekvar)
       {
-        if (this.hucrekod[index2] == 0)
+        if (this.hucrekod[i] == 0)
         {
-          ++index1;
-          this.boshucrelerisec[index1] = index2;
+          ++boshucresayisi;
+          this.boshucrelerisec[boshucresayisi] = i;
         }
       }
-      else if (this.hucrekod[index2] == 0 && this.hucrebocek[index2] == 0)
+      else if (this.hucrekod[i] == 0 && this.hucrebocek[i] == 0)
       {
-        ++index1;
-        this.boshucrelerisec[index1] = index2;
+        ++boshucresayisi;
+        this.boshucrelerisec[boshucresayisi] = i;
       }
     }
     // With one free cell or none, no flower is dropped, so the last gap is never filled.
-    if (index1 <= 1)
+    if (boshucresayisi <= 1)
       return;
-    int secilensira = UnityEngine.Random.Range(1, index1 + 1);
-    int index3 = this.boshucrelerisec[secilensira];
-    this.hucrekod[index3] = UnityEngine.Random.Range(1, this.renksayisi + 1);
+    int secilensira = UnityEngine.Random.Range(1, boshucresayisi + 1);
+    int hucre = this.boshucrelerisec[secilensira];
+    this.hucrekod[hucre] = UnityEngine.Random.Range(1, this.renksayisi + 1);
     // Random.Range(1, 3) returns 1 or 2. Only a 2 advances jokersirasi, so about one new flower in
     // eight becomes a wildcard.
     switch (UnityEngine.Random.Range(1, 3))
@@ -2854,42 +2854,42 @@ public class level74kodgame : MonoBehaviour
         ++this.jokersirasi;
         if (this.jokersirasi % 4 == 0)
         {
-          this.hucrekod[index3] = 100;
+          this.hucrekod[hucre] = 100;
           break;
         }
         break;
     }
-    if (this.hucrekod[index3] == 100)
-      GameObject.Find("c" + (object) this.hucrecicekisimleri[index3]).GetComponent<Renderer>().material = this.mat[0];
+    if (this.hucrekod[hucre] == 100)
+      GameObject.Find("c" + (object) this.hucrecicekisimleri[hucre]).GetComponent<Renderer>().material = this.mat[0];
     else
-      GameObject.Find("c" + (object) this.hucrecicekisimleri[index3]).GetComponent<Renderer>().material = this.mat[this.hucrekod[index3]];
-    GameObject.Find("c" + (object) this.hucrecicekisimleri[index3]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+      GameObject.Find("c" + (object) this.hucrecicekisimleri[hucre]).GetComponent<Renderer>().material = this.mat[this.hucrekod[hucre]];
+    GameObject.Find("c" + (object) this.hucrecicekisimleri[hucre]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
     // Wildcards (100) match no case and keep their current particle colour.
-    switch (this.hucrekod[index3])
+    switch (this.hucrekod[hucre])
     {
       case 1:
-        GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<ParticleSystem>().startColor = new Color(byte.MaxValue, (byte) 0, (byte) 0, 0.6f);
+        GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<ParticleSystem>().startColor = new Color(byte.MaxValue, (byte) 0, (byte) 0, 0.6f);
         break;
       case 2:
-        GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<ParticleSystem>().startColor = new Color(byte.MaxValue, byte.MaxValue, (byte) 0, 0.6f);
+        GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<ParticleSystem>().startColor = new Color(byte.MaxValue, byte.MaxValue, (byte) 0, 0.6f);
         break;
       case 3:
-        GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0.0f, byte.MaxValue, 0.0f, 0.6f);
+        GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0.0f, byte.MaxValue, 0.0f, 0.6f);
         break;
       case 4:
-        GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0.0f, byte.MaxValue, byte.MaxValue, 0.6f);
+        GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0.0f, byte.MaxValue, byte.MaxValue, 0.6f);
         break;
       case 5:
-        GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0.0f, 0.0f, byte.MaxValue, 0.6f);
+        GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0.0f, 0.0f, byte.MaxValue, 0.6f);
         break;
       case 6:
-        GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<ParticleSystem>().startColor = new Color(byte.MaxValue, 0.0f, byte.MaxValue, 0.6f);
+        GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<ParticleSystem>().startColor = new Color(byte.MaxValue, 0.0f, byte.MaxValue, 0.6f);
         break;
     }
     // The flower is enabled and placed after its code and material are set, so it never shows with
     // the old colour.
-    GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).GetComponent<MeshRenderer>().enabled = true;
-    GameObject.Find("c" + this.hucrecicekisimleri[index3].ToString()).transform.position = this.dizihucrenokta[index3];
+    GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).GetComponent<MeshRenderer>().enabled = true;
+    GameObject.Find("c" + this.hucrecicekisimleri[hucre].ToString()).transform.position = this.dizihucrenokta[hucre];
   }
 
   /// <summary>
@@ -2898,11 +2898,11 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void haraketlicicekbilgileriniboshucreyetasi()
   {
-    int hucrecicekisimleri = this.hucrecicekisimleri[this.hc2];
+    int geciciisim = this.hucrecicekisimleri[this.hc2];
     this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
     this.hucrecicekisimleri[this.hc2] = this.hucrecicekisimleri[this.hc1];
     this.hucrekod[this.hc1] = 0;
-    this.hucrecicekisimleri[this.hc1] = hucrecicekisimleri;
+    this.hucrecicekisimleri[this.hc1] = geciciisim;
   }
 
   /// <summary>
@@ -2963,12 +2963,12 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private void hareketlicicekneredennereye()
   {
-    for (int index = 1; index <= this.hs; ++index)
+    for (int i = 1; i <= this.hs; ++i)
     {
       // hc1 is found by matching the object name against the cell records, so it is correct even
       // after many swaps.
-      if (this.hareketlicicek == "c" + (object) this.hucrecicekisimleri[index])
-        this.hc1 = index;
+      if (this.hareketlicicek == "c" + (object) this.hucrecicekisimleri[i])
+        this.hc1 = i;
     }
     switch (this.hc1)
     {
@@ -3663,7 +3663,7 @@ public class level74kodgame : MonoBehaviour
   /// </summary>
   private bool cansayisinibirAzalt()
   {
-    bool flag = true;
+    bool basarili = true;
     this.can = PlayerPrefs.GetInt("cansayisi");
     --this.can;
     if (this.can >= 0)
@@ -3677,8 +3677,8 @@ public class level74kodgame : MonoBehaviour
       this.oyununoynanmasiniayarla();
     }
     else
-      flag = false;
-    return flag;
+      basarili = false;
+    return basarili;
   }
 
   private void oyununoynanmasiniayarla()
@@ -3764,57 +3764,57 @@ public class level74kodgame : MonoBehaviour
     // with the values set here.
     if (this.hangihedef == 2)
     {
-      for (int index = 1; index <= this.hedef2sayi; ++index)
+      for (int i = 1; i <= this.hedef2sayi; ++i)
       {
-        GameObject.Find("hedef2cicek" + index.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 1f);
-        GameObject.Find("hedef2zemincicek" + index.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 1f);
-        GameObject.Find("hedef2cicek" + index.ToString()).transform.position = this.dizihucrenokta[this.hedef2[index]];
-        GameObject.Find("hedef2zemincicek" + index.ToString()).transform.position = this.dizihucrenokta[this.hedef2[index]];
-        GameObject.Find("hedef2cicek" + index.ToString()).transform.Translate(0f, 0f, -1f);
-        GameObject.Find("hedef2zemincicek" + index.ToString()).transform.Translate(0f, 0f, 0.5f);
+        GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 1f);
+        GameObject.Find("hedef2zemincicek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 1f);
+        GameObject.Find("hedef2cicek" + i.ToString()).transform.position = this.dizihucrenokta[this.hedef2[i]];
+        GameObject.Find("hedef2zemincicek" + i.ToString()).transform.position = this.dizihucrenokta[this.hedef2[i]];
+        GameObject.Find("hedef2cicek" + i.ToString()).transform.Translate(0f, 0f, -1f);
+        GameObject.Find("hedef2zemincicek" + i.ToString()).transform.Translate(0f, 0f, 0.5f);
       }
     }
     this.jokersirasi = 0;
     this.bocekseviye = 1;
     this.bocekseviyeRengi();
-    for (int index = 1; index <= this.hs; ++index)
-      GameObject.Find("c" + (object) index).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+    for (int i = 1; i <= this.hs; ++i)
+      GameObject.Find("c" + (object) i).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
     this.drmbocek = 0;
     this.drmbocek1 = 0;
     this.drmbocek2 = 0;
-    for (int index = 1; index <= this.hs; ++index)
+    for (int i = 1; i <= this.hs; ++i)
     {
-      GameObject.Find("c" + (object) index).GetComponent<MeshRenderer>().enabled = false;
-      GameObject.Find("c" + (object) index).transform.position = new Vector3(1000f, 1000f, 1000f);
-      this.hucrekod[index] = 0;
+      GameObject.Find("c" + (object) i).GetComponent<MeshRenderer>().enabled = false;
+      GameObject.Find("c" + (object) i).transform.position = new Vector3(1000f, 1000f, 1000f);
+      this.hucrekod[i] = 0;
       // Every cell starts with its own object number ("c1" on cell 1, and so on), so object and
       // cell match before any move.
-      this.hucrecicekisimleri[index] = index;
-      this.hucrebocek[index] = 0;
+      this.hucrecicekisimleri[i] = i;
+      this.hucrebocek[i] = 0;
     }
     // Slot 0 is kept empty because a hc2 of 0 and empty neighbour slots index it.
     this.hucrekod[0] = 0;
-    for (int index = 1; index <= this.hs; ++index)
-      this.hucrekod[index] = UnityEngine.Random.Range(1, this.renksayisi + 1);
+    for (int i = 1; i <= this.hs; ++i)
+      this.hucrekod[i] = UnityEngine.Random.Range(1, this.renksayisi + 1);
     // bocekvar is set to false above, so no bugs are placed with the values set here.
     if (this.bocekvar)
     {
-      for (int index = 1; index <= this.hs; ++index)
-        this.hucrebocekisimleri[index] = 0;
+      for (int i = 1; i <= this.hs; ++i)
+        this.hucrebocekisimleri[i] = 0;
       this.hucrebocek[6] = 1;
       this.hucrebocek[13] = 1;
       this.hucrebocek[18] = 1;
       this.hucrebocek[25] = 1;
       this.hucrebocek[30] = 1;
       this.hucrebocek[37] = 1;
-      int s1 = 0;
-      for (int index = 1; index <= this.hs; ++index)
+      int numaralandirma = 0;
+      for (int i = 1; i <= this.hs; ++i)
       {
-        if (this.hucrebocek[index] == 1)
+        if (this.hucrebocek[i] == 1)
         {
-          this.hucrekod[index] = 0;
-          ++s1;
-          this.hucrebocekisimleri[index] = s1;
+          this.hucrekod[i] = 0;
+          ++numaralandirma;
+          this.hucrebocekisimleri[i] = numaralandirma;
         }
       }
     }
@@ -3831,40 +3831,40 @@ public class level74kodgame : MonoBehaviour
     this.hucrekod[27] = 100;
     this.hucrekod[30] = 100;
     this.hucrekod[31] = 100;
-    for (int index = 1; index <= this.hs; ++index)
+    for (int i = 1; i <= this.hs; ++i)
     {
-      if (this.hucrekod[index] == 100)
-        GameObject.Find("c" + (object) index).GetComponent<Renderer>().material = this.mat[0];
-      else if (this.hucrekod[index] > 20)
-        GameObject.Find("c" + (object) index).GetComponent<Renderer>().material = this.mat[this.hucrekod[index] % 10 + 12];
-      else if (this.hucrekod[index] > 10)
-        GameObject.Find("c" + (object) index).GetComponent<Renderer>().material = this.mat[this.hucrekod[index] % 10 + 6];
+      if (this.hucrekod[i] == 100)
+        GameObject.Find("c" + (object) i).GetComponent<Renderer>().material = this.mat[0];
+      else if (this.hucrekod[i] > 20)
+        GameObject.Find("c" + (object) i).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 12];
+      else if (this.hucrekod[i] > 10)
+        GameObject.Find("c" + (object) i).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 6];
       else
-        GameObject.Find("c" + (object) index).GetComponent<Renderer>().material = this.mat[this.hucrekod[index]];
+        GameObject.Find("c" + (object) i).GetComponent<Renderer>().material = this.mat[this.hucrekod[i]];
       // Only cells with a flower are placed on the board. The rest stay parked.
-      if (this.hucrekod[index] > 0 && this.hucrekod[index] != 9)
+      if (this.hucrekod[i] > 0 && this.hucrekod[i] != 9)
       {
-        GameObject.Find("c" + index.ToString()).GetComponent<MeshRenderer>().enabled = true;
-        GameObject.Find("c" + index.ToString()).transform.position = this.dizihucrenokta[index];
+        GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
+        GameObject.Find("c" + i.ToString()).transform.position = this.dizihucrenokta[i];
       }
     }
-    for (int index = 1; index <= 12; ++index)
-      GameObject.Find("bocek" + index.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-    int index1 = 1;
-    for (int index2 = 1; index2 <= this.hs; ++index2)
+    for (int i = 1; i <= 12; ++i)
+      GameObject.Find("bocek" + i.ToString()).transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+    int hangibocek = 1;
+    for (int i = 1; i <= this.hs; ++i)
     {
-      if (this.hucrebocek[index2] == 1)
+      if (this.hucrebocek[i] == 1)
       {
-        GameObject.Find("bocek" + index1.ToString()).transform.position = this.dizihucrenokta[index2];
-        ++index1;
+        GameObject.Find("bocek" + hangibocek.ToString()).transform.position = this.dizihucrenokta[i];
+        ++hangibocek;
       }
     }
     // Start points for the second-target flights, raised 10 units toward the camera so the markers
     // draw over the board.
-    for (int index = 1; index <= this.hedef2sayi; ++index)
+    for (int i = 1; i <= this.hedef2sayi; ++i)
     {
-      this.gecicibaslangicnokta[index] = this.dizihucrenokta[this.hedef2[index]];
-      this.gecicibaslangicnokta[index].z += -10f;
+      this.gecicibaslangicnokta[i] = this.dizihucrenokta[this.hedef2[i]];
+      this.gecicibaslangicnokta[i].z += -10f;
     }
     this.efekleri1000gotur();
   }
