@@ -148,7 +148,7 @@ public class level1kodgame : MonoBehaviour
 
 	private int bocekhucre2;
 
-	private static Dictionary<string, int> bx;
+	private static Dictionary<string, int> dilsirasi;
 
 	/// <summary>
 	/// Caches scene objects before play starts. Cell markers c1..c16 give the grid positions and
@@ -1623,7 +1623,7 @@ public class level1kodgame : MonoBehaviour
 		if (dil != null)
 		{
 			// The language lookup table is built once and kept in a static field for later calls.
-			if (bx == null)
+			if (dilsirasi == null)
 			{
 				Dictionary<string, int> sozluk = new Dictionary<string, int>(5);
 				sozluk.Add("ingilizce", 0);
@@ -1631,9 +1631,9 @@ public class level1kodgame : MonoBehaviour
 				sozluk.Add("almanca", 2);
 				sozluk.Add("cince", 3);
 				sozluk.Add("rusca", 4);
-				bx = sozluk;
+				dilsirasi = sozluk;
 			}
-			if (bx.TryGetValue(dil, out value))
+			if (dilsirasi.TryGetValue(dil, out value))
 			{
 				switch (value)
 				{

@@ -185,7 +185,7 @@ public class level53kodgame : MonoBehaviour
 	/// <summary>
 	/// Lazily built map from the saved language name to a switch index for the retry label.
 	/// </summary>
-	private static Dictionary<string, int> fs;
+	private static Dictionary<string, int> dilsirasi;
 
 	public level53kodgame()
 	{
@@ -1691,7 +1691,7 @@ public class level53kodgame : MonoBehaviour
 		string dil = PlayerPrefs.GetString("dilsecimi");
 		if (dil != null)
 		{
-			if (fs == null)
+			if (dilsirasi == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
 				dictionary.Add("ingilizce", 0);
@@ -1699,9 +1699,9 @@ public class level53kodgame : MonoBehaviour
 				dictionary.Add("almanca", 2);
 				dictionary.Add("cince", 3);
 				dictionary.Add("rusca", 4);
-				fs = dictionary;
+				dilsirasi = dictionary;
 			}
-			if (fs.TryGetValue(dil, out int value))
+			if (dilsirasi.TryGetValue(dil, out int value))
 			{
 				switch (value)
 				{

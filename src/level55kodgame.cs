@@ -198,7 +198,7 @@ public class level55kodgame : MonoBehaviour
 	/// <summary>
 	/// Language key to index, built once on first use and shared by every instance.
 	/// </summary>
-	private static Dictionary<string, int> fw;
+	private static Dictionary<string, int> dilsirasi;
 
 	public level55kodgame()
 	{
@@ -1760,8 +1760,8 @@ public class level55kodgame : MonoBehaviour
 		// Unknown language keys leave the button text as set above.
 		if (dil != null)
 		{
-			int dilsirasi;
-			if (level55kodgame.fw == null)
+			int value;
+			if (level55kodgame.dilsirasi == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
 				dictionary.Add("ingilizce", 0);
@@ -1769,11 +1769,11 @@ public class level55kodgame : MonoBehaviour
 				dictionary.Add("almanca", 2);
 				dictionary.Add("cince", 3);
 				dictionary.Add("rusca", 4);
-				level55kodgame.fw = dictionary;
+				level55kodgame.dilsirasi = dictionary;
 			}
-			if (level55kodgame.fw.TryGetValue(dil, out dilsirasi))
+			if (level55kodgame.dilsirasi.TryGetValue(dil, out value))
 			{
-				switch (dilsirasi)
+				switch (value)
 				{
 				case 0:
 					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";

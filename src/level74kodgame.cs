@@ -154,7 +154,7 @@ public class level74kodgame : MonoBehaviour
   /// Indexed by bocekseviye 1..5. Index 0 is never filled.
   /// </summary>
   private Material[] matbocek = new Material[6];
-  private static Dictionary<string, int> ho;
+  private static Dictionary<string, int> dilsirasi;
   private Vector3[] gecicibaslangicnokta = new Vector3[10];
   private int[,] jokercevresi2 = new int[9, 9];
   /// <summary>
@@ -1519,8 +1519,8 @@ public class level74kodgame : MonoBehaviour
     if (dilsecimi != null)
     {
       // The language table is static and built once, then shared by every instance.
-      if (ho == null)
-        ho = new Dictionary<string, int>(5)
+      if (dilsirasi == null)
+        dilsirasi = new Dictionary<string, int>(5)
         {
           {
             "ingilizce",
@@ -1544,7 +1544,7 @@ public class level74kodgame : MonoBehaviour
           }
         };
       // A language that is not in the table keeps the Turkish default label.
-      if (ho.TryGetValue(dilsecimi, out simdikidil))
+      if (dilsirasi.TryGetValue(dilsecimi, out simdikidil))
       {
         switch (simdikidil)
         {
