@@ -705,8 +705,8 @@ public class level19kodgame : MonoBehaviour
 				break;
 			case 202:
 			{
-				string text = "a";
-				string text2 = "b";
+				string dakika = "a";
+				string saniye = "b";
 				// Round-tripping DateTime.Now through ToString drops sub-second precision so it
 				// compares the same way as the stored canzaman string. fark1 becomes the seconds
 				// left until the next life; below zero a life is due and a new round starts at drm
@@ -725,25 +725,25 @@ public class level19kodgame : MonoBehaviour
 					{
 						// Minutes are shown with two digits; at 600 s or more no leading zero is
 						// added. Example: 754 s left shows minutes 12 and seconds 34 as "12:34".
-						text = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+						dakika = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 					}
 					else if (this.fark1 >= 60.0)
 					{
-						text = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+						dakika = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 					}
 					else
 					{
-						text = "00";
+						dakika = "00";
 					}
 					if (this.fark1 % 60.0 < 10.0)
 					{
-						text2 = "0" + (this.fark1 % 60.0).ToString();
+						saniye = "0" + (this.fark1 % 60.0).ToString();
 					}
 					else
 					{
-						text2 = (this.fark1 % 60.0).ToString();
+						saniye = (this.fark1 % 60.0).ToString();
 					}
-					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = text + ":" + text2;
+					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika + ":" + saniye;
 				}
 				break;
 			}
@@ -1044,11 +1044,11 @@ public class level19kodgame : MonoBehaviour
 				}
 				for (int n = 1; n < 15; n++)
 				{
-					for (int num = n + 1; num < 15; num++)
+					for (int j = n + 1; j < 15; j++)
 					{
-						if (this.jokercevjoker[n] == this.jokercevjoker[num])
+						if (this.jokercevjoker[n] == this.jokercevjoker[j])
 						{
-							this.jokercevjoker[num] = 0;
+							this.jokercevjoker[j] = 0;
 						}
 					}
 				}
@@ -1058,16 +1058,16 @@ public class level19kodgame : MonoBehaviour
 			{
 				// Compares the bug count with the previous bug turn; when nothing was removed the
 				// bug level rises, and at 5 a bug eats a neighbouring flower.
-				int num2 = this.boceksayisi;
+				int boceksayisi1 = this.boceksayisi;
 				this.boceksayisi = 0;
-				for (int num3 = 1; num3 <= this.hs; num3++)
+				for (int i = 1; i <= this.hs; i++)
 				{
-					if (this.hucrebocek[num3] == 1)
+					if (this.hucrebocek[i] == 1)
 					{
 						this.boceksayisi++;
 					}
 				}
-				if (num2 == this.boceksayisi)
+				if (boceksayisi1 == this.boceksayisi)
 				{
 					this.bocekseviye++;
 					this.bocekseviyeRengi();
@@ -1132,18 +1132,18 @@ public class level19kodgame : MonoBehaviour
 		{
 			case 1:
 				{
-					bool flag = false;
+					bool bocekvarmi = false;
 					// Bug removal around the current joker neighbourhood: detect, shrink over
 					// about two thirds of a second, park off-screen, then clear the cells and
 					// refresh bocekvar.
-					for (int num4 = 1; num4 < 9; num4++)
+					for (int i = 1; i < 9; i++)
 					{
-						if (this.hucrebocek[this.jokercevresi[num4]] == 1)
+						if (this.hucrebocek[this.jokercevresi[i]] == 1)
 						{
-							flag = true;
+							bocekvarmi = true;
 						}
 					}
-					if (flag)
+					if (bocekvarmi)
 					{
 						this.drmbocek1 = 2;
 					}
@@ -1159,11 +1159,11 @@ public class level19kodgame : MonoBehaviour
 				break;
 			case 3:
 				this.hizbocek -= Time.deltaTime * 1.5f;
-				for (int num5 = 1; num5 < 9; num5++)
+				for (int i = 1; i < 9; i++)
 				{
-					if (this.hucrebocek[this.jokercevresi[num5]] == 1)
+					if (this.hucrebocek[this.jokercevresi[i]] == 1)
 					{
-						GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num5]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
+						GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[i]]).transform.localScale = new Vector3(this.hizbocek, this.hizbocek, this.hizbocek);
 					}
 				}
 				if (this.hizbocek <= 0f)
@@ -1172,30 +1172,30 @@ public class level19kodgame : MonoBehaviour
 				}
 				break;
 			case 4:
-				for (int num6 = 1; num6 < 9; num6++)
+				for (int i = 1; i < 9; i++)
 				{
-					if (this.hucrebocek[this.jokercevresi[num6]] == 1)
+					if (this.hucrebocek[this.jokercevresi[i]] == 1)
 					{
-						GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[num6]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+						GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
 					}
 				}
 				this.drmbocek1 = 5;
 				break;
 			case 5:
-				for (int num7 = 1; num7 < 9; num7++)
+				for (int i = 1; i < 9; i++)
 				{
-					if (this.hucrebocek[this.jokercevresi[num7]] == 1)
+					if (this.hucrebocek[this.jokercevresi[i]] == 1)
 					{
 						// Clearing is done after the hide step because the shrink and hide loops
 						// look up the bug object through hucrebocekisimleri.
-						this.hucrebocek[this.jokercevresi[num7]] = 0;
-						this.hucrebocekisimleri[this.jokercevresi[num7]] = 0;
+						this.hucrebocek[this.jokercevresi[i]] = 0;
+						this.hucrebocekisimleri[this.jokercevresi[i]] = 0;
 					}
 				}
 				this.bocekvar = false;
-				for (int num8 = 1; num8 <= this.hs; num8++)
+				for (int i = 1; i <= this.hs; i++)
 				{
-					if (this.hucrebocek[num8] == 1)
+					if (this.hucrebocek[i] == 1)
 					{
 						this.bocekvar = true;
 					}
@@ -1207,16 +1207,16 @@ public class level19kodgame : MonoBehaviour
 		{
 			case 1:
 			{
-				int num9 = 0;
+				int bocekgidensayisi = 0;
 				// One projectile object per bug found next to a completed flower; projectile
 				// objects are numbered in packed order, skipping empty slots.
-				for (int num10 = 1; num10 < 17; num10++)
+				for (int i = 1; i < 17; i++)
 				{
-					if (this.bocektopnereden[num10] > 0)
+					if (this.bocektopnereden[i] > 0)
 					{
-						num9++;
-						GameObject.Find("bocektopgonder" + num9.ToString()).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-						GameObject.Find("bocektopgonder" + num9.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[num10]];
+						bocekgidensayisi++;
+						GameObject.Find("bocektopgonder" + bocekgidensayisi.ToString()).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+						GameObject.Find("bocektopgonder" + bocekgidensayisi.ToString()).transform.position = this.dizihucrenokta[this.bocektopnereden[i]];
 					}
 				}
 				this.hizbocek2 = 0f;
@@ -1225,14 +1225,14 @@ public class level19kodgame : MonoBehaviour
 			}
 			case 2:
 			{
-				int num9 = 0;
+				int bocekgidensayisi = 0;
 				this.hizbocek2 += Time.deltaTime;
-				for (int num11 = 1; num11 < 17; num11++)
+				for (int i = 1; i < 17; i++)
 				{
-					if (this.bocektopnereden[num11] > 0)
+					if (this.bocektopnereden[i] > 0)
 					{
-						num9++;
-						GameObject.Find("bocektopgonder" + num9.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[num11]], this.dizihucrenokta[this.bocektopnereye[num11]], this.hizbocek2);
+						bocekgidensayisi++;
+						GameObject.Find("bocektopgonder" + bocekgidensayisi.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[i]], this.dizihucrenokta[this.bocektopnereye[i]], this.hizbocek2);
 					}
 				}
 				// Only the first projectile is checked; all start together and use the same t, so
@@ -1245,20 +1245,20 @@ public class level19kodgame : MonoBehaviour
 			}
 			case 3:
 				// Parks all 16 projectiles, including ones never used this round.
-				for (int num12 = 1; num12 < 17; num12++)
+				for (int i = 1; i < 17; i++)
 				{
-					GameObject.Find("bocektopgonder" + num12.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("bocektopgonder" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 				this.hizbocek2 = 1f;
 				this.drmbocek2++;
 				break;
 			case 4:
 				this.hizbocek2 -= Time.deltaTime * 1.5f;
-				for (int num13 = 1; num13 < 17; num13++)
+				for (int i = 1; i < 17; i++)
 				{
-					if (this.bocektopnereye[num13] > 0)
+					if (this.bocektopnereye[i] > 0)
 					{
-						GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[num13]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
+						GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[i]]).transform.localScale = new Vector3(this.hizbocek2, this.hizbocek2, this.hizbocek2);
 					}
 				}
 				if (this.hizbocek2 <= 0f)
@@ -1267,24 +1267,24 @@ public class level19kodgame : MonoBehaviour
 				}
 				break;
 			case 5:
-				for (int num14 = 1; num14 < 17; num14++)
+				for (int i = 1; i < 17; i++)
 				{
 					// Checks the object number too, since the same bug may be listed more than
 					// once and is only removed the first time.
-					if (this.bocektopnereye[num14] > 0 && this.hucrebocekisimleri[this.bocektopnereye[num14]] != 0)
+					if (this.bocektopnereye[i] > 0 && this.hucrebocekisimleri[this.bocektopnereye[i]] != 0)
 					{
-						GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[num14]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-						this.hucrebocek[this.bocektopnereye[num14]] = 0;
-						this.hucrebocekisimleri[this.bocektopnereye[num14]] = 0;
+						GameObject.Find("bocek" + this.hucrebocekisimleri[this.bocektopnereye[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+						this.hucrebocek[this.bocektopnereye[i]] = 0;
+						this.hucrebocekisimleri[this.bocektopnereye[i]] = 0;
 					}
 				}
 				this.drmbocek2 = 6;
 				break;
 			case 6:
 				this.bocekvar = false;
-				for (int num15 = 1; num15 <= this.hs; num15++)
+				for (int i = 1; i <= this.hs; i++)
 				{
-					if (this.hucrebocek[num15] == 1)
+					if (this.hucrebocek[i] == 1)
 					{
 						this.bocekvar = true;
 					}
@@ -1297,16 +1297,16 @@ public class level19kodgame : MonoBehaviour
 			case 1:
 				// Goal-2 collection: goal cells marked 2 lose their flower, their goal icon grows
 				// to scale 5, then flies to its counter while shrinking and finally disappears.
-				for (int num16 = 1; num16 <= this.hedef2sayi; num16++)
+				for (int i = 1; i <= this.hedef2sayi; i++)
 				{
-					if (this.hedef2kontrol[num16] == 2)
+					if (this.hedef2kontrol[i] == 2)
 					{
-						GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[num16]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-						GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[num16]]).GetComponent<MeshRenderer>().enabled = false;
+						GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+						GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
 						// Pushes the goal icon 10 units back in z; gecicibaslangicnokta is the
 						// cell position with z lowered by 10, used as the start of the flight.
-						GameObject.Find("hedef2cicek" + num16.ToString()).transform.Translate(0f, 0f, 10f);
-						GameObject.Find("hedef2zemincicek" + num16.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+						GameObject.Find("hedef2cicek" + i.ToString()).transform.Translate(0f, 0f, 10f);
+						GameObject.Find("hedef2zemincicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 					}
 				}
 				this.h2buyukluk = 1f;
@@ -1315,11 +1315,11 @@ public class level19kodgame : MonoBehaviour
 				break;
 			case 2:
 				this.h2buyukluk += Time.deltaTime * 9f;
-				for (int num17 = 1; num17 <= this.hedef2sayi; num17++)
+				for (int i = 1; i <= this.hedef2sayi; i++)
 				{
-					if (this.hedef2kontrol[num17] == 2)
+					if (this.hedef2kontrol[i] == 2)
 					{
-						GameObject.Find("hedef2cicek" + num17.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+						GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 					}
 				}
 				if (this.h2buyukluk > 5f)
@@ -1331,15 +1331,15 @@ public class level19kodgame : MonoBehaviour
 			case 3:
 				this.h2hiz += Time.deltaTime * 5f;
 				this.h2buyukluk -= Time.deltaTime * 4f;
-				for (int num18 = 1; num18 <= this.hedef2sayi; num18++)
+				for (int i = 1; i <= this.hedef2sayi; i++)
 				{
-					if (this.hedef2kontrol[num18] == 2)
+					if (this.hedef2kontrol[i] == 2)
 					{
-						GameObject.Find("hedef2cicek" + num18.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
-						GameObject.Find("hedef2cicek" + num18.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[num18], this.dizitcy[this.hedef2kontrol1[num18]], this.h2hiz);
+						GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+						GameObject.Find("hedef2cicek" + i.ToString()).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[i], this.dizitcy[this.hedef2kontrol1[i]], this.h2hiz);
 						// The phase ends when any one icon reaches its counter; all share the same
 						// t, so they land together.
-						if (GameObject.Find("hedef2cicek" + num18.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[num18]])
+						if (GameObject.Find("hedef2cicek" + i.ToString()).transform.position == this.dizitcy[this.hedef2kontrol1[i]])
 						{
 							this.drmh2 = 4;
 						}
@@ -1348,11 +1348,11 @@ public class level19kodgame : MonoBehaviour
 				break;
 			case 4:
 				this.h2buyukluk -= Time.deltaTime * 10f;
-				for (int num19 = 1; num19 <= this.hedef2sayi; num19++)
+				for (int i = 1; i <= this.hedef2sayi; i++)
 				{
-					if (this.hedef2kontrol[num19] == 2)
+					if (this.hedef2kontrol[i] == 2)
 					{
-						GameObject.Find("hedef2cicek" + num19.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+						GameObject.Find("hedef2cicek" + i.ToString()).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 					}
 				}
 				if (this.h2buyukluk < 0f)
@@ -1363,43 +1363,43 @@ public class level19kodgame : MonoBehaviour
 				break;
 			case 5:
 			{
-				bool flag2 = false;
-				bool flag3 = false;
-				bool flag4 = false;
-				bool flag5 = false;
-				for (int num20 = 1; num20 <= this.hedef2sayi; num20++)
+				bool efek1 = false;
+				bool efek2 = false;
+				bool efek3 = false;
+				bool efek4 = false;
+				for (int i = 1; i <= this.hedef2sayi; i++)
 				{
-					if (this.hedef2kontrol[num20] == 2)
+					if (this.hedef2kontrol[i] == 2)
 					{
 						// State 1 marks the goal cell as done, so it is never counted again.
-						this.hedef2kontrol[num20] = 1;
-						GameObject.Find("hedef2cicek" + num20.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
+						this.hedef2kontrol[i] = 1;
+						GameObject.Find("hedef2cicek" + i.ToString()).transform.position = new Vector3(1000f, 1000f, 1000f);
 						if (!this.hedef1yerinegotur)
 						{
 							// The count is only added here when flowers are not flown to the
 							// counters; in that mode the counter is raised by the flight code
 							// instead.
-							this.hedeftcs[this.hedef2kontrol1[num20]]++;
+							this.hedeftcs[this.hedef2kontrol1[i]]++;
 						}
-						if (this.hedef2kontrol1[num20] == 1)
+						if (this.hedef2kontrol1[i] == 1)
 						{
-							flag2 = true;
+							efek1 = true;
 						}
-						if (this.hedef2kontrol1[num20] == 2)
+						if (this.hedef2kontrol1[i] == 2)
 						{
-							flag3 = true;
+							efek2 = true;
 						}
-						if (this.hedef2kontrol1[num20] == 3)
+						if (this.hedef2kontrol1[i] == 3)
 						{
-							flag4 = true;
+							efek3 = true;
 						}
-						if (this.hedef2kontrol1[num20] == 4)
+						if (this.hedef2kontrol1[i] == 4)
 						{
-							flag5 = true;
+							efek4 = true;
 						}
 					}
 				}
-				this.efekpuantablosunda(flag2, flag3, flag4, flag5);
+				this.efekpuantablosunda(efek1, efek2, efek3, efek4);
 				this.sayac = 0;
 				this.drmh2 = 6;
 				break;
@@ -1435,7 +1435,7 @@ public class level19kodgame : MonoBehaviour
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int say = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			this.bocektopnereden[i] = 0;
@@ -1452,9 +1452,9 @@ public class level19kodgame : MonoBehaviour
 			{
 				if (this.hucrebocek[this.jokercevresi2a[l]] == 1)
 				{
-					num++;
-					this.bocektopnereden[num] = this.jokercevresitamamlanancicek[j];
-					this.bocektopnereye[num] = this.jokercevresi2a[l];
+					say++;
+					this.bocektopnereden[say] = this.jokercevresitamamlanancicek[j];
+					this.bocektopnereye[say] = this.jokercevresi2a[l];
 					result = true;
 				}
 			}
@@ -1482,23 +1482,23 @@ public class level19kodgame : MonoBehaviour
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
+		int say = 0;
 		for (int i = 1; i <= this.hs; i++)
 		{
 			if (this.hucrebocek[i] == 1)
 			{
-				num++;
+				say++;
 			}
 		}
-		// Range with ints excludes the upper bound, so this yields 1..num.
-		int num2 = UnityEngine.Random.Range(1, num + 1);
-		num = 0;
+		// Range with ints excludes the upper bound, so this yields 1..say.
+		int secilen = UnityEngine.Random.Range(1, say + 1);
+		say = 0;
 		for (int j = 1; j <= this.hs; j++)
 		{
 			if (this.hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				say++;
+				if (say == secilen)
 				{
 					this.bocekhucre1 = j;
 					break;
@@ -1688,9 +1688,9 @@ public class level19kodgame : MonoBehaviour
 		GameObject.Find("Tekraroyna").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
-		string text = PlayerPrefs.GetString("dilsecimi");
+		string dil = PlayerPrefs.GetString("dilsecimi");
 		// Keys not found in the table leave the default caption.
-		if (text != null)
+		if (dil != null)
 		{
 			if (level19kodgame.cs == null)
 			{
@@ -1718,9 +1718,9 @@ public class level19kodgame : MonoBehaviour
 					}
 				};
 			}
-			if (level19kodgame.cs.TryGetValue(text, out int num))
+			if (level19kodgame.cs.TryGetValue(dil, out int dilno))
 			{
-				switch (num)
+				switch (dilno)
 				{
 					case 0:
 						GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";
@@ -1784,21 +1784,21 @@ public class level19kodgame : MonoBehaviour
 	/// </summary>
 	private void cansayisinihesapla()
 	{
-		int @int = PlayerPrefs.GetInt("maxcansayisi");
-		int int2 = PlayerPrefs.GetInt("cansure");
-		if (PlayerPrefs.GetInt("cansayisi") < @int)
+		int maxcansayisi = PlayerPrefs.GetInt("maxcansayisi");
+		int cansure = PlayerPrefs.GetInt("cansure");
+		if (PlayerPrefs.GetInt("cansayisi") < maxcansayisi)
 		{
 			double totalSeconds = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-			double num2 = totalSeconds % (double)int2;
-			totalSeconds -= num2;
-			totalSeconds /= (double)int2;
+			double gecen = totalSeconds % (double)cansure;
+			totalSeconds -= gecen;
+			totalSeconds /= (double)cansure;
 			if (totalSeconds >= 1.0)
 			{
-				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((int)(-num2)).ToString());
+				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds((int)(-gecen)).ToString());
 				totalSeconds += (double)PlayerPrefs.GetInt("cansayisi");
-				if (totalSeconds > @int)
+				if (totalSeconds > maxcansayisi)
 				{
-					totalSeconds = @int;
+					totalSeconds = maxcansayisi;
 				}
 				PlayerPrefs.SetInt("cansayisi", (int)totalSeconds);
 			}
@@ -1944,28 +1944,28 @@ public class level19kodgame : MonoBehaviour
 			{
 				// Only reached when flowers fly to the counters; the counter is raised on arrival.
 				this.hedeftcs[this.tckodu]++;
-				bool flag = false;
-				bool flag2 = false;
-				bool flag3 = false;
-				bool flag4 = false;
+				bool efek1 = false;
+				bool efek2 = false;
+				bool efek3 = false;
+				bool efek4 = false;
 				GameObject.Find("c" + this.hucrecicekisimleri[this.hc2]).transform.position = new Vector3(1000f, 1000f, 1000f);
 				if (this.tckodu == 1)
 				{
-					flag = true;
+					efek1 = true;
 				}
 				else if (this.tckodu == 2)
 				{
-					flag2 = true;
+					efek2 = true;
 				}
 				if (this.tckodu == 3)
 				{
-					flag3 = true;
+					efek3 = true;
 				}
 				if (this.tckodu == 4)
 				{
-					flag4 = true;
+					efek4 = true;
 				}
-				this.efekpuantablosunda(flag, flag2, flag3, flag4);
+				this.efekpuantablosunda(efek1, efek2, efek3, efek4);
 				this.sayac = 0;
 				this.drm1++;
 				break;
@@ -2000,19 +2000,19 @@ public class level19kodgame : MonoBehaviour
 			case 3:
 			{
 				this.jokerchs = 0;
-				bool flag5 = false;
+				bool bocekvarmi = false;
 				for (int i = 1; i < 9; i++)
 				{
 					if (this.hucrebocek[this.jokercevresi[i]] == 1)
 					{
-						flag5 = true;
+						bocekvarmi = true;
 					}
 					if (this.jokercevresi[i] > 0)
 					{
 						this.jokerchs++;
 					}
 				}
-				if (flag5)
+				if (bocekvarmi)
 				{
 					this.drmbocek = 4;
 				}
@@ -2025,13 +2025,13 @@ public class level19kodgame : MonoBehaviour
 			case 4:
 			{
 				// One projectile per adjacent bug, all starting at the completed flower.
-				int num = 0;
+				int boceksayac = 0;
 				for (int j = 1; j <= this.jokerchs; j++)
 				{
 					if (this.hucrebocek[this.jokercevresi[j]] == 1)
 					{
-						num++;
-						GameObject.Find("bocektop" + num.ToString()).transform.position = this.dizihucrenokta[this.hc2];
+						boceksayac++;
+						GameObject.Find("bocektop" + boceksayac.ToString()).transform.position = this.dizihucrenokta[this.hc2];
 					}
 				}
 				this.hizbocek = 0f;
@@ -2041,25 +2041,25 @@ public class level19kodgame : MonoBehaviour
 			case 40:
 			{
 				this.hizbocek += Time.deltaTime;
-				int num2 = 0;
-				int num3 = 0;
-				int num4 = 1;
+				int boceksayac1 = 0;
+				int bocekn = 0;
+				int bocekn1 = 1;
 				for (int k = 1; k <= this.jokerchs; k++)
 				{
 					if (this.hucrebocek[this.jokercevresi[k]] == 1)
 					{
-						num2++;
-						GameObject.Find("bocektop" + num2.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[k]], this.hizbocek);
+						boceksayac1++;
+						GameObject.Find("bocektop" + boceksayac1.ToString()).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[k]], this.hizbocek);
 						// The first bug target drives the arrival check; all projectiles share one
 						// t.
-						if (num3 == 0)
+						if (bocekn == 0)
 						{
-							num3 = this.jokercevresi[k];
-							num4 = num2;
+							bocekn = this.jokercevresi[k];
+							bocekn1 = boceksayac1;
 						}
 					}
 				}
-				if (GameObject.Find("bocektop" + num4).transform.position == this.dizihucrenokta[num3])
+				if (GameObject.Find("bocektop" + bocekn1).transform.position == this.dizihucrenokta[bocekn])
 				{
 					this.drmbocek = 41;
 				}
@@ -2098,20 +2098,20 @@ public class level19kodgame : MonoBehaviour
 						GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[n]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
 					}
 				}
-				for (int num9 = 1; num9 < 9; num9++)
+				for (int i = 1; i < 9; i++)
 				{
-					if (this.hucrebocek[this.jokercevresi[num9]] == 1)
+					if (this.hucrebocek[this.jokercevresi[i]] == 1)
 					{
-						this.hucrebocek[this.jokercevresi[num9]] = 0;
+						this.hucrebocek[this.jokercevresi[i]] = 0;
 					}
 				}
 				this.drmbocek = 8;
 				break;
 			case 8:
 				this.bocekvar = false;
-				for (int num10 = 1; num10 <= this.hs; num10++)
+				for (int i = 1; i <= this.hs; i++)
 				{
-					if (this.hucrebocek[num10] == 1)
+					if (this.hucrebocek[i] == 1)
 					{
 						this.bocekvar = true;
 					}
@@ -2656,9 +2656,9 @@ public class level19kodgame : MonoBehaviour
 			if (this.hucrekod[this.hc2] == 100)
 			{
 				this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
-				int num = this.hucrecicekisimleri[this.hc1];
+				int gecici = this.hucrecicekisimleri[this.hc1];
 				this.hucrecicekisimleri[this.hc1] = this.hucrecicekisimleri[this.hc2];
-				this.hucrecicekisimleri[this.hc2] = num;
+				this.hucrecicekisimleri[this.hc2] = gecici;
 			}
 			result = 1;
 		}
@@ -2697,7 +2697,7 @@ public class level19kodgame : MonoBehaviour
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
 		bool result = false;
-		int num = 1;
+		int sira = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			this.jokercevresitamamlanancicek[i] = 0;
@@ -2707,9 +2707,9 @@ public class level19kodgame : MonoBehaviour
 			if (this.hucrekod[this.jokercevresi[j]] > 30 && this.hucrekod[this.jokercevresi[j]] < 50)
 			{
 				result = true;
-				this.jokercevresitamamlanancicek[num] = this.jokercevresi[j];
-				this.tamamlananciceksayisi = num;
-				num++;
+				this.jokercevresitamamlanancicek[sira] = this.jokercevresi[j];
+				this.tamamlananciceksayisi = sira;
+				sira++;
 			}
 		}
 		if (result)
@@ -2807,29 +2807,29 @@ public class level19kodgame : MonoBehaviour
 	private bool jokercevresindejokervarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (this.jokercevjoker[i] > 0)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevjoker[i];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (this.jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (this.hucrekod[this.jokercevresi[k]] == 100)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevresi[k];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevresi[k];
 				result = true;
 			}
 		}
@@ -2995,55 +2995,55 @@ public class level19kodgame : MonoBehaviour
 	/// </summary>
 	private void boshucreyeyenicicekata()
 	{
-		int num2 = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int secilen = 0;
+		int ilkhucre = 0;
+		int sonhucre = 0;
 		if (this.bolum == 0)
 		{
-			num3 = 1;
-			num4 = this.hs;
+			ilkhucre = 1;
+			sonhucre = this.hs;
 		}
 		else if (this.bolum == 1)
 		{
-			num3 = 23;
-			num4 = this.hs;
+			ilkhucre = 23;
+			sonhucre = this.hs;
 		}
 		else if (this.bolum == 2)
 		{
-			num3 = 17;
-			num4 = 22;
+			ilkhucre = 17;
+			sonhucre = 22;
 		}
 		else if (this.bolum == 3)
 		{
-			num3 = 1;
-			num4 = 16;
+			ilkhucre = 1;
+			sonhucre = 16;
 		}
 		for (int i = 0; i <= this.hs; i++)
 		{
 			this.boshucrelerisec[i] = 0;
 		}
-		for (int j = num3; j <= num4; j++)
+		for (int j = ilkhucre; j <= sonhucre; j++)
 		{
 			if (!this.bocekvar)
 			{
 				if (this.hucrekod[j] == 0)
 				{
-					num2++;
-					this.boshucrelerisec[num2] = j;
+					secilen++;
+					this.boshucrelerisec[secilen] = j;
 				}
 			}
 			else if (this.hucrekod[j] == 0 && this.hucrebocek[j] == 0)
 			{
-				num2++;
-				this.boshucrelerisec[num2] = j;
+				secilen++;
+				this.boshucrelerisec[secilen] = j;
 			}
 		}
 		// With only one free cell nothing is dropped.
-		if (num2 > 1)
+		if (secilen > 1)
 		{
-			num2 = UnityEngine.Random.Range(1, num2 + 1);
-			num2 = this.boshucrelerisec[num2];
-			this.hucrekod[num2] = UnityEngine.Random.Range(1, this.renksayisi + 1);
+			secilen = UnityEngine.Random.Range(1, secilen + 1);
+			secilen = this.boshucrelerisec[secilen];
+			this.hucrekod[secilen] = UnityEngine.Random.Range(1, this.renksayisi + 1);
 			// Every fifth time the coin lands on 2, the new piece becomes a joker.
 			switch (UnityEngine.Random.Range(1, 3))
 			{
@@ -3051,43 +3051,43 @@ public class level19kodgame : MonoBehaviour
 					this.jokersirasi++;
 					if (this.jokersirasi % 5 == 0)
 					{
-						this.hucrekod[num2] = 100;
+						this.hucrekod[secilen] = 100;
 					}
 					break;
 			}
-			if (this.hucrekod[num2] == 100)
+			if (this.hucrekod[secilen] == 100)
 			{
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<Renderer>().material = this.mat[0];
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<Renderer>().material = this.mat[0];
 			}
 			else
 			{
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2]];
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<Renderer>().material = this.mat[this.hucrekod[secilen]];
 			}
-			GameObject.Find("c" + this.hucrecicekisimleri[num2]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
-			switch (this.hucrekod[num2])
+			GameObject.Find("c" + this.hucrecicekisimleri[secilen]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+			switch (this.hucrekod[secilen])
 			{
 				case 1:
 					// Color takes values 0..1, so 255 components are clamped to full intensity.
-					GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+					GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 					break;
 				case 2:
-					GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+					GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 					break;
 				case 3:
-					GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+					GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 					break;
 				case 4:
-					GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+					GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 					break;
 				case 5:
-					GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+					GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 					break;
 				case 6:
-					GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+					GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 					break;
 			}
-			GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).GetComponent<MeshRenderer>().enabled = true;
-			GameObject.Find("c" + this.hucrecicekisimleri[num2].ToString()).transform.position = this.dizihucrenokta[num2];
+			GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("c" + this.hucrecicekisimleri[secilen].ToString()).transform.position = this.dizihucrenokta[secilen];
 		}
 	}
 
@@ -3097,11 +3097,11 @@ public class level19kodgame : MonoBehaviour
 	/// </summary>
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = this.hucrecicekisimleri[this.hc2];
+		int eskiisim = this.hucrecicekisimleri[this.hc2];
 		this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
 		this.hucrecicekisimleri[this.hc2] = this.hucrecicekisimleri[this.hc1];
 		this.hucrekod[this.hc1] = 0;
-		this.hucrecicekisimleri[this.hc1] = num;
+		this.hucrecicekisimleri[this.hc1] = eskiisim;
 	}
 
 	private void cicegih1denh2hareketettir()
@@ -3825,55 +3825,55 @@ public class level19kodgame : MonoBehaviour
 			this.hucrebocek[29] = 1;
 			this.hucrebocek[33] = 1;
 			this.hucrebocek[40] = 1;
-			int num = 0;
+			int bocekno = 0;
 			for (int n = 1; n <= this.hs; n++)
 			{
 				if (this.hucrebocek[n] == 1)
 				{
 					this.hucrekod[n] = 0;
-					num++;
-					this.hucrebocekisimleri[n] = num;
+					bocekno++;
+					this.hucrebocekisimleri[n] = bocekno;
 				}
 			}
 		}
-		for (int num2 = 1; num2 <= this.hs; num2++)
+		for (int i = 1; i <= this.hs; i++)
 		{
-			if (this.hucrekod[num2] == 100)
+			if (this.hucrekod[i] == 100)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = this.mat[0];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = this.mat[0];
 			}
-			else if (this.hucrekod[num2] > 20)
+			else if (this.hucrekod[i] > 20)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2] % 10 + 12];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 12];
 			}
-			else if (this.hucrekod[num2] > 10)
+			else if (this.hucrekod[i] > 10)
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2] % 10 + 6];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = this.mat[this.hucrekod[i] % 10 + 6];
 			}
 			else
 			{
-				GameObject.Find("c" + num2).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2]];
+				GameObject.Find("c" + i).GetComponent<Renderer>().material = this.mat[this.hucrekod[i]];
 			}
 			// Cells are shown only when they hold a piece.
-			if (this.hucrekod[num2] > 0 && this.hucrekod[num2] != 9)
+			if (this.hucrekod[i] > 0 && this.hucrekod[i] != 9)
 			{
-				GameObject.Find("c" + num2.ToString()).GetComponent<MeshRenderer>().enabled = true;
-				GameObject.Find("c" + num2.ToString()).transform.position = this.dizihucrenokta[num2];
+				GameObject.Find("c" + i.ToString()).GetComponent<MeshRenderer>().enabled = true;
+				GameObject.Find("c" + i.ToString()).transform.position = this.dizihucrenokta[i];
 			}
 		}
-		int num4 = 1;
-		for (int num5 = 1; num5 <= this.hs; num5++)
+		int bocekadi = 1;
+		for (int i = 1; i <= this.hs; i++)
 		{
-			if (this.hucrebocek[num5] == 1)
+			if (this.hucrebocek[i] == 1)
 			{
-				GameObject.Find("bocek" + num4.ToString()).transform.position = this.dizihucrenokta[num5];
-				num4++;
+				GameObject.Find("bocek" + bocekadi.ToString()).transform.position = this.dizihucrenokta[i];
+				bocekadi++;
 			}
 		}
-		for (int num6 = 1; num6 <= this.hedef2sayi; num6++)
+		for (int i = 1; i <= this.hedef2sayi; i++)
 		{
-			this.gecicibaslangicnokta[num6] = this.dizihucrenokta[this.hedef2[num6]];
-			this.gecicibaslangicnokta[num6].z -= 10f;
+			this.gecicibaslangicnokta[i] = this.dizihucrenokta[this.hedef2[i]];
+			this.gecicibaslangicnokta[i].z -= 10f;
 		}
 		this.efekleri1000gotur();
 	}

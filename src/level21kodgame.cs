@@ -645,8 +645,8 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 202:
 		{
-			string str = "a";
-			string str2 = "b";
+			string dakika = "a";
+			string saniye = "b";
 			// Both times go through a ToString/Parse round trip, so the difference is whole
 			// seconds. fark1 then becomes the seconds left until the next life. Once it is
 			// negative a life is due, and the life count is recalculated before retrying state 1.
@@ -665,25 +665,25 @@ public class level21kodgame : MonoBehaviour
 				// From 600 seconds up, the minutes need no leading zero.
 				if (this.fark1 >= 600.0)
 				{
-					str = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+					dakika = ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 				}
 				else if (this.fark1 >= 60.0)
 				{
-					str = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
+					dakika = "0" + ((this.fark1 - this.fark1 % 60.0) / 60.0).ToString();
 				}
 				else
 				{
-					str = "00";
+					dakika = "00";
 				}
 				if (this.fark1 % 60.0 < 10.0)
 				{
-					str2 = "0" + (this.fark1 % 60.0).ToString();
+					saniye = "0" + (this.fark1 % 60.0).ToString();
 				}
 				else
 				{
-					str2 = (this.fark1 % 60.0).ToString();
+					saniye = (this.fark1 % 60.0).ToString();
 				}
-				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = str + ":" + str2;
+				GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = dakika + ":" + saniye;
 			}
 			break;
 		}
@@ -994,7 +994,7 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 400:
 		{
-			int num = this.boceksayisi;
+			int boceksayisi1 = this.boceksayisi;
 			this.boceksayisi = 0;
 			for (int p = 1; p <= this.hs; p++)
 			{
@@ -1003,7 +1003,7 @@ public class level21kodgame : MonoBehaviour
 					this.boceksayisi++;
 				}
 			}
-			if (num == this.boceksayisi)
+			if (boceksayisi1 == this.boceksayisi)
 			{
 				this.bocekseviye++;
 				this.bocekseviyeRengi();
@@ -1070,15 +1070,15 @@ public class level21kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			bool flag = false;
+			bool bocekvarmi = false;
 			for (int q = 1; q < 9; q++)
 			{
 				if (this.hucrebocek[this.jokercevresi[q]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				this.drmbocek1 = 2;
 			}
@@ -1140,14 +1140,14 @@ public class level21kodgame : MonoBehaviour
 		{
 		case 1:
 		{
-			int num2 = 0;
+			int bocekgidensayisi = 0;
 			for (int v = 1; v < 17; v++)
 			{
 				if (this.bocektopnereden[v] > 0)
 				{
-					num2++;
-					GameObject.Find("bocektopgonder" + num2).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-					GameObject.Find("bocektopgonder" + num2).transform.position = this.dizihucrenokta[this.bocektopnereden[v]];
+					bocekgidensayisi++;
+					GameObject.Find("bocektopgonder" + bocekgidensayisi).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+					GameObject.Find("bocektopgonder" + bocekgidensayisi).transform.position = this.dizihucrenokta[this.bocektopnereden[v]];
 				}
 			}
 			this.hizbocek2 = 0f;
@@ -1156,14 +1156,14 @@ public class level21kodgame : MonoBehaviour
 		}
 		case 2:
 		{
-			int num2 = 0;
+			int bocekgidensayisi = 0;
 			this.hizbocek2 += Time.deltaTime;
 			for (int w = 1; w < 17; w++)
 			{
 				if (this.bocektopnereden[w] > 0)
 				{
-					num2++;
-					GameObject.Find("bocektopgonder" + num2).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[w]], this.dizihucrenokta[this.bocektopnereye[w]], this.hizbocek2);
+					bocekgidensayisi++;
+					GameObject.Find("bocektopgonder" + bocekgidensayisi).transform.position = Vector3.Lerp(this.dizihucrenokta[this.bocektopnereden[w]], this.dizihucrenokta[this.bocektopnereye[w]], this.hizbocek2);
 				}
 			}
 			// The first pair's shot is used as the arrival test for all shots, because they share
@@ -1210,9 +1210,9 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 6:
 			this.bocekvar = false;
-			for (int aa = 1; aa <= this.hs; aa++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[aa] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.bocekvar = true;
 				}
@@ -1226,14 +1226,14 @@ public class level21kodgame : MonoBehaviour
 			// Second-target cells whose flag hedef2kontrol is 2 are the ones just completed. Their
 			// board flower is hidden and the target marker is raised in z so it draws on top while
 			// it animates.
-			for (int ba = 1; ba <= this.hedef2sayi; ba++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[ba] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[ba]]).transform.position = new Vector3(1000f, 1000f, 1000f);
-					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[ba]]).GetComponent<MeshRenderer>().enabled = false;
-					GameObject.Find("hedef2cicek" + ba).transform.Translate(0f, 0f, 10f);
-					GameObject.Find("hedef2zemincicek" + ba).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[i]]).transform.position = new Vector3(1000f, 1000f, 1000f);
+					GameObject.Find("c" + this.hucrecicekisimleri[this.hedef2[i]]).GetComponent<MeshRenderer>().enabled = false;
+					GameObject.Find("hedef2cicek" + i).transform.Translate(0f, 0f, 10f);
+					GameObject.Find("hedef2zemincicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 				}
 			}
 			this.h2buyukluk = 1f;
@@ -1242,11 +1242,11 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 2:
 			this.h2buyukluk += Time.deltaTime * 9f;
-			for (int cl2 = 1; cl2 <= this.hedef2sayi; cl2++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[cl2] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + cl2).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 				}
 			}
 			if (this.h2buyukluk > 5f)
@@ -1258,17 +1258,17 @@ public class level21kodgame : MonoBehaviour
 		case 3:
 			this.h2hiz += Time.deltaTime * 5f;
 			this.h2buyukluk -= Time.deltaTime * 4f;
-			for (int ca = 1; ca <= this.hedef2sayi; ca++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[ca] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + ca).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 					// gecicibaslangicnokta is the target cell moved 10 units toward the camera,
 					// set in ciceklerinilkhali. The marker flies from there to the counter of its
 					// colour. Reaching the end point is detected by exact equality, which holds
 					// once h2hiz reaches 1 because Lerp clamps t.
-					GameObject.Find("hedef2cicek" + ca).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[ca], this.dizitcy[this.hedef2kontrol1[ca]], this.h2hiz);
-					if (GameObject.Find("hedef2cicek" + ca).transform.position == this.dizitcy[this.hedef2kontrol1[ca]])
+					GameObject.Find("hedef2cicek" + i).transform.position = Vector3.Lerp(this.gecicibaslangicnokta[i], this.dizitcy[this.hedef2kontrol1[i]], this.h2hiz);
+					if (GameObject.Find("hedef2cicek" + i).transform.position == this.dizitcy[this.hedef2kontrol1[i]])
 					{
 						this.drmh2 = 4;
 					}
@@ -1277,11 +1277,11 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 4:
 			this.h2buyukluk -= Time.deltaTime * 10f;
-			for (int da = 1; da <= this.hedef2sayi; da++)
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[da] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
-					GameObject.Find("hedef2cicek" + da).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
+					GameObject.Find("hedef2cicek" + i).transform.localScale = new Vector3(this.h2buyukluk, this.h2buyukluk, this.h2buyukluk);
 				}
 			}
 			if (this.h2buyukluk < 0f)
@@ -1292,45 +1292,45 @@ public class level21kodgame : MonoBehaviour
 			break;
 		case 5:
 		{
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = false;
-			bool flag5 = false;
-			for (int ea = 1; ea <= this.hedef2sayi; ea++)
+			bool efek1 = false;
+			bool efek2 = false;
+			bool efek3 = false;
+			bool efek4 = false;
+			for (int i = 1; i <= this.hedef2sayi; i++)
 			{
-				if (this.hedef2kontrol[ea] == 2)
+				if (this.hedef2kontrol[i] == 2)
 				{
 					// Setting the flag to 1 marks the target as used, so
 					// tamamlanancicekhedef2icindemi and tamamlananciceklerhedef2icindemi never
 					// match it again.
-					this.hedef2kontrol[ea] = 1;
-					GameObject.Find("hedef2cicek" + ea).transform.position = new Vector3(1000f, 1000f, 1000f);
+					this.hedef2kontrol[i] = 1;
+					GameObject.Find("hedef2cicek" + i).transform.position = new Vector3(1000f, 1000f, 1000f);
 					// The counter is incremented here only when flowers are not flown to the
 					// counters. Otherwise the counter step in the fly-to-counter path already
 					// counted them.
 					if (!this.hedef1yerinegotur)
 					{
-						this.hedeftcs[this.hedef2kontrol1[ea]]++;
+						this.hedeftcs[this.hedef2kontrol1[i]]++;
 					}
-					if (this.hedef2kontrol1[ea] == 1)
+					if (this.hedef2kontrol1[i] == 1)
 					{
-						flag2 = true;
+						efek1 = true;
 					}
-					if (this.hedef2kontrol1[ea] == 2)
+					if (this.hedef2kontrol1[i] == 2)
 					{
-						flag3 = true;
+						efek2 = true;
 					}
-					if (this.hedef2kontrol1[ea] == 3)
+					if (this.hedef2kontrol1[i] == 3)
 					{
-						flag4 = true;
+						efek3 = true;
 					}
-					if (this.hedef2kontrol1[ea] == 4)
+					if (this.hedef2kontrol1[i] == 4)
 					{
-						flag5 = true;
+						efek4 = true;
 					}
 				}
 			}
-			this.efekpuantablosunda(flag2, flag3, flag4, flag5);
+			this.efekpuantablosunda(efek1, efek2, efek3, efek4);
 			this.sayac = 0;
 			this.drmh2 = 6;
 			break;
@@ -1370,7 +1370,7 @@ public class level21kodgame : MonoBehaviour
 	private bool jokercevresindetamamlanancicekcevresindebocekvarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int say = 0;
 		for (int i = 1; i < 17; i++)
 		{
 			this.bocektopnereden[i] = 0;
@@ -1387,9 +1387,9 @@ public class level21kodgame : MonoBehaviour
 			{
 				if (this.hucrebocek[this.jokercevresi2a[l]] == 1)
 				{
-					num++;
-					this.bocektopnereden[num] = this.jokercevresitamamlanancicek[j];
-					this.bocektopnereye[num] = this.jokercevresi2a[l];
+					say++;
+					this.bocektopnereden[say] = this.jokercevresitamamlanancicek[j];
+					this.bocektopnereye[say] = this.jokercevresi2a[l];
 					result = true;
 				}
 			}
@@ -1420,22 +1420,22 @@ public class level21kodgame : MonoBehaviour
 	/// </summary>
 	private void bocekbaskabirhucreyegitayar()
 	{
-		int num = 0;
+		int say = 0;
 		for (int i = 1; i <= this.hs; i++)
 		{
 			if (this.hucrebocek[i] == 1)
 			{
-				num++;
+				say++;
 			}
 		}
-		int num2 = UnityEngine.Random.Range(1, num + 1);
-		num = 0;
+		int secilen = UnityEngine.Random.Range(1, say + 1);
+		say = 0;
 		for (int j = 1; j <= this.hs; j++)
 		{
 			if (this.hucrebocek[j] == 1)
 			{
-				num++;
-				if (num == num2)
+				say++;
+				if (say == secilen)
 				{
 					this.bocekhucre1 = j;
 					break;
@@ -1632,25 +1632,25 @@ public class level21kodgame : MonoBehaviour
 		GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Tekrar Oyna";
 		// The retry label is set from the language stored under "dilsecimi". An unknown or missing
 		// key leaves the Turkish default. The label is then cleared a few lines below.
-		string text = PlayerPrefs.GetString("dilsecimi");
-		if (text != null)
+		string dil = PlayerPrefs.GetString("dilsecimi");
+		if (dil != null)
 		{
 			if (level21kodgame.cy == null)
 			{
 				// The language lookup table is built once and kept in a static field, shared by
 				// every instance.
-				Dictionary<string, int> dictionary2 = new Dictionary<string, int>(5);
-				dictionary2.Add("ingilizce", 0);
-				dictionary2.Add("isponyalca", 1);
-				dictionary2.Add("almanca", 2);
-				dictionary2.Add("cince", 3);
-				dictionary2.Add("rusca", 4);
-				level21kodgame.cy = dictionary2;
+				Dictionary<string, int> dilsirasi = new Dictionary<string, int>(5);
+				dilsirasi.Add("ingilizce", 0);
+				dilsirasi.Add("isponyalca", 1);
+				dilsirasi.Add("almanca", 2);
+				dilsirasi.Add("cince", 3);
+				dilsirasi.Add("rusca", 4);
+				level21kodgame.cy = dilsirasi;
 			}
-			int num;
-			if (level21kodgame.cy.TryGetValue(text, out num))
+			int dilno;
+			if (level21kodgame.cy.TryGetValue(dil, out dilno))
 			{
-				switch (num)
+				switch (dilno)
 				{
 				case 0:
 					GameObject.Find("Tekraroynatext").GetComponent<TextMesh>().text = "Retry";
@@ -1714,21 +1714,21 @@ public class level21kodgame : MonoBehaviour
 	/// </summary>
 	private void cansayisinihesapla()
 	{
-		int @int = PlayerPrefs.GetInt("maxcansayisi");
-		int int2 = PlayerPrefs.GetInt("cansure");
-		if (PlayerPrefs.GetInt("cansayisi") < @int)
+		int maxcansayisi = PlayerPrefs.GetInt("maxcansayisi");
+		int cansure = PlayerPrefs.GetInt("cansure");
+		if (PlayerPrefs.GetInt("cansayisi") < maxcansayisi)
 		{
 			double totalSeconds = (DateTime.Parse(DateTime.Now.ToString()) - DateTime.Parse(PlayerPrefs.GetString("canzaman"))).TotalSeconds;
-			double num = totalSeconds % (double)int2;
-			totalSeconds -= num;
-			totalSeconds /= (double)int2;
+			double gecen = totalSeconds % (double)cansure;
+			totalSeconds -= gecen;
+			totalSeconds /= (double)cansure;
 			if (totalSeconds >= 1.0)
 			{
-				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)num).ToString());
+				PlayerPrefs.SetString("canzaman", DateTime.Now.AddSeconds(-(int)gecen).ToString());
 				totalSeconds += (double)PlayerPrefs.GetInt("cansayisi");
-				if (totalSeconds > (double)@int)
+				if (totalSeconds > (double)maxcansayisi)
 				{
-					totalSeconds = (double)@int;
+					totalSeconds = (double)maxcansayisi;
 				}
 				PlayerPrefs.SetInt("cansayisi", (int)totalSeconds);
 			}
@@ -1940,19 +1940,19 @@ public class level21kodgame : MonoBehaviour
 		case 3:
 		{
 			this.jokerchs = 0;
-			bool flag = false;
+			bool bocekvarmi = false;
 			for (int i = 1; i < 9; i++)
 			{
 				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					flag = true;
+					bocekvarmi = true;
 				}
 				if (this.jokercevresi[i] > 0)
 				{
 					this.jokerchs++;
 				}
 			}
-			if (flag)
+			if (bocekvarmi)
 			{
 				this.drmbocek = 4;
 			}
@@ -1964,13 +1964,13 @@ public class level21kodgame : MonoBehaviour
 		}
 		case 4:
 		{
-			int num = 0;
+			int boceksayac = 0;
 			for (int j = 1; j <= this.jokerchs; j++)
 			{
 				if (this.hucrebocek[this.jokercevresi[j]] == 1)
 				{
-					num++;
-					GameObject.Find("bocektop" + num).transform.position = this.dizihucrenokta[this.hc2];
+					boceksayac++;
+					GameObject.Find("bocektop" + boceksayac).transform.position = this.dizihucrenokta[this.hc2];
 				}
 			}
 			this.hizbocek = 0f;
@@ -1980,24 +1980,24 @@ public class level21kodgame : MonoBehaviour
 		case 40:
 		{
 			this.hizbocek += Time.deltaTime;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 1;
+			int boceksayac1 = 0;
+			int bocekn = 0;
+			int bocekn1 = 1;
 			for (int k = 1; k <= this.jokerchs; k++)
 			{
 				if (this.hucrebocek[this.jokercevresi[k]] == 1)
 				{
-					num2++;
-					GameObject.Find("bocektop" + num2).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[k]], this.hizbocek);
-					if (num3 == 0)
+					boceksayac1++;
+					GameObject.Find("bocektop" + boceksayac1).transform.position = Vector3.Lerp(this.dizihucrenokta[this.hc2], this.dizihucrenokta[this.jokercevresi[k]], this.hizbocek);
+					if (bocekn == 0)
 					{
-						num3 = this.jokercevresi[k];
-						num4 = num2;
+						bocekn = this.jokercevresi[k];
+						bocekn1 = boceksayac1;
 					}
 				}
 			}
 			// The shot to the first bug cell found is used as the arrival test for all shots.
-			if (GameObject.Find("bocektop" + num4).transform.position == this.dizihucrenokta[num3])
+			if (GameObject.Find("bocektop" + bocekn1).transform.position == this.dizihucrenokta[bocekn])
 			{
 				this.drmbocek = 41;
 			}
@@ -2034,11 +2034,11 @@ public class level21kodgame : MonoBehaviour
 					GameObject.Find("bocek" + this.hucrebocekisimleri[this.jokercevresi[n]]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, this.cicekbuyuklugu);
 				}
 			}
-			for (int num5 = 1; num5 < 9; num5++)
+			for (int i = 1; i < 9; i++)
 			{
-				if (this.hucrebocek[this.jokercevresi[num5]] == 1)
+				if (this.hucrebocek[this.jokercevresi[i]] == 1)
 				{
-					this.hucrebocek[this.jokercevresi[num5]] = 0;
+					this.hucrebocek[this.jokercevresi[i]] = 0;
 				}
 			}
 			this.drmbocek = 8;
@@ -2046,9 +2046,9 @@ public class level21kodgame : MonoBehaviour
 		case 8:
 			this.bocekvar = false;
 			// This loop runs up to cell hs, so cell 29 is included in the bug check.
-			for (int num6 = 1; num6 <= this.hs; num6++)
+			for (int i = 1; i <= this.hs; i++)
 			{
-				if (this.hucrebocek[num6] == 1)
+				if (this.hucrebocek[i] == 1)
 				{
 					this.bocekvar = true;
 				}
@@ -2596,9 +2596,9 @@ public class level21kodgame : MonoBehaviour
 			if (this.hucrekod[this.hc2] == 100)
 			{
 				this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
-				int num = this.hucrecicekisimleri[this.hc1];
+				int gecici = this.hucrecicekisimleri[this.hc1];
 				this.hucrecicekisimleri[this.hc1] = this.hucrecicekisimleri[this.hc2];
-				this.hucrecicekisimleri[this.hc2] = num;
+				this.hucrecicekisimleri[this.hc2] = gecici;
 			}
 			result = 1;
 		}
@@ -2639,7 +2639,7 @@ public class level21kodgame : MonoBehaviour
 	private bool jokerincevresindetamamlanancicekvarmi()
 	{
 		bool result = false;
-		int num = 1;
+		int sira = 1;
 		for (int i = 1; i < 9; i++)
 		{
 			this.jokercevresitamamlanancicek[i] = 0;
@@ -2649,9 +2649,9 @@ public class level21kodgame : MonoBehaviour
 			if (this.hucrekod[this.jokercevresi[j]] > 30 && this.hucrekod[this.jokercevresi[j]] < 50)
 			{
 				result = true;
-				this.jokercevresitamamlanancicek[num] = this.jokercevresi[j];
-				this.tamamlananciceksayisi = num;
-				num++;
+				this.jokercevresitamamlanancicek[sira] = this.jokercevresi[j];
+				this.tamamlananciceksayisi = sira;
+				sira++;
 			}
 		}
 		if (result)
@@ -2765,29 +2765,29 @@ public class level21kodgame : MonoBehaviour
 	private bool jokercevresindejokervarmi()
 	{
 		bool result = false;
-		int num = 0;
+		int sayi = 0;
 		for (int i = 1; i <= 15; i++)
 		{
 			if (this.jokercevjoker[i] > 0)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevjoker[i];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevjoker[i];
 			}
 		}
-		num = 0;
+		sayi = 0;
 		for (int j = 1; j < 15; j++)
 		{
 			if (this.jokercevjoker[j] > 0)
 			{
-				num++;
+				sayi++;
 			}
 		}
 		for (int k = 1; k < 9; k++)
 		{
 			if (this.hucrekod[this.jokercevresi[k]] == 100)
 			{
-				num++;
-				this.jokercevjoker[num] = this.jokercevresi[k];
+				sayi++;
+				this.jokercevjoker[sayi] = this.jokercevresi[k];
 				result = true;
 			}
 		}
@@ -2966,102 +2966,102 @@ public class level21kodgame : MonoBehaviour
 	/// </summary>
 	private void boshucreyeyenicicekata()
 	{
-		int num = 5;
-		int num2 = 0;
-		int num3 = 0;
+		int sonhucre = 5;
+		int secilen = 0;
+		int ilkhucre = 0;
 		if (this.bolum == 0)
 		{
-			num3 = 1;
-			num = this.hs;
+			ilkhucre = 1;
+			sonhucre = this.hs;
 		}
 		else if (this.bolum == 1)
 		{
-			num3 = 23;
-			num = this.hs;
+			ilkhucre = 23;
+			sonhucre = this.hs;
 		}
 		else if (this.bolum == 2)
 		{
-			num3 = 17;
-			num = 22;
+			ilkhucre = 17;
+			sonhucre = 22;
 		}
 		else if (this.bolum == 3)
 		{
-			num3 = 1;
-			num = 16;
+			ilkhucre = 1;
+			sonhucre = 16;
 		}
 		for (int i = 0; i <= this.hs; i++)
 		{
 			this.boshucrelerisec[i] = 0;
 		}
-		for (int j = num3; j <= num; j++)
+		for (int j = ilkhucre; j <= sonhucre; j++)
 		{
 			if (!this.bocekvar)
 			{
 				if (this.hucrekod[j] == 0)
 				{
-					num2++;
-					this.boshucrelerisec[num2] = j;
+					secilen++;
+					this.boshucrelerisec[secilen] = j;
 				}
 			}
 			else if (this.hucrekod[j] == 0 && this.hucrebocek[j] == 0)
 			{
-				num2++;
-				this.boshucrelerisec[num2] = j;
+				secilen++;
+				this.boshucrelerisec[secilen] = j;
 			}
 		}
-		if (num2 > 1)
+		if (secilen > 1)
 		{
 			// Random.Range with int bounds excludes the upper bound, so this picks a slot from 1
-			// to num2.
-			num2 = UnityEngine.Random.Range(1, num2 + 1);
-			num2 = this.boshucrelerisec[num2];
-			this.hucrekod[num2] = UnityEngine.Random.Range(1, this.renksayisi + 1);
+			// to secilen.
+			secilen = UnityEngine.Random.Range(1, secilen + 1);
+			secilen = this.boshucrelerisec[secilen];
+			this.hucrekod[secilen] = UnityEngine.Random.Range(1, this.renksayisi + 1);
 			// About half of the spawns advance jokersirasi, and every fifth of those turns the new
 			// flower into a wildcard.
-			int num4 = UnityEngine.Random.Range(1, 3);
-			if (num4 != 1)
+			int rastgele = UnityEngine.Random.Range(1, 3);
+			if (rastgele != 1)
 			{
-				if (num4 == 2)
+				if (rastgele == 2)
 				{
 					this.jokersirasi++;
 					if (this.jokersirasi % 5 == 0)
 					{
-						this.hucrekod[num2] = 100;
+						this.hucrekod[secilen] = 100;
 					}
 				}
 			}
-			if (this.hucrekod[num2] == 100)
+			if (this.hucrekod[secilen] == 100)
 			{
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<Renderer>().material = this.mat[0];
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<Renderer>().material = this.mat[0];
 			}
 			else
 			{
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<Renderer>().material = this.mat[this.hucrekod[num2]];
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<Renderer>().material = this.mat[this.hucrekod[secilen]];
 			}
-			GameObject.Find("c" + this.hucrecicekisimleri[num2]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
-			switch (this.hucrekod[num2])
+			GameObject.Find("c" + this.hucrecicekisimleri[secilen]).transform.localScale = new Vector3(this.cicekbuyuklugu, this.cicekbuyuklugu, 1f);
+			switch (this.hucrekod[secilen])
 			{
 			case 1:
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 0f, 0.6f);
 				break;
 			case 2:
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<ParticleSystem>().startColor = new Color(255f, 255f, 0f, 0.6f);
 				break;
 			case 3:
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 0f, 0.6f);
 				break;
 			case 4:
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<ParticleSystem>().startColor = new Color(0f, 255f, 255f, 0.6f);
 				break;
 			case 5:
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 255f, 0.6f);
 				break;
 			case 6:
-				GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
+				GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<ParticleSystem>().startColor = new Color(255f, 0f, 255f, 0.6f);
 				break;
 			}
-			GameObject.Find("c" + this.hucrecicekisimleri[num2]).GetComponent<MeshRenderer>().enabled = true;
-			GameObject.Find("c" + this.hucrecicekisimleri[num2]).transform.position = this.dizihucrenokta[num2];
+			GameObject.Find("c" + this.hucrecicekisimleri[secilen]).GetComponent<MeshRenderer>().enabled = true;
+			GameObject.Find("c" + this.hucrecicekisimleri[secilen]).transform.position = this.dizihucrenokta[secilen];
 		}
 	}
 
@@ -3071,11 +3071,11 @@ public class level21kodgame : MonoBehaviour
 	/// </summary>
 	private void haraketlicicekbilgileriniboshucreyetasi()
 	{
-		int num = this.hucrecicekisimleri[this.hc2];
+		int eskiisim = this.hucrecicekisimleri[this.hc2];
 		this.hucrekod[this.hc2] = this.hucrekod[this.hc1];
 		this.hucrecicekisimleri[this.hc2] = this.hucrecicekisimleri[this.hc1];
 		this.hucrekod[this.hc1] = 0;
-		this.hucrecicekisimleri[this.hc1] = num;
+		this.hucrecicekisimleri[this.hc1] = eskiisim;
 	}
 
 	/// <summary>
@@ -3820,14 +3820,14 @@ public class level21kodgame : MonoBehaviour
 			this.hucrebocek[29] = 1;
 			this.hucrebocek[33] = 1;
 			this.hucrebocek[40] = 1;
-			int num = 0;
+			int bocekno = 0;
 			for (int k = 1; k <= this.hs; k++)
 			{
 				if (this.hucrebocek[k] == 1)
 				{
 					this.hucrekod[k] = 0;
-					num++;
-					this.hucrebocekisimleri[k] = num;
+					bocekno++;
+					this.hucrebocekisimleri[k] = bocekno;
 				}
 			}
 		}
@@ -3862,13 +3862,13 @@ public class level21kodgame : MonoBehaviour
 		for (int l = 1; l <= 12; l++)
 		{
 		}
-		int num2 = 1;
+		int bocekadi = 1;
 		for (int k = 1; k <= this.hs; k++)
 		{
 			if (this.hucrebocek[k] == 1)
 			{
-				GameObject.Find("bocek" + num2).transform.position = this.dizihucrenokta[k];
-				num2++;
+				GameObject.Find("bocek" + bocekadi).transform.position = this.dizihucrenokta[k];
+				bocekadi++;
 			}
 		}
 		// Second-target markers start from their cell, 10 units toward the camera, for the drmh2
