@@ -196,7 +196,7 @@ public class level19kodgame : MonoBehaviour
 	/// Lazily built language-name lookup used only for the retry caption; it is static so it is
 	/// shared by every instance.
 	/// </summary>
-	private static Dictionary<string, int> cs;
+	private static Dictionary<string, int> dilsirasi;
 
 	public level19kodgame()
 	{
@@ -1692,9 +1692,9 @@ public class level19kodgame : MonoBehaviour
 		// Keys not found in the table leave the default caption.
 		if (dil != null)
 		{
-			if (level19kodgame.cs == null)
+			if (level19kodgame.dilsirasi == null)
 			{
-				level19kodgame.cs = new Dictionary<string, int>(5)
+				level19kodgame.dilsirasi = new Dictionary<string, int>(5)
 				{
 					{
 						"ingilizce",
@@ -1718,7 +1718,7 @@ public class level19kodgame : MonoBehaviour
 					}
 				};
 			}
-			if (level19kodgame.cs.TryGetValue(dil, out int dilno))
+			if (level19kodgame.dilsirasi.TryGetValue(dil, out int dilno))
 			{
 				switch (dilno)
 				{

@@ -146,7 +146,7 @@ public class level21kodgame : MonoBehaviour
 
 	private int[] jokercevresi2a = new int[9];
 
-	private static Dictionary<string, int> cy;
+	private static Dictionary<string, int> dilsirasi;
 
 	public level21kodgame()
 	{
@@ -1635,20 +1635,20 @@ public class level21kodgame : MonoBehaviour
 		string dil = PlayerPrefs.GetString("dilsecimi");
 		if (dil != null)
 		{
-			if (level21kodgame.cy == null)
+			if (level21kodgame.dilsirasi == null)
 			{
 				// The language lookup table is built once and kept in a static field, shared by
 				// every instance.
-				Dictionary<string, int> dilsirasi = new Dictionary<string, int>(5);
-				dilsirasi.Add("ingilizce", 0);
-				dilsirasi.Add("isponyalca", 1);
-				dilsirasi.Add("almanca", 2);
-				dilsirasi.Add("cince", 3);
-				dilsirasi.Add("rusca", 4);
-				level21kodgame.cy = dilsirasi;
+				Dictionary<string, int> sozluk = new Dictionary<string, int>(5);
+				sozluk.Add("ingilizce", 0);
+				sozluk.Add("isponyalca", 1);
+				sozluk.Add("almanca", 2);
+				sozluk.Add("cince", 3);
+				sozluk.Add("rusca", 4);
+				level21kodgame.dilsirasi = sozluk;
 			}
 			int dilno;
-			if (level21kodgame.cy.TryGetValue(dil, out dilno))
+			if (level21kodgame.dilsirasi.TryGetValue(dil, out dilno))
 			{
 				switch (dilno)
 				{
