@@ -39,7 +39,7 @@ public class level59kodcicekhamlesi : MonoBehaviour
     }
 
     /// <summary>
-    /// Without this press position (outside move time), the release is ignored.
+    /// A press outside move time is not recorded, and its release is then ignored.
     /// </summary>
     void OnMouseDown()
     {
