@@ -19,7 +19,7 @@ public class level13kodCanKutucugu : MonoBehaviour
 	
 	int fark3, drm2;
 	
-	int uzaklastir;
+	int uzaklastir = 1;
 
 	void Start () {
 		
@@ -61,8 +61,7 @@ public class level13kodCanKutucugu : MonoBehaviour
 			}
 			break;
 		case 3:
-			// uzaklastir is never set here, so it stays 0 and these checks use the stored life
-			// count as it is.
+			// Starting the level costs uzaklastir (one) life; with none left the retry button shows.
 			can = PlayerPrefs.GetInt ("cansayisi") - uzaklastir;
 			if(can >= 0)
 			{

@@ -92,7 +92,7 @@ public class level28kodartihamlekazanbutonu : MonoBehaviour
                 {
                     artipuan = 5;
                 }
-                else if (sayac < 20)
+                else if (sayac < 30)
                 {
                     artipuan = 3;
                 }

@@ -83,6 +83,23 @@ public class Chapter2Tests : GameTest
     }
 
     // level22kodgame's landing step sent a merge to a step it doesn't have (11) instead of the merge check (15), and the level froze.
+    // The extra-moves draw awards 1, 3, 5 or 7 moves: over many draws each prize comes up.
+    [Fact]
+    public void Level28ExtraMovesDrawAwardsEveryPrize()
+    {
+        StartLevel(28);
+        var offer = Script<level28kodartihamlekazanbutonu>("arti1hamle");
+        var won = new HashSet<int>();
+        for (int i = 0; i < 600; i++)
+        {
+            offer.drm = 8;
+            World.Frame();
+            won.Add(offer.artipuan);
+        }
+        Assert.Equal(new[] { 1, 3, 5, 7 }, won.OrderBy(x => x));
+        NoScriptErrors();
+    }
+
     [Fact]
     public void Level22MergeOfEqualFlowersGoesOnToTheNextMove()
     {
