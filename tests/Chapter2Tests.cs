@@ -82,7 +82,6 @@ public class Chapter2Tests : GameTest
         NoScriptErrors();
     }
 
-    // level22kodgame's landing step sent a merge to a step it doesn't have (11) instead of the merge check (15), and the level froze.
     // The extra-moves draw awards 1, 3, 5 or 7 moves: over many draws each prize comes up.
     [Fact]
     public void Level28ExtraMovesDrawAwardsEveryPrize()
@@ -100,6 +99,7 @@ public class Chapter2Tests : GameTest
         NoScriptErrors();
     }
 
+    // level22kodgame's landing step sent a merge to a step it doesn't have (11) instead of the merge check (15), and the level froze.
     [Fact]
     public void Level22MergeOfEqualFlowersGoesOnToTheNextMove()
     {
